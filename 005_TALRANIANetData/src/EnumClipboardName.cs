@@ -1,0 +1,15 @@
+namespace TALRANIA.Net.Data
+{
+	/// <summary>
+	/// Keys for Clipboard; each name holds one string value.
+	/// </summary>
+	public enum EnumClipboardName
+	{
+        OrderStockId,
+        OrderClientId,
+        OrderEntryPriceBuy,
+        OrderEntryPriceSell,
+        OrderEntryStockId,
+        OrderbookClickPrice,
+	}
+}
