@@ -265,7 +265,7 @@ namespace TALRANIA.ProtocolFraming.IqpFraming
 
         public void Clear()
         {
-            _type = EnumTop20Type.Top20FrequecyRG;
+            _type = EnumTop20Type.FreqRG;
         }
 
         #endregion

@@ -1,0 +1,9 @@
+namespace TALRANIA.ProtocolFraming
+{
+    /// <summary>
+    /// Common base of the IQP framings.
+    /// </summary>
+    public class FramingStuffs
+    {
+    }
+}
