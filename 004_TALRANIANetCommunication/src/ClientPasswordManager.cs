@@ -78,31 +78,31 @@ namespace TALRANIA.Net.Communication
             Trace.WriteLine("     [" + data.SequenceNumber + "][" + data.PacketType + "]", "cClientPasswordManager");
             switch (data.TypedPacketType)
             {
-                case AdminDataType.ADMIN_AUTHENTICATE_RES:
+                case AdminDataType.AuthenticateReply:
                     if (OnAuthenticationReplied != null)
                     {
                         OnAuthenticationReplied(this, new AdminResultEventArgs(data));
                     }
                     break;
-                case AdminDataType.ADMIN_AUTHENTICATIONGET_RES:
+                case AdminDataType.GetAuthenticationCodeReply:
                     if (OnGetAuthenticationReplied != null)
                     {
                         OnGetAuthenticationReplied(this, new AdminResultEventArgs(data));
                     }
                     break;
-                case AdminDataType.ADMIN_AUTHENTICATIONSET_RES:
+                case AdminDataType.SetAuthenticationCodeReply:
                     if (OnSetAuthenticationReplied != null)
                     {
                         OnSetAuthenticationReplied(this, new AdminResultEventArgs(data));
                     }
                     break;
-                case AdminDataType.ADMIN_LOGON_RES:
+                case AdminDataType.LogOnReply:
                     if (OnLogOnReplied != null)
                     {
                         OnLogOnReplied(this, new AdminResultEventArgs(data));
                     }
                     break;
-                case AdminDataType.ADMIN_LOGONSET_RES:
+                case AdminDataType.SetLogOnPasswordReply:
                     if (OnSetLogOnReplied != null)
                     {
                         OnSetLogOnReplied(this, new AdminResultEventArgs(data));

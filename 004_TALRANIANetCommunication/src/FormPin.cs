@@ -71,8 +71,9 @@ namespace TALRANIA.Net.Communication
                 ClientPasswordManager.Instance.OnSetLogOnReplied +=
                    new EventHandler<TALRANIA.Net.Common.AdminResultEventArgs>(Instance_OnSetLoginReplied);
             }
-            // Stored here because btnOK_Click reads the user id back from ClientPasswordManager.
+            // Stored here because btnOK_Click reads the user and terminal ids back from ClientPasswordManager.
             ClientPasswordManager.UserId = userId;
+            ClientPasswordManager.TerminalId = terminalId;
             // Re-enabled on every show, because OK disables itself once it has sent a request.
             _frm.btnOK.Enabled = true;
             SetIdle(Settings.Default.Idle);

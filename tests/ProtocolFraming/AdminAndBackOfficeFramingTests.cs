@@ -70,6 +70,7 @@ namespace TALRANIA.Tests.ProtocolFraming
             }
 
             var parsedReady = new BODataReady(Assert.Single(frames));
+            Assert.Equal("RTBO", parsedReady.Instruct);
             Assert.Equal("bo1", parsedReady.UserId);
             Assert.Equal("PC9", parsedReady.ComputerName);
             Assert.Equal("C001", new BODataSubscribeClientId(subscription).ClientId);

@@ -115,7 +115,7 @@ namespace TALRANIA.ProtocolFraming.BackOffice
                 case eRTBOFramingState.stT:
                     if (dataByte == cSTX)
                     {
-                        _data.Clear();
+                        _data = new BackOfficeData() { Instruct = _data.Instruct, SequenceNumber = "", PacketType = "" };
                         rtbo_state = eRTBOFramingState.stSequenceNumber;
                     }
                     else if (dataByte == 'R')
@@ -148,12 +148,13 @@ namespace TALRANIA.ProtocolFraming.BackOffice
                 case eRTBOFramingState.stO:
                     if (dataByte == cSTX)
                     {
-                        _data.Clear();
+                        _data = new BackOfficeData() { Instruct = _data.Instruct, SequenceNumber = "", PacketType = "" };
                         rtbo_state = eRTBOFramingState.stSequenceNumber;
                     }
                     else if (dataByte == 'R')
                     {
                         rtbo_state = eRTBOFramingState.stR;
+                        _data.Instruct += dataByte;
                     }
                     else
                         rtbo_state = eRTBOFramingState.stIdle;

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+
+namespace TALRANIA.SecureMultiSocket
+{
+    /// <summary>
+    /// The payload of one message received on a channel.
+    /// </summary>
+    public class ReceiveEventArgs : EventArgs
+    {
+        private readonly List<byte> _ReceivedData;
+
+        public ReceiveEventArgs(byte[] data)
+        {
+            _ReceivedData = new List<byte>(data);
+        }
+
+        public List<byte> ReceivedData
+        {
+            get { return _ReceivedData; }
+        }
+    }
+
+    /// <summary>
+    /// Raised each time the connection to the server is made, first and after a reconnect.
+    /// </summary>
+    public class ConnectedEventArgs : EventArgs
+    {
+    }
+}
