@@ -1,8 +1,8 @@
 namespace TALRANIA.ProtocolFraming.RemoteTrading
 {
     /// <summary>
-    /// Packet types of the remote-trading frames. Replies go from the server to the terminal; the
-    /// last three are the terminal's requests.
+    /// Packet types of the remote-trading frames. Replies go from the server to the terminal; from
+    /// RTOrderSaveDataRequest on they are the terminal's requests.
     /// </summary>
     public enum EnumRemoteTradingFrame
     {
@@ -33,6 +33,12 @@ namespace TALRANIA.ProtocolFraming.RemoteTrading
         RTOrderSaveDataRequest = 24,
         RTOrderWithdrawData = 25,
         RTCheckConnectDataRequest = 26,
+        RTAllClientDataRequest = 27,
+        RTPriceFraksiDataRequest = 28,
+        RTTradeLimitDataRequest = 29,
+        RTStockBalanceDataRequest = 30,
+        RTClientPositionPortfolioDataRequest = 31,
+        RTClientPortfolioDetailDataRequest = 32,
     }
 
     /// <summary>
