@@ -11,5 +11,12 @@ namespace TALRANIA.Net.Data
         OrderEntryPriceSell,
         OrderEntryStockId,
         OrderbookClickPrice,
+        StockID,
+        StockBP,
+        StockQP,
+        COrderBook_BidPrice,
+        COrderBook_OfferPrice,
+        COrderBook_StockCode,
+        Price,
 	}
 }

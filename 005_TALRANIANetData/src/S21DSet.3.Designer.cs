@@ -1,6 +1,7 @@
 namespace TALRANIA.Net.Data {
     using System;
     using System.IO;
+    using LaporanGriya;
     
     
     /// <summary>

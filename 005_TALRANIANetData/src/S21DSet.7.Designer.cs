@@ -11,7 +11,6 @@ namespace TALRANIA.Net.Data {
     ///</summary>
     public partial class QuoteRow : global::System.Data.DataRow {
     
-        private QuoteDataTable tableQuote;
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int LowBidPrice {

@@ -672,7 +672,6 @@ namespace TALRANIA.Net.Data {
         #endregion
         
         #region StockRowClass
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class StockRow : global::System.Data.DataRow {
             
             /// <summary>

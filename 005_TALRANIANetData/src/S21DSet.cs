@@ -532,7 +532,7 @@ namespace TALRANIA.Net.Data {
 
         #endregion
 
-        private static LiveOrderEventArgs singleOrderArgs = new LiveOrderEventArgs();
+        private LiveOrderEventArgs singleOrderArgs = new LiveOrderEventArgs();
 
         #region ProcessRecivedData
 
