@@ -214,6 +214,18 @@ namespace PluginIntradayWs
             MySession.EnqueuePoolQueStr(html.ToString());
         }
 
+        /// <summary>
+        /// A trade moves its stock's prices, so each panel showing that stock redraws its summary.
+        /// </summary>
+        public void NewTradeData(TradeRecord trade)
+        {
+            for (int i = 0; i < stockCode.Length; i++)
+            {
+                if (stockCode[i] == trade.TradeData.SecurityCode)
+                    UpdateDataStock(numOb[i], DataFeedContainer.GetStockRecord(stockCode[i]));
+            }
+        }
+
         public void UpdateDataStock(string numOb, StockRecord st)
         {
             //draw stocksummary
@@ -540,6 +552,13 @@ namespace PluginIntradayWs
 
         public frmNewLiveTrade()
         {           
+        }
+
+        /// <summary>
+        /// The page has no content yet, so a trade pushed to it shows nothing.
+        /// </summary>
+        public void NewTradeData(TradeRecord trade)
+        {
         }
 
         #endregion

@@ -1,6 +1,5 @@
 using System;
 using GALRIVIO.PlainWebCommonTools;
-using GALRIVIO.PlainWebCommonTools.SupraFit2009;
 using System.Resources;
 using System.Text;
 using DataFeedBei;

@@ -1,5 +1,5 @@
 using System;
-using belnotec.JsonWebService;
+using GALRIVIO.JsonWebService;
 
 namespace PluginIntradayWs
 {

@@ -4,10 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using GALRIVIO.PlainWebCommonTools;
-using Model.Bei.Database;
-using Model.Bei.Database.Live;
-using Bei.Database.Live;
-using belnotec.JsonWebService;
+using GALRIVIO.JsonWebService;
 using System.Data.SqlClient;
 
 
@@ -21,11 +18,11 @@ namespace PluginIntradayWs
     /// parameters: the stock, start, count and price select the rows, and the colour parameters set
     /// the theme.
     /// </summary>
-    public class SellOrderDetail : belnotecForm
+    public class SellOrderDetail : asuForm
     {
         private IntradayWsProcess proc;
 
-        public belnotecTextMemo belnotecTextMemoOffer = new belnotecTextMemo();
+        public asuTextMemo belnotecTextMemoOffer = new asuTextMemo();
 
         private CommonFormProperties CProp = new CommonFormProperties();
 

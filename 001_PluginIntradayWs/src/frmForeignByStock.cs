@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using GALRIVIO.HttpServer;
 using GALRIVIO.PlainWebCommonTools;
 
-using JsonWebService;
+using GALRIVIO.JsonWebService;
 
 using DataFeedBei;
 

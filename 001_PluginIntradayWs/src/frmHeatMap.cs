@@ -79,9 +79,9 @@ namespace PluginIntradayWs
                     sb.Append("'" + i.ToString("d2") + "',");
                     sb.Append("'" + (j + 1).ToString("d2") + "',");
                     sb.Append("'" + rec.StockCode + "',");
-                    // ChangePercent is scaled by 100 and shown to one decimal, e.g. 0.0345 becomes
-                    // "3.5".
-                    sb.Append("'" + (rec.ChangePercent * 100d).ToString("f1") + "',");
+                    // ChangePercent is already in percent; it is shown to one decimal, e.g. 3.45
+                    // becomes "3.5".
+                    sb.Append("'" + rec.ChangePercent.ToString("f1") + "',");
                     sb.Append("'" + rec.ClosingPrice.ToString() + "'");
                     sb.Append(");");
                     MySession.EnqueuePoolQueStr(sb.ToString());

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using TeraSky.Net.Protocols.HTTP.Server;
+using GALRIVIO.HttpServer;
 using DataFeedBei;
 using System.Globalization;
 using GALRIVIO.PlainWebCommonTools;

@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using GALRIVIO.PlainWebCommonTools;
-using JsonWebService;
+using GALRIVIO.JsonWebService;
 
 using DataFeedBei;
 

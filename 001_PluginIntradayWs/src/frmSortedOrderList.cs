@@ -5,12 +5,11 @@ using System.Text;
 using GALRIVIO.PlainWebCommonTools;
 using DataFeedBei;
 using GALRIVIO.HttpServer;
-using DataFeedPlugin;
-using GALRIVIO.Plugin;
+using S21DatafeedPlugin;
 using System.Data;
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using GALRIVIO.WebService.Json;
+using GALRIVIO.JsonWebService;
 using System.Diagnostics;
 using Npgsql;
 

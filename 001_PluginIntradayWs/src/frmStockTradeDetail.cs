@@ -1,5 +1,4 @@
 using System;
-using GALRIVIO.Plugin;
 using DataFeedBei;
 using System.Windows.Forms;
 using GALRIVIO.PlainWebCommonTools;

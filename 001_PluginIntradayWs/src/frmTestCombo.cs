@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GALRIVIO.PlainWebCommonTools;
-using GALRIVIO.WebService.Json;
+using GALRIVIO.JsonWebService;
 using GALRIVIO.HttpServer;
 
 namespace PluginIntradayWs

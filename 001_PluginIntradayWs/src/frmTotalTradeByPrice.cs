@@ -5,25 +5,22 @@ using System.Text;
 using DataFeedBei;
 using GALRIVIO.HttpServer;
 using GALRIVIO.PlainWebCommonTools;
-using DataFeedPlugin;
-using GALRIVIO.Plugin;
+using S21DatafeedPlugin;
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using GALRIVIO.WebService.Json;
+using GALRIVIO.JsonWebService;
 
 namespace PluginIntradayWs
 {
     /// <summary>
-    /// Traded volume, frequency and value per price level for one stock, with totals. The four
-    /// memos are static, so every instance writes to the same controls and the latest load
-    /// overwrites the earlier ones.
+    /// Traded volume, frequency and value per price level for one stock, with totals.
     /// </summary>
     public class frmTotalTradeByPrice : GALRIVIO.PlainWebCommonTools.asuForm
     {
-        public static asuTextMemo asuTextMemoTTBP = new asuTextMemo();
-        public static asuTextMemo asuTextMemoTFreq = new asuTextMemo();
-        public static asuTextMemo asuTextMemoTVol = new asuTextMemo();
-        public static asuTextMemo asuTextMemoTVal = new asuTextMemo();
+        public asuTextMemo asuTextMemoTTBP = new asuTextMemo();
+        public asuTextMemo asuTextMemoTFreq = new asuTextMemo();
+        public asuTextMemo asuTextMemoTVol = new asuTextMemo();
+        public asuTextMemo asuTextMemoTVal = new asuTextMemo();
         CommonFormProperties CProp = new CommonFormProperties();
         private string paramColor = "";
         /// <summary>
@@ -141,7 +138,7 @@ namespace PluginIntradayWs
         /// sends as ''. Example: Volume 5000, SharesPerLot 100, Price 200 gives 50 lots and value
         /// 1,000,000.
         /// </summary>
-        public static string CreateTotalTradeData(StockRecord st, DataFeedBei.TotalTradeAtPrice[] trd)
+        public static string CreateTotalTradeData(StockRecord st, TotalTradeAtPrice[] trd)
         {
             StringBuilder sb = new StringBuilder();
             double allvol = 0.0;
@@ -214,9 +211,9 @@ namespace PluginIntradayWs
 
         /// <summary>
         /// Renders an HTML table of price, lots, frequency and value, and writes the totals to the
-        /// static memos. With no rows the table is empty and each total shows "0".
+        /// page's memos. With no rows the table is empty and each total shows "0".
         /// </summary>
-        public static string NewCreateTotalTradeData(StockRecord st, DataFeedBei.TotalTradeAtPrice[] trd)
+        public string NewCreateTotalTradeData(StockRecord st, TotalTradeAtPrice[] trd)
         {
             StringBuilder sb = new StringBuilder();
             double allvol = 0.0;

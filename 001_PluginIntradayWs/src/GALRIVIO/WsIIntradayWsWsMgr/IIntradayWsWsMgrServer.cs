@@ -65,6 +65,10 @@ namespace GALRIVIO.WsIIntradayWsWsMgr {
             {
                 TotalBuySellBrokerList(req);
             }
+            else if (req.UriC == "idxNewsList")
+            {
+                idxNewsList(req);
+            }
             else if (req.UriC == "TradeSummaryDaily")
             {
                 TradeSummaryDaily(req);

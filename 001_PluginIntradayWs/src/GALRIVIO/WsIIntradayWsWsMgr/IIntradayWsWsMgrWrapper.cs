@@ -175,29 +175,25 @@ namespace GALRIVIO.WsIIntradayWsWsMgr
             return JSON.Deserialize<PluginIntradayWs.TradeSummary[]>(__result);
 		}
 
-        /// <summary>
-        /// The price argument is not copied into the request, so price is sent as 0.
-        /// </summary>
         public PluginIntradayWs.MarketOrder[] BuyOrderDetail(string stock, int seq, int count, double price) {
             MarketOrder_Param __param = new MarketOrder_Param();
 			__param.stock = stock;
 			__param.seq = seq;
             __param.count = count;
-            string __result = ExecHttpPost("BuyOrderDetail", JSON.Serialize(__param));
+            __param.price = price;
+            string __result = ExecHttpPost("BuyOrderDetailList", JSON.Serialize(__param));
 			if(__result.StartsWith("ERROR"))
 				throw new Exception(__result);
             return JSON.Deserialize<PluginIntradayWs.MarketOrder[]>(__result);
 		}
 
-        /// <summary>
-        /// The price argument is not copied here either, as in BuyOrderDetail.
-        /// </summary>
         public PluginIntradayWs.MarketOrder[] SellOrderDetail(string stock, int seq, int count, double price) {
             MarketOrder_Param __param = new MarketOrder_Param();
 			__param.stock = stock;
 			__param.seq = seq;
             __param.count = count;
-            string __result = ExecHttpPost("SellOrderDetail", JSON.Serialize(__param));
+            __param.price = price;
+            string __result = ExecHttpPost("SellOrderDetailList", JSON.Serialize(__param));
 			if(__result.StartsWith("ERROR"))
 				throw new Exception(__result);
             return JSON.Deserialize<PluginIntradayWs.MarketOrder[]>(__result);
