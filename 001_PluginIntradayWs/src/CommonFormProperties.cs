@@ -74,7 +74,7 @@ namespace PluginIntradayWs
 			BrokerColorD="#5CDD5C";
 			AgriColor="#698B69";
 			MiningColor="#9370DB";
-			BasicIndColor="FF0000";
+			BasicIndColor="#FF0000";
 			MiscIndColor="#FF00FF";
 			ConsumerIndColor="#BBAB00";
 			PropertyColor="#969696";
