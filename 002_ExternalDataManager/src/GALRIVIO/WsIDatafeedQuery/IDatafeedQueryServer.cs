@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Net.Sockets;
 using GALRIVIO.JsonWebService;
+using GALRIVIO.HttpServer;
 using ExternalDataManager.Plugin.PluginWebServiceServer;
 
 namespace GALRIVIO.WsIDatafeedQuery

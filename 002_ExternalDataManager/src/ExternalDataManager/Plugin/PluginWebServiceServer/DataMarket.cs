@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Library.ProtocolFraming;
+using TALRANIA.ProtocolFraming;
 using IqpDataPoint;
 
 namespace ExternalDataManager.Plugin.PluginWebServiceServer

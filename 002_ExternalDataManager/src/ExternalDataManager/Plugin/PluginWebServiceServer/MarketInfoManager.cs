@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using IqpClient;
-using Library.ProtocolFraming.IqpFraming;
+using TALRANIA.ProtocolFraming.IqpFraming;
 using MySql.Data.MySqlClient;
 using System.Linq;
 
