@@ -22,7 +22,7 @@ namespace TALRANIA.Net
         private System.Windows.Forms.Timer tmrProcess = new System.Windows.Forms.Timer();
         private string lastStockId = "";
         private DateTime intradayStart = DateTime.Now;
-        private string intradayServer = "http://203.0.113.10:6666/";
+        private string intradayServer = Properties.Settings.Default.DatafeedQueryServer;
         private string oneDayChartServer = Program.defaultWebServerIntraday;
         private DateTime startPoint = DateTime.Now;
         private DateTime stopPoint = DateTime.Now;

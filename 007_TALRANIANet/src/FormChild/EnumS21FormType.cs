@@ -77,6 +77,7 @@ namespace TALRANIA.Net.FormChild
         Form903 = 903,
         Form904 = 904,
         Form905 = 905,
+        Form906 = 906,
         Form907 = 907,
         Form999Message = 999
     }

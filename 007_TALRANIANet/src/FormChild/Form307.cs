@@ -8,6 +8,7 @@ using TALRANIA.Net;
 using TALRANIA.Net.CustomizedControl;
 using TALRANIA.Net.Data;
 using TALRANIA.ProtocolFraming;
+using IqpFraming = TALRANIA.ProtocolFraming.IqpFraming;
 
 namespace TALRANIA.Net.FormChild
 {

@@ -327,11 +327,11 @@ namespace TALRANIA.Net.FormChild
         {
             // Without sign-in only the login prompt is shown, and the order has to be started
             // again afterwards.
-            if (Program.PINState == DataSignIn.Login)
+            if (Program.PINState == EnumPINState.TradingPassword)
             {
                 if (Get_Stock_Price_Data("Buy"))
                 {
-                    Program.AppFrmMain.PubDisplayForm(FormType.Buy);
+                    Program.AppFrmMain.PubDisplayForm(EnumFormName.frm009_Buy);
                 }
             }
             else
@@ -342,11 +342,11 @@ namespace TALRANIA.Net.FormChild
 
         private void tsmnSell_Click(object sender, EventArgs e)
         {
-            if (Program.PINState == DataSignIn.Login)
+            if (Program.PINState == EnumPINState.TradingPassword)
             {
                 if (Get_Stock_Price_Data("Sell"))
                 {
-                    Program.AppFrmMain.PubDisplayForm(FormType.Sell);
+                    Program.AppFrmMain.PubDisplayForm(EnumFormName.frm010_Sell);
                 }
             }
             else

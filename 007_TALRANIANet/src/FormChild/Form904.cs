@@ -86,99 +86,99 @@ namespace TALRANIA.Net.FormChild
             if (this.lastType != selectedIndex)
             {
                 this.lastType = selectedIndex;
-                TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.None;
+                TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.Non;
                 switch (selectedIndex)
                 {
                     case 1:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.A;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.VolumeRG;
                         // The grid is sorted before the request goes out, and every criterion
                         // sorts its column in descending order.
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["Volume"]);
                         break;
 
                     case 2:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.B;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.ValueRG;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["Value"]);
                         break;
 
                     case 3:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.C;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.FreqRG;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["Frequency"]);
                         break;
 
                     case 4:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.D;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.GainerRG;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["Change"]);
                         break;
 
                     case 5:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.E;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.LoserRG;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["Change"]);
                         break;
 
                     case 6:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.F;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.GainerPerRG;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["PercentChange"]);
                         break;
 
                     case 7:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.G;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.LoserPerRG;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["PercentChange"]);
                         break;
 
                     case 8:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.H;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.VolumeNonRG;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["Volume"]);
                         break;
 
                     case 9:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.I;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.ValueNonRG;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["Value"]);
                         break;
 
                     case 10:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.J;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.FreqNonRG;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["Frequency"]);
                         break;
 
                     case 11:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.K;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.GainerNonRG;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["Change"]);
                         break;
 
                     case 12:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.L;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.LoserNonRG;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["Change"]);
                         break;
 
                     case 13:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.M;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.GainerPerNonRG;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["PercentChange"]);
                         break;
 
                     case 14:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.N;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.LoserPerNonRG;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["PercentChange"]);
                         break;
 
                     case 15:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.O;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.VolumeBroker;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["Volume"]);
                         break;
 
                     case 0x10:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.P;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.ValueBroker;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["Value"]);
                         break;
 
                     case 0x11:
-                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.Q;
+                        none = TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.FreqBroker;
                         this.SortData(this.quote1.GridEXQuote.GridEX1.RootTable.Columns["Frequency"]);
                         break;
                 }
-                // Only indexes 1 to 17 set a type. Any other index leaves None and no request is
+                // Only indexes 1 to 17 set a type. Any other index leaves Non and no request is
                 // sent.
-                if (none != TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.None)
+                if (none != TALRANIA.ProtocolFraming.IqpFraming.EnumTop20Type.Non)
                 {
                     Program.IqpInfoComm.RequestTop20Data(none);
                 }

@@ -90,6 +90,7 @@ namespace TALRANIA.Net.FormChild
             new StFormList((int)EnumS21FormType.Form903, typeof(Form903).ToString(), EnumS21FormType.Form903, S21FormCategories.Singleton),
             new StFormList((int)EnumS21FormType.Form904, typeof(Form904).ToString(), EnumS21FormType.Form904, S21FormCategories.Singleton),
             new StFormList((int)EnumS21FormType.Form905, typeof(Form905).ToString(), EnumS21FormType.Form905, S21FormCategories.Singleton),
+            new StFormList((int)EnumS21FormType.Form906, typeof(Form906).ToString(), EnumS21FormType.Form906, S21FormCategories.Singleton),
             new StFormList((int)EnumS21FormType.Form907, typeof(Form907).ToString(), EnumS21FormType.Form907, S21FormCategories.Singleton),
             new StFormList((int)EnumS21FormType.Form999Message, typeof(Form999).ToString(), EnumS21FormType.Form999Message , S21FormCategories.Singleton)
 

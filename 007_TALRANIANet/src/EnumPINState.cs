@@ -1,0 +1,31 @@
+namespace TALRANIA.Net
+{
+    /// <summary>
+    /// How far the user has logged on: Program.PINState. Buy and sell windows open only in
+    /// TradingPassword, which the server's log-on reply to the PIN sets.
+    /// </summary>
+    public enum EnumPINState
+    {
+        None,
+        TradingPassword
+    }
+
+    /// <summary>
+    /// Forms the children ask the main window to open (PubDisplayForm). Each value is the form's
+    /// number, as in EnumS21FormType.
+    /// </summary>
+    public enum EnumFormName
+    {
+        frm009_Buy = 9,
+        frm010_Sell = 10
+    }
+}
+
+// Namespaces the forms name in their using lines; they hold nothing the forms use.
+namespace TALRANIA.Net.Events { }
+namespace TALRANIA.Net.BusinessLayer { }
+namespace TALRANIA.Net.Model { }
+namespace TALRANIA.Net.ManagerData { }
+namespace TALRANIA.Net.DataManager { }
+namespace TALRANIA.Net.any { }
+namespace TALRANIA.Net.IndepFunc { }

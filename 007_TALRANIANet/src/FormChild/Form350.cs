@@ -1,0 +1,13 @@
+namespace TALRANIA.Net.FormChild
+{
+    /// <summary>
+    /// Trade List. Its content is not in the first commit: an empty window with its caption.
+    /// </summary>
+    public class Form350 : FormChild
+    {
+        public Form350()
+        {
+            Text = "Trade List";
+        }
+    }
+}

@@ -1,0 +1,386 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Text;
+using System.Windows.Forms;
+using TALRANIA.LayoutTools;
+using TALRANIA.Net.Communication;
+using TALRANIA.Net.Data;
+using TALRANIA.Net.FormChild;
+using TALRANIA.Net.Properties;
+
+namespace TALRANIA.Net.FormParent
+{
+    /// <summary>
+    /// The terminal's main window (Program.AppFrmMain): the MDI container of the child windows, its
+    /// menu, log-on, the status bar, the workspace, and the helpers the children call.
+    /// </summary>
+    public class FormMain : Form
+    {
+        /// <summary>
+        /// The windows the menu offers, one line each: those with content.
+        /// </summary>
+        private static readonly KeyValuePair<EnumS21FormType, string>[] MenuForms =
+        {
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form000StockView, "Stock View"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form600OrderBook, "Order Book"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form302PriceByTime, "One Day Chart"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form307Top20, "Top20 List"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form308IDXSpecialNotation, "IDX Special Notation"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form700LiveOrder, "Live Order"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form704LiveTrade, "Live Trade"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form803JSXIndex, "Local Sectoral Indices"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form804RegionalIndex, "Regional Indices"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form807ForeignExchange, "Currency Rate"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form813TradeActivity, "Trade Activity"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form901, "Dashboard 3 Order Books"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form902, "Dashboard 8 Order Books"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form904, "Dashboard Top20 and Live Trade"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form906, "Dashboard 5 Order Books"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form011AmmendBuy, "Order Ammend Buy"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form012AmmendSell, "Order Ammend Sell"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form021Withdraw, "Order Withdraw"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form69WithdrawCashStock, "Withdraw Cash"),
+            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form299ArmsList, "Smart Order List"),
+        };
+
+        private readonly FormsCollectionManager formsManager;
+        private readonly AlertHandler alertHandler = new AlertHandler();
+        private readonly ToolStripStatusText statusText = new ToolStripStatusText();
+        private readonly Timer tmrStatus = new Timer();
+        private PortfolioLoader portfolioLoader;
+        private string logOnText = "not logged on";
+        private int ticks;
+
+        public event EventHandler<EventArgs> OnFilterLiveTarde;
+
+        public FormMain()
+        {
+            Text = "TALRANIA";
+            IsMdiContainer = true;
+            WindowState = FormWindowState.Maximized;
+            Size = new Size(1200, 800);
+
+            MenuStrip menu = new MenuStrip();
+            ToolStripMenuItem file = new ToolStripMenuItem("&File");
+            file.DropDownItems.Add("&Log On...", null, delegate { MenuLoginClick(); });
+            file.DropDownItems.Add("&Save Workspace", null, delegate { formsManager.CheckIn(); });
+            file.DropDownItems.Add("&Restore Workspace", null, delegate { formsManager.Checkout(); });
+            file.DropDownItems.Add("Grid &Font...", null, delegate { ChooseFont(); });
+            file.DropDownItems.Add(new ToolStripSeparator());
+            file.DropDownItems.Add("E&xit", null, delegate { Close(); });
+            ToolStripMenuItem windows = new ToolStripMenuItem("&Windows");
+            foreach (KeyValuePair<EnumS21FormType, string> form in MenuForms)
+            {
+                int number = (int)form.Key;
+                windows.DropDownItems.Add(form.Value, null, delegate { DisplayMenuForm(number); });
+            }
+            menu.Items.Add(file);
+            menu.Items.Add(windows);
+            menu.MdiWindowListItem = windows;
+            MainMenuStrip = menu;
+
+            StatusStrip status = new StatusStrip();
+            statusText.AutoSize = false;
+            statusText.Size = new Size(900, 20);
+            status.Items.Add(statusText);
+            Controls.Add(status);
+            Controls.Add(menu);
+
+            formsManager = new FormsCollectionManager("Workspace", new FileRepositoryManager(Program.TempsPath + "workspace"), this);
+
+            Program.DSetTALRANIA.OnLoginData += delegate { logOnText = "logged on as " + Program.DSetTALRANIA.LoginData.UserId; };
+            Program.DSetTALRANIA.OnLoginDenied += delegate { logOnText = "log-on denied"; };
+            Program.DSetTALRANIA.OnOneDataLiveTrade += DSetTALRANIA_OnOneDataLiveTrade;
+
+            tmrStatus.Interval = 1000;
+            tmrStatus.Tick += tmrStatus_Tick;
+            Load += FormMain_Load;
+        }
+
+        /// <summary>
+        /// The order windows (001 to 099) act for the logged-on user: before log-on they ask for
+        /// it instead, as the buy and sell windows do.
+        /// </summary>
+        private void DisplayMenuForm(int number)
+        {
+            if (number > 0 && number < 100 && Program.PINState != EnumPINState.TradingPassword)
+            {
+                MenuLoginClick();
+                return;
+            }
+            formsManager.DisplayForm(number);
+        }
+
+        private void FormMain_Load(object sender, EventArgs e)
+        {
+            Program.Connect();
+            UpdateStatus();
+            tmrStatus.Start();
+        }
+
+        /// <summary>
+        /// Once a second: tries the server again while it was never reached, refreshes the stock
+        /// lists and the status bar; every 30 s while logged on, checks the connection.
+        /// </summary>
+        private void tmrStatus_Tick(object sender, EventArgs e)
+        {
+            ticks++;
+            if (!Program.Connected && ticks % 3 == 0)
+            {
+                Program.Connect();
+            }
+            if (Program.PINState == EnumPINState.TradingPassword && ticks % 30 == 0)
+            {
+                Program.DSetTALRANIA.SendRTCheckConnectData();
+                Program.DSetTALRANIA.SendMICheckConnect();
+            }
+            Program.RefreshLists();
+            UpdateStatus();
+        }
+
+        private void UpdateStatus()
+        {
+            string server = Settings.Default.ServerHost + ":" + Settings.Default.ServerPort;
+            string text = (Program.Connected ? "Connected to server " : "Not connected to server ") + server + " | " + logOnText;
+            if (portfolioLoader != null)
+            {
+                text += " | clients: " + portfolioLoader.Progress + (portfolioLoader.IsHasAllClient ? " (loaded)" : "");
+            }
+            statusText.theText = text;
+        }
+
+        #region Log-on
+        /// <summary>
+        /// Asks the user and password, then the PIN (FormPin sends the log-on and waits for the
+        /// server's reply). On success the server sends the user's rights on the RT channel and
+        /// the portfolio is loaded.
+        /// </summary>
+        public void MenuLoginClick()
+        {
+            if (!Program.Connected)
+            {
+                MessageBox.Show("Not connected to the server.", "Log On");
+                return;
+            }
+            string user, password;
+            if (!AskUserPassword(out user, out password)) return;
+
+            string terminal = Environment.MachineName;
+            Program.DSetTALRANIA.LoginData.UserId = user;
+            Program.DSetTALRANIA.LoginData.Password = password;
+            Program.DSetTALRANIA.LoginData.TerminalId = terminal;
+            WritetoText.loginTerminal = terminal;
+
+            if (FormPin.ShowDialog(user, terminal) != DialogResult.OK)
+            {
+                Program.PINState = EnumPINState.None;
+                logOnText = "log-on refused";
+                UpdateStatus();
+                return;
+            }
+            Program.PINState = EnumPINState.TradingPassword;
+            logOnText = "logged on as " + user;
+
+            if (portfolioLoader != null) portfolioLoader.Destroy();
+            portfolioLoader = new PortfolioLoader(user, Program.RTradeComm, Program.DSetTALRANIA);
+            portfolioLoader.StartGettingPortfolio();
+            requestBotList();
+            if (alertHandler.IsAlertWatch())
+            {
+                if (Program.InterestingLiveTrade < 1) Program.IqpInfoComm.InterestingOnLiveTrade();
+                Program.InterestingLiveTrade++;
+            }
+            UpdateStatus();
+        }
+
+        private static bool AskUserPassword(out string user, out string password)
+        {
+            using (Form dialog = new Form())
+            {
+                TextBox txtUser = new TextBox { Location = new Point(90, 12), Width = 150 };
+                TextBox txtPassword = new TextBox { Location = new Point(90, 40), Width = 150, UseSystemPasswordChar = true };
+                Button btnOK = new Button { Text = "OK", Location = new Point(84, 72), DialogResult = DialogResult.OK };
+                Button btnCancel = new Button { Text = "Cancel", Location = new Point(165, 72), DialogResult = DialogResult.Cancel };
+                dialog.Controls.AddRange(new Control[]
+                {
+                    new Label { Text = "User ID", Location = new Point(12, 15), AutoSize = true }, txtUser,
+                    new Label { Text = "Password", Location = new Point(12, 43), AutoSize = true }, txtPassword,
+                    btnOK, btnCancel
+                });
+                dialog.Text = "Log On";
+                dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
+                dialog.StartPosition = FormStartPosition.CenterParent;
+                dialog.ClientSize = new Size(256, 108);
+                dialog.AcceptButton = btnOK;
+                dialog.CancelButton = btnCancel;
+                bool ok = dialog.ShowDialog() == DialogResult.OK && txtUser.Text.Trim() != "";
+                user = txtUser.Text.Trim().ToUpper(CultureInfo.InvariantCulture);
+                password = txtPassword.Text;
+                return ok;
+            }
+        }
+        #endregion
+
+        #region Members the children call
+        public double doubletryparse(string text)
+        {
+            return Program.DSetTALRANIA.doubletryparse(text);
+        }
+
+        public void PubDisplayForm(EnumFormName form)
+        {
+            formsManager.DisplayForm((int)form);
+        }
+
+        /// <summary>
+        /// Asks the server for the whole quote of a stock and for its order book.
+        /// </summary>
+        public void send_quote_subscribtion_Stock(string stock)
+        {
+            if (string.IsNullOrEmpty(stock)) return;
+            send_Index_Subscribtion(new string[] { stock });
+            TALRANIA.ProtocolFraming.IqpFraming.RequestBestQuoteOrderBookFrameData request = new TALRANIA.ProtocolFraming.IqpFraming.RequestBestQuoteOrderBookFrameData();
+            request.StockCode = stock;
+            Program.AllComm.SendDataIqp(Program.IqpInfoComm.AldaBexFraming.CreateFrame(request, 0));
+        }
+
+        /// <summary>
+        /// Asks the server for the whole quote (every field) of up to 20 codes.
+        /// </summary>
+        public void send_Index_Subscribtion(string[] codes)
+        {
+            TALRANIA.ProtocolFraming.IqpFraming.SubscribtionFrameData subscription = new TALRANIA.ProtocolFraming.IqpFraming.SubscribtionFrameData();
+            foreach (string code in codes) subscription.SubscribeStock(code);
+            for (int field = 0; field < 128; field++)
+            {
+                subscription.SubscribeField((TALRANIA.ProtocolFraming.IqpFraming.EnumQuoteFieldIdCode)field);
+            }
+            Program.AllComm.SendDataIqp(Program.IqpInfoComm.AldaBexFraming.CreateFrame(subscription, 0));
+        }
+
+        /// <summary>One price step up, by the step of the band the price is in.</summary>
+        public string PriceUp(double price)
+        {
+            double floor = PriceFraksi.FloorPriceFraksi(price);
+            return (floor + PriceStep(floor, false)).ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>One price step down, by the step of the band just below the price.</summary>
+        public string PriceDown(double price)
+        {
+            double floor = PriceFraksi.FloorPriceFraksi(price);
+            return Math.Max(floor - PriceStep(floor, true), 0).ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The step of the band holding the price (from the server's price fractions, else the
+        /// fixed table). below: the band of the prices just under it.
+        /// </summary>
+        private static double PriceStep(double price, bool below)
+        {
+            double step = PriceFraksi.AllPriceFraksi[0].Fraksi;
+            double from = -1;
+            foreach (S21DSet.PriceFraksiRow row in Program.DSetTALRANIA.PriceFraksi)
+            {
+                if ((below ? row.PriceFrom < price : row.PriceFrom <= price) && row.PriceFrom > from)
+                {
+                    from = row.PriceFrom;
+                    step = row.Fraksi;
+                }
+            }
+            if (from < 0)
+            {
+                foreach (PriceFraksi band in PriceFraksi.AllPriceFraksi)
+                {
+                    if (below ? band.Price < price : band.Price <= price) step = band.Fraksi;
+                }
+            }
+            return step;
+        }
+
+        /// <summary>
+        /// The order's expiry code: "1" day, "S" session, "6" good till a date (order booking).
+        /// </summary>
+        public string GetOrderExpire(RadioButton day, RadioButton session, RadioButton gtc, bool isNegotiated, string boardId, string stockId)
+        {
+            if (session.Checked) return "S";
+            if (gtc.Checked) return "6";
+            return "1";
+        }
+
+        /// <summary>
+        /// When the order expires: the end of the current session for "S", else the close of the
+        /// given date (today when empty), as "MM/dd/yyyy HH:mm:ss".
+        /// </summary>
+        public string GetExpireTime(string orderExpire, string date)
+        {
+            DateTime day = DateTime.Today;
+            if (!string.IsNullOrEmpty(date)) DateTime.TryParse(date, out day);
+            string time = orderExpire == "S" && DateTime.Now.Hour < 12 ? " 12:00:00" : " 16:15:00";
+            return day.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + time;
+        }
+
+        /// <summary>
+        /// The client's debt as a percentage of the liquidity value of its stocks: buys not paid
+        /// by deposit, AC and sells; mode 2 adds the open bids and the given amount.
+        /// </summary>
+        public double GetCurrentRatio(string clientId, int mode, double amount)
+        {
+            S21DSet.Client_CashRow cash = Program.DSetTALRANIA.Client_Cash.FindByClientID(clientId);
+            if (cash == null) return 0;
+            double debt = doubletryparse(cash.Buy) - doubletryparse(cash.Deposit) - doubletryparse(cash.AC) - doubletryparse(cash.Sell);
+            if (mode == 2) debt += doubletryparse(cash.Bid) + amount;
+            if (debt <= 0) return 0;
+            double collateral = 0;
+            foreach (S21DSet.Client_StockRow stock in Program.DSetTALRANIA.Client_Stock.Select("ClientID = '" + clientId.Replace("'", "''") + "'"))
+            {
+                collateral += stock.LqValue;
+            }
+            return collateral > 0 ? debt / collateral * 100 : 100;
+        }
+
+        public bool ShowBotMessage
+        {
+            get { return Program.ArmsHandler.ShowBotMessage; }
+            set { Program.ArmsHandler.ShowBotMessage = value; }
+        }
+
+        /// <summary>
+        /// Asks the bot server for the user's bots; they arrive on the Arm channel, ended by
+        /// "EndBotList".
+        /// </summary>
+        public void requestBotList()
+        {
+            Program.AllComm.SendDataArm(Encoding.UTF8.GetBytes("BotList\u0002" + Program.DSetTALRANIA.LoginData.UserId + "\u0002"));
+        }
+
+        public void FilterLivetrade()
+        {
+            if (OnFilterLiveTarde != null) OnFilterLiveTarde(this, EventArgs.Empty);
+        }
+        #endregion
+
+        private void DSetTALRANIA_OnOneDataLiveTrade(object sender, LiveTradeDataEArgs e)
+        {
+            if (!alertHandler.IsAlertWatch()) return;
+            foreach (LiveTradeDataProperties trade in e.LiveTradeDataList)
+            {
+                alertHandler.CheckListAlert(trade.Code, trade.TradePrice, trade.TradeDate, trade.TradeTime);
+            }
+        }
+
+        private void ChooseFont()
+        {
+            using (FontDialog dialog = new FontDialog())
+            {
+                dialog.Font = Program.CurrentFontSetting.FontType;
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    Program.SetFont(dialog.Font, Program.CurrentFontSetting.FontColor);
+                }
+            }
+        }
+    }
+}
