@@ -10,9 +10,12 @@ using STOCKCHARTXLib;
 
 namespace AxSTOCKCHARTXLib
 {
-    public class AxStockChartX : Control
+    public class AxStockChartX : Control, System.ComponentModel.ISupportInitialize
     {
         private const double NullValue = -987654321d;
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         private class Series
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Text;
@@ -19,30 +18,31 @@ namespace TALRANIA.Net.FormParent
     public class FormMain : Form
     {
         /// <summary>
-        /// The windows the menu offers, one line each: those with content.
+        /// The windows the menu offers, one line each: those with content. Those marked open after
+        /// log-on: the order windows, and the ones that start on the server's stock list.
         /// </summary>
-        private static readonly KeyValuePair<EnumS21FormType, string>[] MenuForms =
+        private static readonly MenuForm[] MenuForms =
         {
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form000StockView, "Stock View"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form600OrderBook, "Order Book"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form302PriceByTime, "One Day Chart"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form307Top20, "Top20 List"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form308IDXSpecialNotation, "IDX Special Notation"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form700LiveOrder, "Live Order"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form704LiveTrade, "Live Trade"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form803JSXIndex, "Local Sectoral Indices"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form804RegionalIndex, "Regional Indices"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form807ForeignExchange, "Currency Rate"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form813TradeActivity, "Trade Activity"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form901, "Dashboard 3 Order Books"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form902, "Dashboard 8 Order Books"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form904, "Dashboard Top20 and Live Trade"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form906, "Dashboard 5 Order Books"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form011AmmendBuy, "Order Ammend Buy"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form012AmmendSell, "Order Ammend Sell"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form021Withdraw, "Order Withdraw"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form69WithdrawCashStock, "Withdraw Cash"),
-            new KeyValuePair<EnumS21FormType, string>(EnumS21FormType.Form299ArmsList, "Smart Order List"),
+            new MenuForm(EnumS21FormType.Form000StockView, "Stock View", false),
+            new MenuForm(EnumS21FormType.Form600OrderBook, "Order Book", false),
+            new MenuForm(EnumS21FormType.Form302PriceByTime, "One Day Chart", true),
+            new MenuForm(EnumS21FormType.Form307Top20, "Top20 List", false),
+            new MenuForm(EnumS21FormType.Form308IDXSpecialNotation, "IDX Special Notation", false),
+            new MenuForm(EnumS21FormType.Form700LiveOrder, "Live Order", false),
+            new MenuForm(EnumS21FormType.Form704LiveTrade, "Live Trade", false),
+            new MenuForm(EnumS21FormType.Form803JSXIndex, "Local Sectoral Indices", false),
+            new MenuForm(EnumS21FormType.Form804RegionalIndex, "Regional Indices", false),
+            new MenuForm(EnumS21FormType.Form807ForeignExchange, "Currency Rate", false),
+            new MenuForm(EnumS21FormType.Form813TradeActivity, "Trade Activity", false),
+            new MenuForm(EnumS21FormType.Form901, "Dashboard 3 Order Books", false),
+            new MenuForm(EnumS21FormType.Form902, "Dashboard 8 Order Books", false),
+            new MenuForm(EnumS21FormType.Form904, "Dashboard Top20 and Live Trade", false),
+            new MenuForm(EnumS21FormType.Form906, "Dashboard 5 Order Books", false),
+            new MenuForm(EnumS21FormType.Form011AmmendBuy, "Order Ammend Buy", true),
+            new MenuForm(EnumS21FormType.Form012AmmendSell, "Order Ammend Sell", true),
+            new MenuForm(EnumS21FormType.Form021Withdraw, "Order Withdraw", true),
+            new MenuForm(EnumS21FormType.Form69WithdrawCashStock, "Withdraw Cash", true),
+            new MenuForm(EnumS21FormType.Form299ArmsList, "Smart Order List", true),
         };
 
         private readonly FormsCollectionManager formsManager;
@@ -71,10 +71,10 @@ namespace TALRANIA.Net.FormParent
             file.DropDownItems.Add(new ToolStripSeparator());
             file.DropDownItems.Add("E&xit", null, delegate { Close(); });
             ToolStripMenuItem windows = new ToolStripMenuItem("&Windows");
-            foreach (KeyValuePair<EnumS21FormType, string> form in MenuForms)
+            foreach (MenuForm form in MenuForms)
             {
-                int number = (int)form.Key;
-                windows.DropDownItems.Add(form.Value, null, delegate { DisplayMenuForm(number); });
+                MenuForm menuForm = form;
+                windows.DropDownItems.Add(form.Caption, null, delegate { DisplayMenuForm(menuForm); });
             }
             menu.Items.Add(file);
             menu.Items.Add(windows);
@@ -100,17 +100,30 @@ namespace TALRANIA.Net.FormParent
         }
 
         /// <summary>
-        /// The order windows (001 to 099) act for the logged-on user: before log-on they ask for
-        /// it instead, as the buy and sell windows do.
+        /// Before log-on a window marked so asks for it instead, as the buy and sell windows do.
         /// </summary>
-        private void DisplayMenuForm(int number)
+        private void DisplayMenuForm(MenuForm form)
         {
-            if (number > 0 && number < 100 && Program.PINState != EnumPINState.TradingPassword)
+            if (form.AfterLogOn && Program.PINState != EnumPINState.TradingPassword)
             {
                 MenuLoginClick();
                 return;
             }
-            formsManager.DisplayForm(number);
+            formsManager.DisplayForm((int)form.Form);
+        }
+
+        private struct MenuForm
+        {
+            public EnumS21FormType Form;
+            public string Caption;
+            public bool AfterLogOn;
+
+            public MenuForm(EnumS21FormType form, string caption, bool afterLogOn)
+            {
+                Form = form;
+                Caption = caption;
+                AfterLogOn = afterLogOn;
+            }
         }
 
         private void FormMain_Load(object sender, EventArgs e)
