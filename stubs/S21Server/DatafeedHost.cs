@@ -124,7 +124,7 @@ namespace S21Server
 
         static double Num(string s) { return double.Parse(s, CultureInfo.InvariantCulture); }
 
-        static IEnumerable<string[]> Read(string folder, string file)
+        internal static IEnumerable<string[]> Read(string folder, string file)
         {
             return File.ReadAllLines(Path.Combine(folder, file))
                 .Where(l => l.Trim() != "" && !l.StartsWith("#"))

@@ -46,5 +46,25 @@ namespace S21Server.Properties {
                 return ((bool)(this["InitializePlugins"]));
             }
         }
+        
+        /// <summary>Port of the terminals' channels (SecureMultiSocket), on 127.0.0.1.</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("5021")]
+        public int Port {
+            get {
+                return ((int)(this["Port"]));
+            }
+        }
+        
+        /// <summary>The broker whose terminals connect: the broker code of their orders on the market.</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("AK")]
+        public string BrokerCode {
+            get {
+                return ((string)(this["BrokerCode"]));
+            }
+        }
     }
 }
