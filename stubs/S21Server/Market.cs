@@ -222,6 +222,7 @@ namespace S21Server
                 Traded(t.TradeData);
             }
             Changes(st);
+            if (prev != null && prev.Req.StockId != r.StockId) Changes(Stock(prev.Req.StockId));
         }
 
         /// <summary>Why the order is refused, or null.</summary>

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using TALRANIA.Net.Common;
 using TALRANIA.Net.Communication;
@@ -72,12 +73,13 @@ namespace TALRANIA.Tests.S21Server
         }
     }
 
-    /// <summary>A terminal as the program wires one: its socket, S21DSet fed by RTCommunication
-    /// and by the IQP framing, log-on through ClientPasswordManager.</summary>
+    /// <summary>A terminal as the program wires one: its socket, S21DSet fed by RTCommunication,
+    /// the IQP framing and the Arm records, log-on through ClientPasswordManager.</summary>
     public class Terminal
     {
         public readonly SecureClientSocket Socket = new SecureClientSocket();
         public readonly S21DSet Data = new S21DSet();
+        public readonly RTCommunication Rt = new RTCommunication();
         readonly IqpProtocolFraming iqp = new IqpProtocolFraming();
         readonly RemoteTradingFraming rt = new RemoteTradingFraming();
         bool initialized;
@@ -87,8 +89,9 @@ namespace TALRANIA.Tests.S21Server
             iqp.OnQuoteFrame += (s, e) => Data.PushQueueQuote(e.QuoteData);
             iqp.OnTradeFrame += (s, e) => Data.PushQueueTrade(e.TradeData);
             Socket.OnReceiveDataIqp += (s, e) => { lock (iqp) foreach (byte b in e.ReceivedData) iqp.ProcessStream((char)b); };
-            RTCommunication comm = new RTCommunication { DataQueue = Data };
-            comm.Initialize(Socket);
+            Socket.OnReceiveDataArm += (s, e) => Data.PushQueueARMSBot(Encoding.UTF8.GetString(e.ReceivedData.ToArray()).Split('\u0003'));
+            Rt.DataQueue = Data;
+            Rt.Initialize(Socket);
             Socket.Connect("127.0.0.1", port);
         }
 
@@ -105,6 +108,11 @@ namespace TALRANIA.Tests.S21Server
             replies.TryTake(out result, 5000);
             manager.OnLogOnReplied -= reply;
             return result;
+        }
+
+        public void Arm(params string[] fields)
+        {
+            Socket.SendDataArm(Encoding.UTF8.GetBytes(string.Join("\u0002", fields) + "\u0002"));
         }
 
         public void Send(TALRANIA.ProtocolFraming.IFramingData frame)
@@ -142,6 +150,7 @@ namespace TALRANIA.Tests.S21Server
                 Data.ProcessCommandRT();
                 Data.ProcessQueueQuote();
                 Data.ProcessQueueTrade();
+                Data.ProcessCommandARMSBots();
             }
             Assert.True(done());
         }
@@ -230,6 +239,33 @@ namespace TALRANIA.Tests.S21Server
             buyer.Until(() => trades.Count == 1 && buyer.Row("1").OrderStatus == "P" && buyer.Row("1").DoneLot == "2");
             Assert.Equal(new object[] { "BBBB", 505.0, 200.0, "AK", "AK" }, new object[] { trades[0].Code, trades[0].TradePrice, trades[0].TradeVolume, trades[0].Buyer, trades[0].Seller });
             buyer.Until(() => buyer.Data.Quote.FindByCode("BBBB").LastTradedPrice == 505);
+
+            string balance = null;
+            seller.Data.OnStockBalanceLastData += (s, e) => balance = e.Balance;
+            seller.Rt.RequestStockBalanceClient("C2", "BBBB");
+            seller.Rt.RequestClientPortfolioDetail(DateTime.Now, "C2");
+            seller.Until(() => balance == "9800" && seller.Data.Client_Stock.FindByClientIDStockID("C2", "BBBB") != null);
+            Assert.Equal("200", seller.Data.Client_Stock.FindByClientIDStockID("C2", "BBBB").Sell);
+        }
+
+        [Fact]
+        public void BotsAreCreatedListedAndDeleted()
+        {
+            Terminal t = new Terminal(host.Port);
+            Assert.Equal("1", t.LogOn("u1", "pw1"));
+            List<string> seen = new List<string>();
+            t.Data.OnARMSBotsData += (s, b) => seen.Add(b.BotId + " " + b.ClientId + " " + b.StockID + " " + b.State);
+            t.Data.OnARMSCreatedBotsSuccess += (s, e) => seen.Add("created");
+            t.Data.OnARMSCreatedBotsFail += (s, e) => seen.Add("not created");
+            t.Data.OnARMSDeleteBotsSuccess += (s, e) => seen.Add("deleted");
+            t.Data.OnARMSDeleteBotsFail += (s, e) => seen.Add("not deleted");
+            t.Arm("CreateBot", "AAAA dip@Rebound", "C1", "AAAA", "B", "Q.56<990", "Q.24", "5", "20991231", "u1");
+            t.Arm("CreateBot", "Not mine", "C2", "AAAA", "B", "Q.56<990", "Q.24", "5", "20991231", "u1");
+            t.Arm("BotList", "u1");
+            t.Arm("DeleteBot", "C1", "1", "B0001", "u1");
+            t.Arm("DeleteBot", "C1", "1", "B0001", "u1");
+            t.Until(() => seen.Count == 5);
+            Assert.Equal(new[] { "created", "not created", "1 C1 AAAA ACTIVE", "deleted", "not deleted" }, seen);
         }
     }
 }
