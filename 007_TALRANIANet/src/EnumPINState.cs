@@ -1,12 +1,13 @@
 namespace TALRANIA.Net
 {
     /// <summary>
-    /// How far the user has logged on: Program.PINState. Buy and sell windows open only in
-    /// TradingPassword, which the server's log-on reply to the PIN sets.
+    /// How far the user has logged on: Program.PINState. Login: the server took the user's
+    /// password; TradingPassword: it took the PIN too. Buy and sell windows open only then.
     /// </summary>
     public enum EnumPINState
     {
         None,
+        Login,
         TradingPassword
     }
 

@@ -4,10 +4,12 @@ using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using TALRANIA.LayoutTools;
+using TALRANIA.Net.Common;
 using TALRANIA.Net.Communication;
 using TALRANIA.Net.Data;
 using TALRANIA.Net.FormChild;
 using TALRANIA.Net.Properties;
+using TALRANIA.ProtocolFraming.Administrator;
 
 namespace TALRANIA.Net.FormParent
 {
@@ -90,8 +92,6 @@ namespace TALRANIA.Net.FormParent
 
             formsManager = new FormsCollectionManager("Workspace", new FileRepositoryManager(Program.TempsPath + "workspace"), this);
 
-            Program.DSetTALRANIA.OnLoginData += delegate { logOnText = "logged on as " + Program.DSetTALRANIA.LoginData.UserId; };
-            Program.DSetTALRANIA.OnLoginDenied += delegate { logOnText = "log-on denied"; };
             Program.DSetTALRANIA.OnOneDataLiveTrade += DSetTALRANIA_OnOneDataLiveTrade;
 
             tmrStatus.Interval = 1000;
@@ -144,7 +144,7 @@ namespace TALRANIA.Net.FormParent
             {
                 Program.Connect();
             }
-            if (Program.PINState == EnumPINState.TradingPassword && ticks % 30 == 0)
+            if (Program.PINState != EnumPINState.None && ticks % 30 == 0)
             {
                 Program.DSetTALRANIA.SendRTCheckConnectData();
                 Program.DSetTALRANIA.SendMICheckConnect();
@@ -166,9 +166,10 @@ namespace TALRANIA.Net.FormParent
 
         #region Log-on
         /// <summary>
-        /// Asks the user and password, then the PIN (FormPin sends the log-on and waits for the
-        /// server's reply). On success the server sends the user's rights on the RT channel and
-        /// the portfolio is loaded.
+        /// Logs on in two steps: the user and password (the server then sends the user's rights
+        /// and the market lists on the RT channel, and the portfolio is loaded), then the PIN in
+        /// FormPin, which opens the order windows. With the password already taken, only the PIN
+        /// is asked.
         /// </summary>
         public void MenuLoginClick()
         {
@@ -177,24 +178,45 @@ namespace TALRANIA.Net.FormParent
                 MessageBox.Show("Not connected to the server.", "Log On");
                 return;
             }
+            if (Program.PINState == EnumPINState.None && !LogOnUser()) return;
+
+            if (FormPin.ShowDialog(Program.DSetTALRANIA.LoginData.UserId, Program.DSetTALRANIA.LoginData.TerminalId) == DialogResult.OK)
+            {
+                Program.PINState = EnumPINState.TradingPassword;
+                logOnText = "logged on as " + Program.DSetTALRANIA.LoginData.UserId;
+            }
+            UpdateStatus();
+        }
+
+        private bool LogOnUser()
+        {
             string user, password;
-            if (!AskUserPassword(out user, out password)) return;
+            if (!AskUserPassword(out user, out password)) return false;
 
             string terminal = Environment.MachineName;
+            AdminLogOnReply reply = null;
+            EventHandler<AdminResultEventArgs> onReply = delegate (object sender, AdminResultEventArgs e) { reply = new AdminLogOnReply(e.Result); };
+            ClientPasswordManager.Instance.OnLogOnReplied += onReply;
+            ClientPasswordManager.Instance.LogOn(user, password, terminal);
+            // The reply comes on the receive thread; the window keeps answering while it waits.
+            for (DateTime until = DateTime.Now.AddSeconds(10); reply == null && DateTime.Now < until; System.Threading.Thread.Sleep(20))
+            {
+                Application.DoEvents();
+            }
+            ClientPasswordManager.Instance.OnLogOnReplied -= onReply;
+            if (reply == null || reply.Result != "1")
+            {
+                logOnText = reply == null ? "no answer to the log-on" : "log-on refused";
+                UpdateStatus();
+                return false;
+            }
+
             Program.DSetTALRANIA.LoginData.UserId = user;
             Program.DSetTALRANIA.LoginData.Password = password;
             Program.DSetTALRANIA.LoginData.TerminalId = terminal;
             WritetoText.loginTerminal = terminal;
-
-            if (FormPin.ShowDialog(user, terminal) != DialogResult.OK)
-            {
-                Program.PINState = EnumPINState.None;
-                logOnText = "log-on refused";
-                UpdateStatus();
-                return;
-            }
-            Program.PINState = EnumPINState.TradingPassword;
-            logOnText = "logged on as " + user;
+            Program.PINState = EnumPINState.Login;
+            logOnText = "logged on as " + user + " (no PIN)";
 
             if (portfolioLoader != null) portfolioLoader.Destroy();
             portfolioLoader = new PortfolioLoader(user, Program.RTradeComm, Program.DSetTALRANIA);
@@ -205,7 +227,7 @@ namespace TALRANIA.Net.FormParent
                 if (Program.InterestingLiveTrade < 1) Program.IqpInfoComm.InterestingOnLiveTrade();
                 Program.InterestingLiveTrade++;
             }
-            UpdateStatus();
+            return true;
         }
 
         private static bool AskUserPassword(out string user, out string password)
@@ -229,7 +251,7 @@ namespace TALRANIA.Net.FormParent
                 dialog.AcceptButton = btnOK;
                 dialog.CancelButton = btnCancel;
                 bool ok = dialog.ShowDialog() == DialogResult.OK && txtUser.Text.Trim() != "";
-                user = txtUser.Text.Trim().ToUpper(CultureInfo.InvariantCulture);
+                user = txtUser.Text.Trim();
                 password = txtPassword.Text;
                 return ok;
             }
