@@ -25,8 +25,8 @@ namespace TALRANIA.Net
 
         private List<AlertData> ListAlert = new List<AlertData>();
 
-        private string path = Path.GetDirectoryName(Application.ExecutablePath) + "\\Alert.txt";
-        private string pathAlert = Path.GetDirectoryName(Application.ExecutablePath) + "\\SettingAlertSmart.txt";
+        private string path = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Alert.txt");
+        private string pathAlert = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "SettingAlertSmart.txt");
         public AlertHandler()
         {
             LoadAlertSetting();

@@ -22,6 +22,8 @@ namespace TALRANIA.Net.CustomizedControl
         private double LotInShare;
 
         private AmmendVar _ammendB;
+        /// <summary>Set by SetNewOrder: a new order (Form009), not an amendment of one.</summary>
+        private bool newOrder;
 
         /// <summary>
         /// Holds the result of InitSavingAB that BtnAmmendBClick copies into the request. IsSave
@@ -255,6 +257,37 @@ namespace TALRANIA.Net.CustomizedControl
         }
 
         /// <summary>
+        /// Readies the panel for a new buy order (Form009): there is no old order, so the order
+        /// goes out with OrderId and PrevOrderId "0"; the client, stock and board are chosen on the
+        /// new side, which starts on the given stock and price.
+        /// </summary>
+        public void SetNewOrder(string stockId, string price)
+        {
+            newOrder = true;
+            currentOrderID = "0";
+            btnAmmendB.Text = "Buy";
+            cboClientIDNewAB.Enabled = true;
+            txtStockIDNewAB.Enabled = txtBoardNewAB.Enabled = true;
+            txtStockIDNewAB.ReadOnly = txtBoardNewAB.ReadOnly = false;
+            txtStockIDNewAB.Leave += txtStockIDNewAB_Leave;
+            txtBoardNewAB.Text = "RG";
+            txtStockIDNewAB.Text = stockId;
+            txtPriceNewAB.Text = string.IsNullOrEmpty(price) ? "0" : price;
+            txtStockIDNewAB_Leave(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// A new order's stock: its lot size, its order book, and the amount and trade limit again.
+        /// </summary>
+        private void txtStockIDNewAB_Leave(object sender, EventArgs e)
+        {
+            txtStockIDNewAB.Text = txtStockIDNewAB.Text.Trim().ToUpper();
+            LotInShare = Program.LotInShare(txtStockIDNewAB.Text);
+            cOrderBook.StockCode = txtStockIDNewAB.Text;
+            txtLotNewAB_TextChanged(sender, e);
+        }
+
+        /// <summary>
         /// Enter and Down move to the next control and Up moves to the previous one, so the form
         /// can be driven from the keyboard.
         /// </summary>
@@ -293,7 +326,7 @@ namespace TALRANIA.Net.CustomizedControl
 
             if (_ammendB.IsSave)
             {
-                S21DSet.OrderRow RowOrderOldB = S21DSet.Helper.Order.GetSingleByOrderID(currentOrderID);
+                S21DSet.OrderRow RowOrderOldB = newOrder ? null : S21DSet.Helper.Order.GetSingleByOrderID(currentOrderID);
 
                 string strComplianceId = "";
                 S21DSet.ClientRow cRow = Program.DSetTALRANIA.Client.FindByClientID(this.cboClientIDNewAB.Text);
@@ -310,7 +343,7 @@ namespace TALRANIA.Net.CustomizedControl
                 if (chkConfirm.Checked)
                 {
                     DialogResult result;
-                    string msg = "AMEND" + "\r" +
+                    string msg = (newOrder ? "BUY" : "AMEND") + "\r" +
                                  "STOCKID : " + this.txtStockIDNewAB.Text + "\r" +
                                  "PRICE   : " + this.txtPriceNewAB.Text + "\r" +
                                  "LOT     : " + this.txtLotNewAB.Text;
@@ -329,29 +362,29 @@ namespace TALRANIA.Net.CustomizedControl
                 string expTime = Program.AppFrmMain.GetExpireTime(strOrderExpire, "");
 
                 RTOrderSaveDataRequest savingOrderModel = new RTOrderSaveDataRequest();
-                savingOrderModel.OrderId = RowOrderOldB.OrderID.ToString();
+                savingOrderModel.OrderId = newOrder ? "0" : RowOrderOldB.OrderID.ToString();
                 // The post-increment sends the current number and leaves the next one for the
                 // following order.
                 savingOrderModel.ClientOrderId = (Program.DSetTALRANIA.ClientOrderId++).ToString();
-                savingOrderModel.MarketOrderId = RowOrderOldB.MarketOrderID;
+                savingOrderModel.MarketOrderId = newOrder ? "0" : RowOrderOldB.MarketOrderID;
                 savingOrderModel.OrderDate = System.DateTime.Now.ToString("MM/dd/yy");
-                savingOrderModel.MarketId = RowOrderOldB.MarketID;
-                savingOrderModel.BoardId = this.txtBoardAB.Text;
+                savingOrderModel.MarketId = newOrder ? "BEJ" : RowOrderOldB.MarketID;
+                savingOrderModel.BoardId = this.txtBoardNewAB.Text;
                 savingOrderModel.BrokerId = this.txtCounterpartAB.Text;
                 savingOrderModel.BuySell = "B";
                 savingOrderModel.OrderType = "RG";
                 savingOrderModel.OrderExpire = strOrderExpire;
                 savingOrderModel.ExpireTime = expTime;
-                savingOrderModel.StockId = this.txtStockIDAB.Text;
+                savingOrderModel.StockId = this.txtStockIDNewAB.Text;
                 // Stock IDs containing "-W" are sent with stock type "WR"; all others are sent as
                 // "RG".
-                savingOrderModel.StockType = this.txtStockIDAB.Text.ToUpper().Contains("-W") ? "WR" : "RG";
+                savingOrderModel.StockType = this.txtStockIDNewAB.Text.ToUpper().Contains("-W") ? "WR" : "RG";
                 savingOrderModel.StockOptionId = "";
                 savingOrderModel.Scriptless = "1";
                 savingOrderModel.LotInShare = LotInShare.ToString();
                 savingOrderModel.Advertisement = "0";
                 savingOrderModel.ClientId = this.cboClientIDNewAB.Text;
-                savingOrderModel.InvestorType = RowOrderOldB.Nationality;
+                savingOrderModel.InvestorType = newOrder ? cRow.Nationality : RowOrderOldB.Nationality;
                 savingOrderModel.CurrencyId = "IDR";
                 savingOrderModel.CounterpartUserId = "";
                 savingOrderModel.CounterpartInvestorType = "";
@@ -383,9 +416,9 @@ namespace TALRANIA.Net.CustomizedControl
                 savingOrderModel.Counter = "0";
                 savingOrderModel.TotalCounterSplit = "1";
                 savingOrderModel.OldLot = this.txtLotNewAB.Value.ToString();
-                savingOrderModel.PrevOrderId = RowOrderOldB.OrderID.ToString();
+                savingOrderModel.PrevOrderId = newOrder ? "0" : RowOrderOldB.OrderID.ToString();
                 savingOrderModel.ComplianceID = strComplianceId;
-                savingOrderModel.PrevDoneVolume = RowOrderOldB.DoneVolume;
+                savingOrderModel.PrevDoneVolume = newOrder ? "0" : RowOrderOldB.DoneVolume;
 
                 // Pending changes in the local order table are committed before the frame is sent
                 // and the new order row is added.
@@ -487,9 +520,16 @@ namespace TALRANIA.Net.CustomizedControl
             }
             else
             {
-                // A basket order ("B") keeps its status and gets save status "a". Any other order
-                // is sent with save status "A" and order status "a".
-                if (this.txtStatusAB.Text.Trim().ToUpper() == "B")
+                // A new order is sent with save status "O" and order status "o". A basket order
+                // ("B") keeps its status and gets save status "a". Any other order is sent with
+                // save status "A" and order status "a".
+                if (newOrder)
+                {
+                    basketOrder = "0";
+                    saveStatus = "O";
+                    orderStatus = "o";
+                }
+                else if (this.txtStatusAB.Text.Trim().ToUpper() == "B")
                 {
                     basketOrder = "1";
                     saveStatus = "a";
@@ -541,7 +581,7 @@ namespace TALRANIA.Net.CustomizedControl
         private void requestTradeLimit()
         {
             string rClientID = cboClientIDNewAB.Text;
-            string rStockID = txtStockIDAB.Text;
+            string rStockID = txtStockIDNewAB.Text;
             double rLiquidity = 0;
 
             S21DSet.StockRow sRow;

@@ -45,6 +45,8 @@ namespace TALRANIA.Net.CustomizedControl
         }
         private AmmendVar _ammendS;
         private double LotInShare;
+        /// <summary>Set by SetNewOrder: a new order (Form010), not an amendment of one.</summary>
+        private bool newOrder;
         #endregion
         #region New Ammend
 
@@ -133,7 +135,7 @@ namespace TALRANIA.Net.CustomizedControl
             // Balance events for any other client or stock are ignored. Matching ignores case and
             // surrounding spaces.
             if (e.ClientID.ToUpper().Trim() != cboClientIDNewAS.Text.ToUpper().Trim()) return;
-            if (e.StockID.ToUpper().Trim() != txtStockIDAS.Text.ToUpper().Trim()) return;
+            if (e.StockID.ToUpper().Trim() != txtStockIDNewAS.Text.ToUpper().Trim()) return;
 
             double SB = 0, volOrd = 0, doneVol = 0;
             double.TryParse(txtVolumeAS.Text, out volOrd);
@@ -165,7 +167,7 @@ namespace TALRANIA.Net.CustomizedControl
             if (_ammendS.IsSave)
             {
 
-                var dr = S21DSet.Helper.Order.GetSingleByOrderID(currentOrderID);
+                var dr = newOrder ? null : S21DSet.Helper.Order.GetSingleByOrderID(currentOrderID);
                 var dc = Program.DSetTALRANIA.Client.FindByClientID(cboClientIDNewAS.Text);
                 string complianceId = "";
                 if (dc != null) complianceId = dc.ComplianceID;
@@ -181,7 +183,7 @@ namespace TALRANIA.Net.CustomizedControl
                 {
                     //Start Confirmation
                     System.Windows.Forms.DialogResult dialogResult;
-                    string message = "AMEND" + "\r" +
+                    string message = (newOrder ? "SELL" : "AMEND") + "\r" +
                         "STOCKID : " + txtStockIDNewAS.Text + "\r" +
                         "PRICE   : " + txtPriceNewAS.Text + "\r" +
                         "LOT     : " + txtLotNewAS.Text;
@@ -209,29 +211,29 @@ namespace TALRANIA.Net.CustomizedControl
 
                 #endregion
 
-                // OrderId and PrevOrderId both carry the existing order's id. ClientOrderId
-                // post-increments the shared counter, so each send gets a new id.
+                // OrderId and PrevOrderId both carry the existing order's id, "0" for a new order.
+                // ClientOrderId post-increments the shared counter, so each send gets a new id.
                 RTOrderSaveDataRequest framing = new RTOrderSaveDataRequest
                 {
-                    OrderId = dr.OrderID.ToString(),
+                    OrderId = newOrder ? "0" : dr.OrderID.ToString(),
                     ClientOrderId = (Program.DSetTALRANIA.ClientOrderId++).ToString(),
-                    MarketOrderId = dr.MarketOrderID,
+                    MarketOrderId = newOrder ? "0" : dr.MarketOrderID,
                     OrderDate = DateTime.Now.ToString("MM/dd/yy"),
-                    MarketId = dr.MarketID,
-                    BoardId = txtBoardAS.Text,
+                    MarketId = newOrder ? "BEJ" : dr.MarketID,
+                    BoardId = txtBoardNewAS.Text,
                     BrokerId = txtCounterpartAS.Text,
                     BuySell = "S",
                     OrderType = "RG",
                     OrderExpire = OrderExpire,
                     ExpireTime = ExpireTime,
-                    StockId = txtStockIDAS.Text,
-                    StockType = txtStockIDAS.Text.ToUpper().Contains("-W") ? "WR" : "RG",
+                    StockId = txtStockIDNewAS.Text,
+                    StockType = txtStockIDNewAS.Text.ToUpper().Contains("-W") ? "WR" : "RG",
                     StockOptionId = "",
                     Scriptless = "1",
                     LotInShare = LotInShare.ToString(),
                     Advertisement = "0",
                     ClientId = cboClientIDNewAS.Text,
-                    InvestorType = dr.Nationality,
+                    InvestorType = newOrder ? dc.Nationality : dr.Nationality,
                     CurrencyId = "IDR",
                     CounterpartUserId = "",
                     CounterpartInvestorType = "",
@@ -263,9 +265,9 @@ namespace TALRANIA.Net.CustomizedControl
                     Counter = "0",
                     TotalCounterSplit = "1",
                     OldLot = txtLotAS.Value.ToString(),
-                    PrevOrderId = dr.OrderID.ToString(),
+                    PrevOrderId = newOrder ? "0" : dr.OrderID.ToString(),
                     ComplianceID = complianceId,
-                    PrevDoneVolume = dr.DoneVolume
+                    PrevDoneVolume = newOrder ? "0" : dr.DoneVolume
                 };
 
                 // The frame is sent first, and only then is the order added to the local data set.
@@ -355,6 +357,13 @@ namespace TALRANIA.Net.CustomizedControl
                 show_warming_message_box("Short Sell, Order Canceled!");
                 return;
             }
+            else if (newOrder)
+            {
+                // A new order is sent with save status "O" and order status "o".
+                basketOrder = "0";
+                saveStatus = "O";
+                orderStatus = "o";
+            }
             else if (txtStatusAS.Text.ToUpper() == "B")
             {
                 basketOrder = "1";
@@ -375,6 +384,39 @@ namespace TALRANIA.Net.CustomizedControl
             // This is the only place IsSave becomes true.
             isSave = true;
             _ammendS = new AmmendVar(isSave, saveStatus, orderStatus, basketOrder, orderExpire, expireTime, doneVolume);
+        }
+
+        /// <summary>
+        /// Readies the panel for a new sell order (Form010): there is no old order, so the order
+        /// goes out with OrderId and PrevOrderId "0"; the client, stock and board are chosen on the
+        /// new side, which starts on the given stock and price.
+        /// </summary>
+        public void SetNewOrder(string stockId, string price)
+        {
+            newOrder = true;
+            currentOrderID = "0";
+            btnAmmendS.Text = "Sell";
+            cboClientIDNewAS.Enabled = true;
+            txtStockIDNewAS.Enabled = txtBoardNewAS.Enabled = true;
+            txtStockIDNewAS.ReadOnly = txtBoardNewAS.ReadOnly = false;
+            txtStockIDNewAS.Leave += txtStockIDNewAS_Leave;
+            txtBoardNewAS.Text = "RG";
+            txtStockIDNewAS.Text = stockId;
+            txtPriceNewAS.Text = string.IsNullOrEmpty(price) ? "0" : price;
+            txtStockIDNewAS_Leave(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// A new order's stock: its lot size, its order book, the amount, and the client's balance
+        /// of it again.
+        /// </summary>
+        private void txtStockIDNewAS_Leave(object sender, EventArgs e)
+        {
+            txtStockIDNewAS.Text = txtStockIDNewAS.Text.Trim().ToUpper();
+            LotInShare = Program.LotInShare(txtStockIDNewAS.Text);
+            cOrderBook.StockCode = txtStockIDNewAS.Text;
+            txtLotNewAS_TextChanged(sender, e);
+            cboClientIDNewAS_SelectedIndexChanged(sender, e);
         }
 
         public void SetFilterCondition(string orderId)

@@ -1,4 +1,5 @@
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using TALRANIA.LayoutTools;
 
@@ -27,11 +28,27 @@ namespace TALRANIA.Net.CustomizedControl
         private void OrderListAll_Load(object sender, System.EventArgs e)
         {
             if (DesignMode) return;
+            if (File.Exists(Program.LayoutsPath + "OrderList.gxl"))
+            {
+                using (Stream stream = new FileStream(Program.LayoutsPath + "OrderList.gxl", FileMode.Open))
+                {
+                    gridEXAdvOrderList.GridEXObject.LoadLayoutFile(stream);
+                }
+            }
             gridEXAdvOrderList.DataSource = new DataView(Program.DSetTALRANIA.Order, "", "OrderID DESC", DataViewRowState.CurrentRows);
+            gridEXAdvOrderList.GridEX1.SelectionChanged += GridEX1_SelectionChanged;
+        }
+
+        /// <summary>The chosen order is the one the amend and order-detail windows open on.</summary>
+        private void GridEX1_SelectionChanged(object sender, System.EventArgs e)
+        {
+            Janus.Windows.GridEX.GridEXRow row = gridEXAdvOrderList.GridEX1.GetRow();
+            if (row != null && row.Cells["OrderID"].Value != null) Program.OrderId = row.Cells["OrderID"].Value.ToString();
         }
 
         public void DestroyEvents()
         {
+            gridEXAdvOrderList.GridEX1.SelectionChanged -= GridEX1_SelectionChanged;
             gridEXAdvOrderList.DataSource = null;
         }
     }

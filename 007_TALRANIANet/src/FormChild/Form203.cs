@@ -1,13 +1,12 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// RT Order. Its content is not in the first commit: an empty window with its caption.
+    /// RT orders: the market's orders of the user's clients (RT_Order).
     /// </summary>
-    public class Form203 : FormChild
+    public class Form203 : FormChildGrid
     {
-        public Form203()
+        public Form203() : base("RT Order List", null, () => Program.DSetTALRANIA.RT_Order)
         {
-            Text = "RT Order";
         }
     }
 }

@@ -1,13 +1,12 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Trade List. Its content is not in the first commit: an empty window with its caption.
+    /// Trades of the user's clients (RT_Trade).
     /// </summary>
-    public class Form204 : FormChild
+    public class Form204 : FormChildGrid
     {
-        public Form204()
+        public Form204() : base("Trade List", null, () => Program.DSetTALRANIA.RT_Trade)
         {
-            Text = "Trade List";
         }
     }
 }

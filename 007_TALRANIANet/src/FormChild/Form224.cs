@@ -1,13 +1,13 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// GTC Order List. Its content is not in the first commit: an empty window with its caption.
+    /// GTC orders: the orders kept until a date (order booking, expiry "G").
     /// </summary>
-    public class Form224 : FormChild
+    public class Form224 : FormChildGrid
     {
-        public Form224()
+        public Form224() : base("GTC Order List", "OrderList.gxl", () => Program.DSetTALRANIA.Order)
         {
-            Text = "GTC Order List";
+            Load += delegate { Filter("OrderExpire", "G"); };
         }
     }
 }

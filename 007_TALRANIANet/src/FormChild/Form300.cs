@@ -1,13 +1,12 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Trade List. Its content is not in the first commit: an empty window with its caption.
+    /// Trade List: the intraday web server's page frmTradeList.
     /// </summary>
-    public class Form300 : FormChild
+    public class Form300 : FormChildBrowser
     {
-        public Form300()
+        public Form300() : base("Trade List", "frmTradeList?start=0&count=200", "stock")
         {
-            Text = "Trade List";
         }
     }
 }

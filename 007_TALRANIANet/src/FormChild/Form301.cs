@@ -1,13 +1,12 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Volume By Price. Its content is not in the first commit: an empty window with its caption.
+    /// Volume by Price: the intraday web server's page frmTotalTradeByPrice.
     /// </summary>
-    public class Form301 : FormChild
+    public class Form301 : FormChildBrowser
     {
-        public Form301()
+        public Form301() : base("Volume by Price", "frmTotalTradeByPrice", "stock")
         {
-            Text = "Volume By Price";
         }
     }
 }

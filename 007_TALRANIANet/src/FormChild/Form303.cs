@@ -1,13 +1,12 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Net Buy Sell. Its content is not in the first commit: an empty window with its caption.
+    /// Broker Net Buy Sell by Stock: the intraday web server's page frmBrokerTransactionByStock.
     /// </summary>
-    public class Form303 : FormChild
+    public class Form303 : FormChildBrowser
     {
-        public Form303()
+        public Form303() : base("Broker Net Buy Sell by Stock", "frmBrokerTransactionByStock", "stock")
         {
-            Text = "Net Buy Sell";
         }
     }
 }

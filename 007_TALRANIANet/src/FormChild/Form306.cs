@@ -1,13 +1,12 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Market Summary. Its content is not in the first commit: an empty window with its caption.
+    /// Market Summary: the intraday web server's page frmMarketSummary.
     /// </summary>
-    public class Form306 : FormChild
+    public class Form306 : FormChildBrowser
     {
-        public Form306()
+        public Form306() : base("Market Summary", "frmMarketSummary")
         {
-            Text = "Market Summary";
         }
     }
 }

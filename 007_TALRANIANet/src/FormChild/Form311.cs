@@ -1,13 +1,12 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Signal Buy Sell. Its content is not in the first commit: an empty window with its caption.
+    /// Buy and sell signals (SignalBuySell).
     /// </summary>
-    public class Form311 : FormChild
+    public class Form311 : FormChildGrid
     {
-        public Form311()
+        public Form311() : base("Signal Buy Sell", null, () => Program.DSetTALRANIA.SignalBuySell)
         {
-            Text = "Signal Buy Sell";
         }
     }
 }

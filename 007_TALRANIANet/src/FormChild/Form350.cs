@@ -1,13 +1,12 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Trade List. Its content is not in the first commit: an empty window with its caption.
+    /// Trade List: the intraday web server's page frmTradeList.
     /// </summary>
-    public class Form350 : FormChild
+    public class Form350 : FormChildBrowser
     {
-        public Form350()
+        public Form350() : base("Trade List", "frmTradeList?start=0&count=200", "stock")
         {
-            Text = "Trade List";
         }
     }
 }

@@ -1,13 +1,12 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Volume By Price. Its content is not in the first commit: an empty window with its caption.
+    /// Volume by Price: the intraday web server's page frmNewTotalTradeByPrice.
     /// </summary>
-    public class Form351 : FormChild
+    public class Form351 : FormChildBrowser
     {
-        public Form351()
+        public Form351() : base("Volume by Price", "frmNewTotalTradeByPrice", "stock")
         {
-            Text = "Volume By Price";
         }
     }
 }

@@ -1,13 +1,12 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Net Buy Sell. Its content is not in the first commit: an empty window with its caption.
+    /// Stock Net Buy Sell by Broker: the intraday web server's page frmStockTransactionByBroker.
     /// </summary>
-    public class Form352 : FormChild
+    public class Form352 : FormChildBrowser
     {
-        public Form352()
+        public Form352() : base("Stock Net Buy Sell by Broker", "frmStockTransactionByBroker", "broker")
         {
-            Text = "Net Buy Sell";
         }
     }
 }

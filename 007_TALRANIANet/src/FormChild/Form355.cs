@@ -1,13 +1,12 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Order Tracking. Its content is not in the first commit: an empty window with its caption.
+    /// Order Tracking: the intraday web server's page frmOrderTracking.
     /// </summary>
-    public class Form355 : FormChild
+    public class Form355 : FormChildBrowser
     {
-        public Form355()
+        public Form355() : base("Order Tracking", "frmOrderTracking", "stock", "price")
         {
-            Text = "Order Tracking";
         }
     }
 }

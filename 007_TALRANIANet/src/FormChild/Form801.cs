@@ -1,13 +1,12 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// IDX News. Its content is not in the first commit: an empty window with its caption.
+    /// IDX News: the intraday web server's page frmIDXNews.
     /// </summary>
-    public class Form801 : FormChild
+    public class Form801 : FormChildBrowser
     {
-        public Form801()
+        public Form801() : base("IDX News", "frmIDXNews")
         {
-            Text = "IDX News";
         }
     }
 }

@@ -1,13 +1,12 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// All Brokers. Its content is not in the first commit: an empty window with its caption.
+    /// The brokers of the exchange (Broker).
     /// </summary>
-    public class Form805 : FormChild
+    public class Form805 : FormChildGrid
     {
-        public Form805()
+        public Form805() : base("All Brokers", null, () => Program.DSetTALRANIA.Broker)
         {
-            Text = "All Brokers";
         }
     }
 }

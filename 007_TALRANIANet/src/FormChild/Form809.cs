@@ -1,13 +1,12 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Trade Confirmation. Its content is not in the first commit: an empty window with its caption.
+    /// Trades of the user's clients to confirm (RT_Trade).
     /// </summary>
-    public class Form809 : FormChild
+    public class Form809 : FormChildGrid
     {
-        public Form809()
+        public Form809() : base("Trade Confirmation", null, () => Program.DSetTALRANIA.RT_Trade)
         {
-            Text = "Trade Confirmation";
         }
     }
 }

@@ -1,13 +1,14 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Portfolio. Its content is not in the first commit: an empty window with its caption.
+    /// Portfolio cash: the cash position of the user's clients (Client_Cash). Opening it asks the
+    /// server for each client's portfolio again.
     /// </summary>
-    public class Form810 : FormChild
+    public class Form810 : FormChildGrid
     {
-        public Form810()
+        public Form810() : base("Portfolio Cash", null, () => Program.DSetTALRANIA.Client_Cash)
         {
-            Text = "Portfolio";
+            Load += delegate { Form101.RequestPortfolio(); };
         }
     }
 }

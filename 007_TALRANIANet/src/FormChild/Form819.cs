@@ -1,13 +1,14 @@
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Order Detail. Its content is not in the first commit: an empty window with its caption.
+    /// Order detail: the order chosen in an order list (Program.OrderId), one Order row.
     /// </summary>
-    public class Form819 : FormChild
+    public class Form819 : FormChildGrid
     {
-        public Form819()
+        public Form819() : base("Order Detail", null, () => Program.DSetTALRANIA.Order)
         {
-            Text = "Order Detail";
+            int orderId;
+            Load += delegate { Filter("OrderID", int.TryParse(Program.OrderId, out orderId) ? orderId : -1); };
         }
     }
 }

@@ -1,13 +1,34 @@
+using System;
+using System.Windows.Forms;
+using TALRANIA.Net.Data;
+
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Message. Its content is not in the first commit: an empty window with its caption.
+    /// Messages: the server's RT messages as the data set raises them (OnMessage), newest on top.
     /// </summary>
     public class Form999 : FormChild
     {
+        private readonly ListBox lstMessage = new ListBox();
+
         public Form999()
         {
+            SuspendLayout();
+            lstMessage.Dock = DockStyle.Fill;
+            lstMessage.Name = "lstMessage";
+            ClientSize = new System.Drawing.Size(500, 200);
+            Controls.Add(lstMessage);
             Text = "Message";
+            Controls.SetChildIndex(lstMessage, 0);
+            ResumeLayout(false);
+            Program.DSetTALRANIA.OnMessage += DSetTALRANIA_OnMessage;
+            Activated += delegate { Program.LastActiveForm = this; };
+            FormClosed += delegate { Program.DSetTALRANIA.OnMessage -= DSetTALRANIA_OnMessage; };
+        }
+
+        private void DSetTALRANIA_OnMessage(object sender, RTMessageEventArgs e)
+        {
+            lstMessage.Items.Insert(0, DateTime.Now.ToString("HH:mm:ss") + "  " + e.Data.Message);
         }
     }
 }

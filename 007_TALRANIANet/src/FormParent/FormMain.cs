@@ -20,31 +20,57 @@ namespace TALRANIA.Net.FormParent
     public class FormMain : Form
     {
         /// <summary>
-        /// The windows the menu offers, one line each: those with content. Those marked open after
-        /// log-on: the order windows, and the ones that start on the server's stock list.
+        /// The windows the menus offer, one line each: those with content, under the menu named
+        /// first. Those marked open after log-on: the order windows, and the ones that start on the
+        /// server's stock list.
         /// </summary>
         private static readonly MenuForm[] MenuForms =
         {
-            new MenuForm(EnumS21FormType.Form000StockView, "Stock View", false),
-            new MenuForm(EnumS21FormType.Form600OrderBook, "Order Book", false),
-            new MenuForm(EnumS21FormType.Form302PriceByTime, "One Day Chart", true),
-            new MenuForm(EnumS21FormType.Form307Top20, "Top20 List", false),
-            new MenuForm(EnumS21FormType.Form308IDXSpecialNotation, "IDX Special Notation", false),
-            new MenuForm(EnumS21FormType.Form700LiveOrder, "Live Order", false),
-            new MenuForm(EnumS21FormType.Form704LiveTrade, "Live Trade", false),
-            new MenuForm(EnumS21FormType.Form803JSXIndex, "Local Sectoral Indices", false),
-            new MenuForm(EnumS21FormType.Form804RegionalIndex, "Regional Indices", false),
-            new MenuForm(EnumS21FormType.Form807ForeignExchange, "Currency Rate", false),
-            new MenuForm(EnumS21FormType.Form813TradeActivity, "Trade Activity", false),
-            new MenuForm(EnumS21FormType.Form901, "Dashboard 3 Order Books", false),
-            new MenuForm(EnumS21FormType.Form902, "Dashboard 8 Order Books", false),
-            new MenuForm(EnumS21FormType.Form904, "Dashboard Top20 and Live Trade", false),
-            new MenuForm(EnumS21FormType.Form906, "Dashboard 5 Order Books", false),
-            new MenuForm(EnumS21FormType.Form011AmmendBuy, "Order Ammend Buy", true),
-            new MenuForm(EnumS21FormType.Form012AmmendSell, "Order Ammend Sell", true),
-            new MenuForm(EnumS21FormType.Form021Withdraw, "Order Withdraw", true),
-            new MenuForm(EnumS21FormType.Form69WithdrawCashStock, "Withdraw Cash", true),
-            new MenuForm(EnumS21FormType.Form299ArmsList, "Smart Order List", true),
+            new MenuForm("&Market", EnumS21FormType.Form000StockView, "Stock View", false),
+            new MenuForm("&Market", EnumS21FormType.Form600OrderBook, "Order Book", false),
+            new MenuForm("&Market", EnumS21FormType.Form302PriceByTime, "One Day Chart", true),
+            new MenuForm("&Market", EnumS21FormType.Form354NewChart, "Chart", true),
+            new MenuForm("&Market", EnumS21FormType.Form307Top20, "Top20 List", false),
+            new MenuForm("&Market", EnumS21FormType.Form308IDXSpecialNotation, "IDX Special Notation", false),
+            new MenuForm("&Market", EnumS21FormType.Form700LiveOrder, "Live Order", false),
+            new MenuForm("&Market", EnumS21FormType.Form704LiveTrade, "Live Trade", false),
+            new MenuForm("&Market", EnumS21FormType.Form803JSXIndex, "Local Sectoral Indices", false),
+            new MenuForm("&Market", EnumS21FormType.Form804RegionalIndex, "Regional Indices", false),
+            new MenuForm("&Market", EnumS21FormType.Form807ForeignExchange, "Currency Rate", false),
+            new MenuForm("&Market", EnumS21FormType.Form805AllBrokers, "All Brokers", false),
+            new MenuForm("&Market", EnumS21FormType.Form311SignalBuySell, "Signal Buy Sell", false),
+            new MenuForm("&Market", EnumS21FormType.Form813TradeActivity, "Trade Activity", false),
+            new MenuForm("&Market", EnumS21FormType.Form901, "Dashboard 3 Order Books", false),
+            new MenuForm("&Market", EnumS21FormType.Form902, "Dashboard 8 Order Books", false),
+            new MenuForm("&Market", EnumS21FormType.Form904, "Dashboard Top20 and Live Trade", false),
+            new MenuForm("&Market", EnumS21FormType.Form906, "Dashboard 5 Order Books", false),
+            new MenuForm("&Pages", EnumS21FormType.Form300TradeList, "Trade List", false),
+            new MenuForm("&Pages", EnumS21FormType.Form350TradeList, "Trade List 2", false),
+            new MenuForm("&Pages", EnumS21FormType.Form301VolumeByPrice, "Volume by Price", false),
+            new MenuForm("&Pages", EnumS21FormType.Form351VolumeByPrice, "Volume by Price 2", false),
+            new MenuForm("&Pages", EnumS21FormType.Form303NetBuySell, "Broker Net Buy Sell by Stock", false),
+            new MenuForm("&Pages", EnumS21FormType.Form352NetBuySell, "Stock Net Buy Sell by Broker", false),
+            new MenuForm("&Pages", EnumS21FormType.Form306MarketSummary, "Market Summary", false),
+            new MenuForm("&Pages", EnumS21FormType.Form355OrderTracking, "Order Tracking", false),
+            new MenuForm("&Pages", EnumS21FormType.Form801IDXNews, "IDX News", false),
+            new MenuForm("&Trade", EnumS21FormType.Form009Buy, "Buy", true),
+            new MenuForm("&Trade", EnumS21FormType.Form010Sell, "Sell", true),
+            new MenuForm("&Trade", EnumS21FormType.Form011AmmendBuy, "Order Ammend Buy", true),
+            new MenuForm("&Trade", EnumS21FormType.Form012AmmendSell, "Order Ammend Sell", true),
+            new MenuForm("&Trade", EnumS21FormType.Form021Withdraw, "Order Withdraw", true),
+            new MenuForm("&Trade", EnumS21FormType.Form69WithdrawCashStock, "Withdraw Cash", true),
+            new MenuForm("&Trade", EnumS21FormType.Form299ArmsList, "Smart Order List", true),
+            new MenuForm("&Trade", EnumS21FormType.Form298AlertSystem, "Alert System", false),
+            new MenuForm("&Trade", EnumS21FormType.Form001ChangePassword, "Change Password", true),
+            new MenuForm("&Orders", EnumS21FormType.Form200AllOrder, "All Order List", false),
+            new MenuForm("&Orders", EnumS21FormType.Form819OrderDetail, "Order Detail", false),
+            new MenuForm("&Orders", EnumS21FormType.Form224GTCOrderList, "GTC Order List", false),
+            new MenuForm("&Orders", EnumS21FormType.Form203RTOrder, "RT Order List", false),
+            new MenuForm("&Orders", EnumS21FormType.Form204TradeList, "Trade List", false),
+            new MenuForm("&Orders", EnumS21FormType.Form809TradeConfirmation, "Trade Confirmation", false),
+            new MenuForm("&Orders", EnumS21FormType.Form101Portfolio, "Portfolio", false),
+            new MenuForm("&Orders", EnumS21FormType.Form810Portfolio, "Portfolio Cash", false),
+            new MenuForm("&Orders", EnumS21FormType.Form999Message, "Message", false),
         };
 
         private readonly FormsCollectionManager formsManager;
@@ -54,6 +80,7 @@ namespace TALRANIA.Net.FormParent
         private PortfolioLoader portfolioLoader;
         private string logOnText = "not logged on";
         private int ticks;
+        private bool watchingAlerts;
 
         public event EventHandler<EventArgs> OnFilterLiveTarde;
 
@@ -72,13 +99,16 @@ namespace TALRANIA.Net.FormParent
             file.DropDownItems.Add("Grid &Font...", null, delegate { ChooseFont(); });
             file.DropDownItems.Add(new ToolStripSeparator());
             file.DropDownItems.Add("E&xit", null, delegate { Close(); });
-            ToolStripMenuItem windows = new ToolStripMenuItem("&Windows");
+            menu.Items.Add(file);
             foreach (MenuForm form in MenuForms)
             {
                 MenuForm menuForm = form;
-                windows.DropDownItems.Add(form.Caption, null, delegate { DisplayMenuForm(menuForm); });
+                ToolStripItem[] named = menu.Items.Find(form.Menu, false);
+                ToolStripMenuItem parent = named.Length > 0 ? (ToolStripMenuItem)named[0] : new ToolStripMenuItem(form.Menu) { Name = form.Menu };
+                if (named.Length == 0) menu.Items.Add(parent);
+                parent.DropDownItems.Add(form.Caption, null, delegate { DisplayMenuForm(menuForm); });
             }
-            menu.Items.Add(file);
+            ToolStripMenuItem windows = new ToolStripMenuItem("&Windows");
             menu.Items.Add(windows);
             menu.MdiWindowListItem = windows;
             MainMenuStrip = menu;
@@ -114,12 +144,14 @@ namespace TALRANIA.Net.FormParent
 
         private struct MenuForm
         {
+            public string Menu;
             public EnumS21FormType Form;
             public string Caption;
             public bool AfterLogOn;
 
-            public MenuForm(EnumS21FormType form, string caption, bool afterLogOn)
+            public MenuForm(string menu, EnumS21FormType form, string caption, bool afterLogOn)
             {
+                Menu = menu;
                 Form = form;
                 Caption = caption;
                 AfterLogOn = afterLogOn;
@@ -222,12 +254,28 @@ namespace TALRANIA.Net.FormParent
             portfolioLoader = new PortfolioLoader(user, Program.RTradeComm, Program.DSetTALRANIA);
             portfolioLoader.StartGettingPortfolio();
             requestBotList();
-            if (alertHandler.IsAlertWatch())
-            {
-                if (Program.InterestingLiveTrade < 1) Program.IqpInfoComm.InterestingOnLiveTrade();
-                Program.InterestingLiveTrade++;
-            }
+            WatchAlerts();
             return true;
+        }
+
+        /// <summary>
+        /// The price alerts of the alert window (Form298), checked against every live trade.
+        /// </summary>
+        public AlertHandler AlertHandler
+        {
+            get { return alertHandler; }
+        }
+
+        /// <summary>
+        /// Once there is an alert, asks for the live trades it is checked against, as one more
+        /// live-trade view.
+        /// </summary>
+        public void WatchAlerts()
+        {
+            if (watchingAlerts || !alertHandler.IsAlertWatch()) return;
+            if (Program.InterestingLiveTrade < 1) Program.IqpInfoComm.InterestingOnLiveTrade();
+            Program.InterestingLiveTrade++;
+            watchingAlerts = true;
         }
 
         private static bool AskUserPassword(out string user, out string password)
@@ -336,12 +384,13 @@ namespace TALRANIA.Net.FormParent
         }
 
         /// <summary>
-        /// The order's expiry code: "1" day, "S" session, "6" good till a date (order booking).
+        /// The order's expiry code: "1" day, "S" session, "G" good till a date (order booking), as
+        /// the sell amend panel reads it back.
         /// </summary>
         public string GetOrderExpire(RadioButton day, RadioButton session, RadioButton gtc, bool isNegotiated, string boardId, string stockId)
         {
             if (session.Checked) return "S";
-            if (gtc.Checked) return "6";
+            if (gtc.Checked) return "G";
             return "1";
         }
 
