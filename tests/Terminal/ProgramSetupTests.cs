@@ -21,13 +21,24 @@ namespace TALRANIA.Tests.Terminal
         private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         public readonly TcpClient peer;
 
-        public TerminalConnection()
+        public TerminalConnection() : this(false)
+        {
+        }
+
+        /// <summary>With the main window, it is shown and connects as it does at the start.</summary>
+        protected TerminalConnection(bool mainWindow)
         {
             listener.Start();
             Settings.Default.ServerHost = "127.0.0.1";
             Settings.Default.ServerPort = ((IPEndPoint)listener.LocalEndpoint).Port;
             Program.Setup();
-            Assert.True(Program.Connect());
+            if (mainWindow)
+            {
+                Program.AppFrmMain = new TALRANIA.Net.FormParent.FormMain();
+                Program.LastActiveForm = Program.AppFrmMain;
+                Program.AppFrmMain.Show();
+            }
+            Assert.True(mainWindow ? Program.Connected : Program.Connect());
             peer = listener.AcceptTcpClient();
             peer.ReceiveTimeout = 5000;
         }

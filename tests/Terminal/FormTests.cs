@@ -1,0 +1,218 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using TALRANIA.LayoutTools;
+using TALRANIA.Net;
+using TALRANIA.Net.Data;
+using TALRANIA.Net.FormChild;
+using TALRANIA.Net.FormParent;
+using TALRANIA.ProtocolFraming.Administrator;
+using TALRANIA.ProtocolFraming.RemoteTrading;
+using TALRANIA.SecureMultiSocket;
+using Xunit;
+
+namespace TALRANIA.Tests.Terminal
+{
+    /// <summary>
+    /// The terminal's main window over a connection to a peer on 127.0.0.1, with a user, a client
+    /// and a stock in the data set as the server's log-on replies put them there.
+    /// </summary>
+    public class TerminalWindows : TerminalConnection
+    {
+        private readonly RemoteTradingFraming rt = new RemoteTradingFraming();
+        public readonly FormsCollectionManager Forms;
+
+        public TerminalWindows() : base(true)
+        {
+            // The grid layouts beside the program, as they are beside the tests.
+            Program.LayoutsPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "layouts") + Path.DirectorySeparatorChar;
+            Forms = new FormsCollectionManager("Test", new FileRepositoryManager(Path.Combine(Path.GetTempPath(), "talrania-test")), Program.AppFrmMain);
+            S21DSet data = Program.DSetTALRANIA;
+            data.LoginData.UserId = "budi";
+            data.LoginData.Password = "budi123";
+            data.LoginData.TerminalId = "T1";
+            Rt(new RTInitUserData { UserId = "budi", AsController = "0" });
+            Rt(new RTAllClientData { ClientId = "C001", ClientName = "Budi", ClientCategory = "REGULER", Nationality = "D", OfficeId = "JKT", SalesId = "OLT", ComplianceID = "CMP001", Record = "1" });
+            Rt(new RTAllStockData { StockId = "AGRA", StockName = "Agra", LotInShare = "100", ClosePrice = "1500", RecordCount = "1", RecordRowNumber = "1", Remarks2 = "" });
+            Until(() => data.Client.FindByClientID("C001") != null && data.Stock.FindByStockID("AGRA") != null && data.RTUser.FindByUserID("budi") != null);
+        }
+
+        public void Rt(RTData reply)
+        {
+            SecureMessage.Write(peer.GetStream(), SecureChannel.RT, rt.CreateFrame(reply, 0));
+        }
+
+        public void Send(SecureChannel channel, string text)
+        {
+            SecureMessage.Write(peer.GetStream(), channel, Encoding.UTF8.GetBytes(text));
+        }
+
+        /// <summary>The next frame the terminal sends on the channel, those on others skipped.</summary>
+        public byte[] Next(SecureChannel channel)
+        {
+            SecureChannel received;
+            byte[] frame;
+            do frame = SecureMessage.Read(peer.GetStream(), out received); while (received != channel);
+            return frame;
+        }
+
+        /// <summary>The next text frame on the channel that starts so, others skipped.</summary>
+        public string NextText(SecureChannel channel, string start)
+        {
+            string text;
+            do text = Encoding.UTF8.GetString(Next(channel)); while (!text.StartsWith(start));
+            return text;
+        }
+
+        /// <summary>The next RT frame of the type, others skipped.</summary>
+        public RTData NextRt(EnumRemoteTradingFrame type)
+        {
+            while (true)
+            {
+                RTData frame = null;
+                RemoteTradingFraming framing = new RemoteTradingFraming();
+                framing.OnNewFrame += (s, e) => frame = (RTData)e.Data;
+                foreach (byte b in Next(SecureChannel.RT)) framing.ProcessStream((char)b);
+                if (frame != null && frame.PacketType == ((int)type).ToString()) return frame;
+            }
+        }
+
+        /// <summary>Runs the program's timer work and the window messages until done, at most 5 s.</summary>
+        public void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Thread.Sleep(50);
+                Program.ProcessData();
+                Application.DoEvents();
+            }
+            Assert.True(done());
+        }
+
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+    }
+
+    public class FormTests : IClassFixture<TerminalWindows>
+    {
+        private readonly TerminalWindows t;
+
+        public FormTests(TerminalWindows windows)
+        {
+            t = windows;
+        }
+
+        [Fact]
+        public void BuyOnForm009SendsTheNewOrderAndAddsItsRow()
+        {
+            Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.StockID, "AGRA");
+            Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.StockBP, "1500");
+            Program.AppFrmMain.PubDisplayForm(EnumFormName.frm009_Buy);
+            Form buy = Program.AppFrmMain.MdiChildren.OfType<Form009>().Single();
+            t.Rt(new RTTradeLimitData { ClientId = t.NextRt(EnumRemoteTradingFrame.RTTradeLimitDataRequest).Fields[0], TradeLimit = "200000000" });
+            t.Until(() => TerminalWindows.Find<Control>(buy, "txtTradingLimitNewAB").Text == "200,000,000");
+
+            TerminalWindows.Find<Control>(buy, "txtLotNewAB").Text = "10";
+            TerminalWindows.Find<CheckBox>(buy, "chkConfirm").Checked = false;
+            TerminalWindows.Find<Button>(buy, "btnAmmendB").PerformClick();
+
+            RTOrderSaveDataRequest order = new RTOrderSaveDataRequest(t.NextRt(EnumRemoteTradingFrame.RTOrderSaveDataRequest));
+            Assert.Equal(new[] { "0", "0", "B", "AGRA", "RG", "C001", "1,500", "10", "O" },
+                new[] { order.OrderId, order.PrevOrderId, order.BuySell, order.StockId, order.BoardId, order.ClientId, order.OrderPrice, order.OrderLot, order.SaveStatus });
+            S21DSet.OrderRow row = ((S21DSet.OrderRow[])Program.DSetTALRANIA.Order.Select("ClientOrderID = '" + order.ClientOrderId + "'")).Single();
+            Assert.Equal("o", row.OrderStatus);
+
+            t.Rt(new RTOrderSaveData { ClientOrderId = order.ClientOrderId, OrderId = "7" });
+            t.Rt(new RTOrderChangedData { OrderId = "7", OrderStatus = "O", MarketOrderId = "1205", MatchQty = "0" });
+            t.Until(() => row.OrderID == 7 && row.OrderStatus == "O");
+            buy.Close();
+        }
+
+        [Fact]
+        public void PortfolioAsksForTheClientsStocksAndShowsThem()
+        {
+            Form portfolio = t.Forms.DisplayForm((int)EnumS21FormType.Form101Portfolio);
+            Assert.Equal("C001", t.NextRt(EnumRemoteTradingFrame.RTClientPortfolioDetailDataRequest).Fields[1]);
+            t.Rt(new RTClientPortfolioDetailData { ClientId = "C001", StockId = "AGRA", AvgPrice = "1450", Balance = "5000", Liquidity = "0.5" });
+            t.Rt(new RTClientPortfolioDetailData { ClientId = "C001", StockId = "1" });
+
+            GridEX grid = TerminalWindows.Find<GridEX>(portfolio, "GridEX1");
+            t.Until(() => grid.RowCount == 1);
+            Assert.Equal(new object[] { "C001", "AGRA", 5000d, 50d }, new[] { "ClientID", "StockID", "Balance", "BalanceLot" }.Select(c => grid.GetRow(0).Cells[c].Value));
+            portfolio.Close();
+        }
+
+        [Fact]
+        public void AllOrdersGridShowsTheOrdersAndChoosesTheOneToAmend()
+        {
+            t.Rt(new RTAllOrderData { OrderId = "21", ClientOrderID = "9001", BoardID = "RG", BuySell = "S", StockId = "AGRA", ClientId = "C001", OrderPrice = "1510", OrderLot = "5", OrderStatus = "O", RecordCount = "3" });
+            t.Rt(new RTAllOrderData { OrderId = "-1", RecordCount = "3" });
+            t.Until(() => Program.DSetTALRANIA.Order.Select("OrderID = 21").Length == 1);
+
+            Form orders = t.Forms.DisplayForm((int)EnumS21FormType.Form200AllOrder);
+            GridEX grid = TerminalWindows.Find<GridEX>(orders, "GridEX1");
+            GridEXRow row = Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRow(i)).Single(r => r.Cells["OrderID"].Value.Equals(21));
+            Assert.Equal(new object[] { "S", "AGRA", "O" }, new[] { "BuySell", "StockID", "OrderStatus" }.Select(c => row.Cells[c].Value));
+            grid.CurrentCell = grid.Rows[Enumerable.Range(0, grid.RowCount).First(i => grid.GetRow(i).Cells["OrderID"].Value.Equals(21))].Cells[1];
+            Assert.Equal("21", Program.OrderId);
+            orders.Close();
+        }
+
+        [Fact]
+        public void AlertSetOnForm298FiresWhenATradeCrossesIt()
+        {
+            Program.AppFrmMain.AlertHandler.DeleteAllAlert();
+            Form setup = t.Forms.DisplayForm((int)EnumS21FormType.Form298AlertSystem);
+            TerminalWindows.Find<ComboBox>(setup, "cboStock").Text = "AGRA";
+            TerminalWindows.Find<ComboBox>(setup, "cboCondition").Text = ">";
+            TerminalWindows.Find<TextBox>(setup, "txtPrice").Text = "1500";
+            TerminalWindows.Find<Button>(setup, "btnAdd").PerformClick();
+            Assert.Equal("IQP|9|1\r\n", t.NextText(SecureChannel.Iqp, "IQP|9|"));
+            ListBox alerts = TerminalWindows.Find<ListBox>(setup, "lstAlert");
+            Assert.Equal("AGRA > 1500", alerts.Items.Cast<string>().Single());
+
+            AlertData alert = Program.AppFrmMain.AlertHandler.GetAllAlertData().Single();
+            Program.LastActiveForm = Program.AppFrmMain;
+            t.Send(SecureChannel.Iqp, "IQP|2|OK|AGRA|1;20240102;094348;0;1495;100;1495;-5;AK;D;11;PD;F;12\r\n");
+            t.Until(() => alert.Date != null && alert.Date.Contains("09:43:48"));
+            Assert.False(alert.isAlert);
+            t.Send(SecureChannel.Iqp, "IQP|2|OK|AGRA|2;20240102;094615;0;1510;200;1507;10;AK;D;13;AD;D;14\r\n");
+            t.Until(() => alert.isAlert);
+            Assert.Contains(Program.AppFrmMain.MdiChildren, f => f is FormAlert);
+
+            alerts.SelectedIndex = 0;
+            TerminalWindows.Find<Button>(setup, "btnRemove").PerformClick();
+            Assert.Empty(Program.AppFrmMain.AlertHandler.GetAllAlertData());
+            setup.Close();
+        }
+
+        [Fact]
+        public void ChangePasswordSendsTheRequestAndShowsTheReply()
+        {
+            Form change = t.Forms.DisplayForm((int)EnumS21FormType.Form001ChangePassword);
+            TerminalWindows.Find<TextBox>(change, "txtOld").Text = "budi123";
+            TerminalWindows.Find<TextBox>(change, "txtNew").Text = "budi456";
+            TerminalWindows.Find<TextBox>(change, "txtConfirm").Text = "budi456";
+            TerminalWindows.Find<Button>(change, "btnChange").PerformClick();
+
+            AdminSetLogOnPassword request = null;
+            AdministratorFraming framing = new AdministratorFraming();
+            framing.InitStateMachine();
+            framing.OnNewFrame += (s, e) => request = new AdminSetLogOnPassword((AdminData)e.Data);
+            foreach (byte b in t.Next(SecureChannel.Admin)) framing.ProcessStream((char)b);
+            Assert.Equal(new[] { "budi", "budi123", "budi456", "T1" }, new[] { request.UserId, request.Password, request.NewPassword, request.TerminalId });
+
+            SecureMessage.Write(t.peer.GetStream(), SecureChannel.Admin, framing.CreateFrame(new AdminSetLogOnPasswordReply { UserId = "budi", Result = "1" }, 0));
+            Label reply = TerminalWindows.Find<Label>(change, "lblReply");
+            t.Until(() => reply.Text == "Password changed.");
+            Assert.Equal("budi456", Program.DSetTALRANIA.LoginData.Password);
+            change.Close();
+        }
+    }
+}
