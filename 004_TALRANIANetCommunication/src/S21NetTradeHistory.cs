@@ -7,26 +7,44 @@ namespace TALRANIA.Message.S21NetTradeHistory
     // The graph-channel requests. GetObjectData writes, with a BinaryWriter, the request's
     // MessageId byte and then its fields in the order declared: strings length-prefixed UTF-8,
     // dates as Int64 ticks, TypeId as one byte.
+    public abstract class GraphRequest : AllMessage
+    {
+        private readonly byte _messageId;
 
-    public class MsgS21RequestHistoryPrice : AllMessage
+        protected GraphRequest(byte messageId)
+        {
+            _messageId = messageId;
+        }
+
+        public override void GetObjectData(Stream stream)
+        {
+            BinaryWriter writer = new BinaryWriter(stream);
+            writer.Write(_messageId);
+            WriteFields(writer);
+            writer.Flush();
+        }
+
+        protected abstract void WriteFields(BinaryWriter writer);
+    }
+
+    public class MsgS21RequestHistoryPrice : GraphRequest
     {
         public const byte MessageId = 1;
         public string StockId { get; set; }
         public DateTime DateFirst { get; set; }
         public DateTime DateLast { get; set; }
 
-        public override void GetObjectData(Stream stream)
+        public MsgS21RequestHistoryPrice() : base(MessageId) { }
+
+        protected override void WriteFields(BinaryWriter writer)
         {
-            BinaryWriter writer = new BinaryWriter(stream);
-            writer.Write(MessageId);
             writer.Write(StockId ?? "");
             writer.Write(DateFirst.Ticks);
             writer.Write(DateLast.Ticks);
-            writer.Flush();
         }
     }
 
-    public class MsgS21IntradayRequestTradeList : AllMessage
+    public class MsgS21IntradayRequestTradeList : GraphRequest
     {
         public const byte MessageId = 2;
         public string StockId { get; set; }
@@ -35,54 +53,51 @@ namespace TALRANIA.Message.S21NetTradeHistory
         public DateTime DateFirst { get; set; }
         public DateTime DateLast { get; set; }
 
-        public override void GetObjectData(Stream stream)
+        public MsgS21IntradayRequestTradeList() : base(MessageId) { }
+
+        protected override void WriteFields(BinaryWriter writer)
         {
-            BinaryWriter writer = new BinaryWriter(stream);
-            writer.Write(MessageId);
             writer.Write(StockId ?? "");
             writer.Write(Buyer ?? "");
             writer.Write(Seller ?? "");
             writer.Write(DateFirst.Ticks);
             writer.Write(DateLast.Ticks);
-            writer.Flush();
         }
     }
 
-    public class MsgS21IntradayRequestPlotPriceByTime : AllMessage
+    public class MsgS21IntradayRequestPlotPriceByTime : GraphRequest
     {
         public const byte MessageId = 3;
         public string StockId { get; set; }
         public DateTime DateFirst { get; set; }
         public DateTime DateLast { get; set; }
 
-        public override void GetObjectData(Stream stream)
+        public MsgS21IntradayRequestPlotPriceByTime() : base(MessageId) { }
+
+        protected override void WriteFields(BinaryWriter writer)
         {
-            BinaryWriter writer = new BinaryWriter(stream);
-            writer.Write(MessageId);
             writer.Write(StockId ?? "");
             writer.Write(DateFirst.Ticks);
             writer.Write(DateLast.Ticks);
-            writer.Flush();
         }
     }
 
-    public class MsgS21IntradayRequestPlotVolumeByPrice : AllMessage
+    public class MsgS21IntradayRequestPlotVolumeByPrice : GraphRequest
     {
         public const byte MessageId = 4;
         public string StockId { get; set; }
         public DateTime Date { get; set; }
 
-        public override void GetObjectData(Stream stream)
+        public MsgS21IntradayRequestPlotVolumeByPrice() : base(MessageId) { }
+
+        protected override void WriteFields(BinaryWriter writer)
         {
-            BinaryWriter writer = new BinaryWriter(stream);
-            writer.Write(MessageId);
             writer.Write(StockId ?? "");
             writer.Write(Date.Ticks);
-            writer.Flush();
         }
     }
 
-    public class MsgS21HistoryRequestTradeHistory : AllMessage
+    public class MsgS21HistoryRequestTradeHistory : GraphRequest
     {
         public const byte MessageId = 5;
         public string StockId { get; set; }
@@ -90,59 +105,55 @@ namespace TALRANIA.Message.S21NetTradeHistory
         public DateTime DateFirst { get; set; }
         public DateTime DateLast { get; set; }
 
-        public override void GetObjectData(Stream stream)
+        public MsgS21HistoryRequestTradeHistory() : base(MessageId) { }
+
+        protected override void WriteFields(BinaryWriter writer)
         {
-            BinaryWriter writer = new BinaryWriter(stream);
-            writer.Write(MessageId);
             writer.Write(StockId ?? "");
             writer.Write(Broker ?? "");
             writer.Write(DateFirst.Ticks);
             writer.Write(DateLast.Ticks);
-            writer.Flush();
         }
     }
 
-    public class MsgS21IntradayRequestNetBuySell : AllMessage
+    public class MsgS21IntradayRequestNetBuySell : GraphRequest
     {
         public const byte MessageId = 6;
         public string StockId { get; set; }
         public string BrokerId { get; set; }
 
-        public override void GetObjectData(Stream stream)
+        public MsgS21IntradayRequestNetBuySell() : base(MessageId) { }
+
+        protected override void WriteFields(BinaryWriter writer)
         {
-            BinaryWriter writer = new BinaryWriter(stream);
-            writer.Write(MessageId);
             writer.Write(StockId ?? "");
             writer.Write(BrokerId ?? "");
-            writer.Flush();
         }
     }
 
-    public class MsgS21IntradayRequestTop20Stock : AllMessage
+    public class MsgS21IntradayRequestTop20Stock : GraphRequest
     {
         public const byte MessageId = 7;
         public byte TypeId { get; set; }
 
-        public override void GetObjectData(Stream stream)
+        public MsgS21IntradayRequestTop20Stock() : base(MessageId) { }
+
+        protected override void WriteFields(BinaryWriter writer)
         {
-            BinaryWriter writer = new BinaryWriter(stream);
-            writer.Write(MessageId);
             writer.Write(TypeId);
-            writer.Flush();
         }
     }
 
-    public class MsgS21IntradayRequestTop20Broker : AllMessage
+    public class MsgS21IntradayRequestTop20Broker : GraphRequest
     {
         public const byte MessageId = 8;
         public byte TypeId { get; set; }
 
-        public override void GetObjectData(Stream stream)
+        public MsgS21IntradayRequestTop20Broker() : base(MessageId) { }
+
+        protected override void WriteFields(BinaryWriter writer)
         {
-            BinaryWriter writer = new BinaryWriter(stream);
-            writer.Write(MessageId);
             writer.Write(TypeId);
-            writer.Flush();
         }
     }
 }

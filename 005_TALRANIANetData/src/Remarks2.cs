@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Text;
 
 namespace LaporanGriya
@@ -9,16 +10,16 @@ namespace LaporanGriya
     /// </summary>
     public static class Remarks2
     {
-        private static readonly string[] Notasi = {
-            "A", "Opini tidak wajar (adverse) dari akuntan publik",
-            "B", "Permohonan pernyataan pailit",
-            "D", "Tidak ada pendapatan usaha",
-            "E", "Ekuitas negatif",
-            "L", "Belum menyampaikan laporan keuangan",
-            "M", "Permohonan penundaan kewajiban pembayaran utang (PKPU)",
-            "N", "Opini tidak menyatakan pendapat (disclaimer) dari akuntan publik",
-            "S", "Pendapatan usaha kurang dari Rp5 miliar",
-            "X", "Papan pemantauan khusus"
+        private static readonly Dictionary<char, string> Notasi = new Dictionary<char, string> {
+            { 'A', "Opini tidak wajar (adverse) dari akuntan publik" },
+            { 'B', "Permohonan pernyataan pailit" },
+            { 'D', "Tidak ada pendapatan usaha" },
+            { 'E', "Ekuitas negatif" },
+            { 'L', "Belum menyampaikan laporan keuangan" },
+            { 'M', "Permohonan penundaan kewajiban pembayaran utang (PKPU)" },
+            { 'N', "Opini tidak menyatakan pendapat (disclaimer) dari akuntan publik" },
+            { 'S', "Pendapatan usaha kurang dari Rp5 miliar" },
+            { 'X', "Papan pemantauan khusus" }
         };
 
         private static string Part(string remarks, int index)
@@ -46,13 +47,9 @@ namespace LaporanGriya
             foreach (char c in notasi ?? "")
             {
                 string text = c.ToString();
-                for (int i = 0; i < Notasi.Length; i += 2)
-                {
-                    if (Notasi[i] == text)
-                    {
-                        text = Notasi[i] + " : " + Notasi[i + 1];
-                    }
-                }
+                string remark;
+                if (Notasi.TryGetValue(c, out remark))
+                    text += " : " + remark;
                 if (sb.Length > 0)
                 {
                     sb.Append("\n");

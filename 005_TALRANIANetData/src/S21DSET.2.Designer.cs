@@ -455,13 +455,6 @@ namespace TALRANIA.Net.Data {
                     Data = (TALRANIA.ProtocolFraming.BackOffice.BackOfficeData)this._QCommandRTBO.Peek();
                 }
 
-
-                TALRANIA.ProtocolFraming.BackOffice.EnumBackOfficeFrame _packetType = (TALRANIA.ProtocolFraming.BackOffice.EnumBackOfficeFrame)Convert.ToInt32(Data.PacketType);
-
-                switch (_packetType)
-                {
-                }
-
                 lock (_QCommandRTBO)
                 {
                     _QCommandRTBO.Dequeue();

@@ -1,11 +1,12 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
+using System.Text;
 
 namespace TALRANIA.ProtocolFraming
 {
     /// <summary>
-    /// Request and response data of the field framings (RemoteTrading, MI): a sequence number, a
+    /// Request and response data of the field framings (RemoteTrading, MI, BackOffice): a sequence number, a
     /// packet type and text fields. Typed subclasses name the fields by index.
     /// </summary>
     public class FieldFrameData : IFramingData
@@ -64,11 +65,25 @@ namespace TALRANIA.ProtocolFraming
             _Fields.Add(dataField);
         }
 
-        public void Clear()
+        public virtual void Clear()
         {
             SequenceNumber = "";
             PacketType = "";
             _Fields.Clear();
+        }
+
+        /// <summary>
+        /// The frame text: header, STX, sequence number, STX, packet type, STX, each field followed by STX, ETX.
+        /// </summary>
+        public string ToFrameText(string header)
+        {
+            StringBuilder frame = new StringBuilder(header);
+            frame.Append('\x02').Append(SequenceNumber).Append('\x02').Append(PacketType).Append('\x02');
+            foreach (string field in _Fields)
+            {
+                frame.Append(field).Append('\x02');
+            }
+            return frame.Append('\x03').ToString();
         }
     }
 }

@@ -116,14 +116,7 @@ namespace TALRANIA.ProtocolFraming
 
         public string CreateFrame(IFramingData frameData)
         {
-            T data = (T)frameData;
-            StringBuilder frame = new StringBuilder(_header);
-            frame.Append(cSTX).Append(data.SequenceNumber).Append(cSTX).Append(data.PacketType).Append(cSTX);
-            foreach (string field in data.Fields)
-            {
-                frame.Append(field).Append(cSTX);
-            }
-            return frame.Append(cETX).ToString();
+            return ((T)frameData).ToFrameText(_header);
         }
 
         public byte[] CreateFrame(IFramingData frameData, int dummy)

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Collections.ObjectModel;
-using System.IO;
 
 namespace TALRANIA.ProtocolFraming.BackOffice
 {
@@ -121,7 +120,7 @@ namespace TALRANIA.ProtocolFraming.BackOffice
                     else if (dataByte == 'R')
                     {
                         rtbo_state = eRTBOFramingState.stR;
-                        _data.Instruct += dataByte;
+                        _data.Instruct = dataByte.ToString();
                     }
                     else if (dataByte == 'B')
                     {
@@ -140,7 +139,7 @@ namespace TALRANIA.ProtocolFraming.BackOffice
                     else if (dataByte == 'R')
                     {
                         rtbo_state = eRTBOFramingState.stR;
-                        _data.Instruct += dataByte;
+                        _data.Instruct = dataByte.ToString();
                     }
                     else
                         rtbo_state = eRTBOFramingState.stIdle;
@@ -154,7 +153,7 @@ namespace TALRANIA.ProtocolFraming.BackOffice
                     else if (dataByte == 'R')
                     {
                         rtbo_state = eRTBOFramingState.stR;
-                        _data.Instruct += dataByte;
+                        _data.Instruct = dataByte.ToString();
                     }
                     else
                         rtbo_state = eRTBOFramingState.stIdle;
@@ -234,28 +233,7 @@ namespace TALRANIA.ProtocolFraming.BackOffice
         {
             BackOfficeData _datain = frameData as BackOfficeData;
 
-            MemoryStream _msout = new MemoryStream();
-            _msout.Write(Encoding.UTF8.GetBytes("RTBO"), 0, 4);
-            _msout.WriteByte(cSTX);
-            _msout.Write(Encoding.UTF8.GetBytes(_datain.SequenceNumber), 0, _datain.SequenceNumber.Length);
-            _msout.WriteByte(cSTX);
-            _msout.Write(Encoding.UTF8.GetBytes(_datain.PacketType), 0, _datain.PacketType.Length);
-            _msout.WriteByte(cSTX);
-
-            for (int qq = 0; qq <= _datain.DataLength - 1; qq++)
-            {
-                _msout.Write(Encoding.UTF8.GetBytes(_datain.Fields[qq]), 0, _datain.Fields[qq].Length);
-                _msout.WriteByte(cSTX);
-            }
-
-            _msout.WriteByte(cETX);
-
-            byte[] _result = new byte[_msout.Length];
-            _msout.Seek(0, SeekOrigin.Begin);
-            _msout.Read(_result, 0, (int)_msout.Length);
-            _msout.Close();
-
-            return _result;
+            return Encoding.UTF8.GetBytes(_datain.ToFrameText("RTBO"));
         }
 
         #endregion

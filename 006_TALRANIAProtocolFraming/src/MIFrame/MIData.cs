@@ -31,10 +31,6 @@ namespace TALRANIA.ProtocolFraming.MIFrame
         {
         }
 
-        public MIData(MIData source) : base(source, 0)
-        {
-        }
-
         protected MIData(EnumMIframe packetType, int fieldCount) : base((int)packetType, fieldCount)
         {
         }

@@ -50,10 +50,6 @@ namespace TALRANIA.ProtocolFraming.RemoteTrading
         {
         }
 
-        public RTData(RTData source) : base(source, 0)
-        {
-        }
-
         protected RTData(EnumRemoteTradingFrame packetType, int fieldCount) : base((int)packetType, fieldCount)
         {
         }
