@@ -214,16 +214,9 @@ namespace PluginIntradayWs
             MySession.EnqueuePoolQueStr(html.ToString());
         }
 
-        /// <summary>
-        /// A trade moves its stock's prices, so each panel showing that stock redraws its summary.
-        /// </summary>
         public void NewTradeData(TradeRecord trade)
         {
-            for (int i = 0; i < stockCode.Length; i++)
-            {
-                if (stockCode[i] == trade.TradeData.SecurityCode)
-                    UpdateDataStock(numOb[i], DataFeedContainer.GetStockRecord(stockCode[i]));
-            }
+            // The stock data event that follows each trade redraws the panel's summary.
         }
 
         public void UpdateDataStock(string numOb, StockRecord st)

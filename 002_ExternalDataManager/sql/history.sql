@@ -1,6 +1,7 @@
 -- History of ExternalDataManager (MarketInfoManager) for MySQL/MariaDB, in its plainest working
--- form. Bars: Stamp (start of the day or period), DataType (D, W, M, Q, Y), StockId, prices,
--- Volume and Value. Load into the database of the DatabaseConnection setting, e.g.
+-- form; the program makes the MEMORY tables (historytemp, history_weekly to _yearly) at start
+-- (BuildHistory). Bars: Stamp (start of the day or period), DataType (D, W, M, Q, Y), StockId,
+-- prices, Volume and Value. Load into the database of the DatabaseConnection setting, e.g.
 --   mariadb -h 127.0.0.1 -u root talrania < 002_ExternalDataManager/sql/history.sql
 
 -- Daily bars; GetOHLCDaily reads them and dbBuildHistoryAll builds the periods from them.
@@ -16,34 +17,6 @@ CREATE TABLE IF NOT EXISTS `history` (
   `Value` double NOT NULL,
   PRIMARY KEY (`StockId`,`Stamp`)
 );
-
--- The day's bar of each stock as the feed's quotes change it (update_historytemp); as in
--- MarketInfoManager.dbCreateTabelMemory_historytemp.
-CREATE TABLE IF NOT EXISTS `historytemp` (
-  `Stamp` datetime NOT NULL DEFAULT '2000-01-01 00:00:00',
-  `DataType` varchar(16) NOT NULL DEFAULT '',
-  `StockId` varchar(32) NOT NULL DEFAULT '',
-  `Open` double NOT NULL DEFAULT '0',
-  `High` double NOT NULL DEFAULT '0',
-  `Low` double NOT NULL DEFAULT '0',
-  `Close` double NOT NULL DEFAULT '0',
-  `Volume` double NOT NULL DEFAULT '0',
-  `Value` double NOT NULL DEFAULT '0',
-  KEY `historytemp_IDX` (`StockId`,`Stamp`),
-  KEY `historytemp_StampIDX` (`Stamp`)
-) ENGINE=MEMORY DEFAULT CHARSET=latin1;
-
--- Weekly to yearly bars, rebuilt by dbBuildHistoryAll; as in
--- MarketInfoManager.dbCreateTabelMemory_history_.
-CREATE TABLE IF NOT EXISTS `history_weekly` (
-  `Stamp` datetime NOT NULL, `DataType` varchar(1) NOT NULL, `StockId` varchar(45) NOT NULL,
-  `Open` double NOT NULL, `High` double NOT NULL, `Low` double NOT NULL, `Close` double NOT NULL,
-  `Volume` double NOT NULL, `Value` double NOT NULL,
-  KEY `IdxHistory` (`Stamp`,`StockId`)
-) ENGINE=MEMORY DEFAULT CHARSET=latin1;
-CREATE TABLE IF NOT EXISTS `history_monthly` LIKE `history_weekly`;
-CREATE TABLE IF NOT EXISTS `history_quarterly` LIKE `history_weekly`;
-CREATE TABLE IF NOT EXISTS `history_yearly` LIKE `history_weekly`;
 
 DELIMITER //
 

@@ -78,7 +78,7 @@ namespace S21Server
                     try
                     {
                         if (x.Kind == 0)
-                            ApplyOrder(new OrderFrame
+                            DatafeedProcessor.ProcessOrder(new OrderFrame
                             {
                                 OrderNumber = long.Parse(f[0]), OrderTime = f[1], OrderCommand = f[2], SecurityCode = f[3], BoardCode = f[4],
                                 BrokerCode = f[5], InvestorType = f[6], Price = Num(f[7]), Volume = long.Parse(f[8])
@@ -93,12 +93,6 @@ namespace S21Server
                 }
             }
             finally { DataFeedContainer.IsInLoadingState = false; }
-        }
-
-        /// <summary>Applies an order (new or withdrawal) and raises DataFeedBei's events.</summary>
-        public static OrderRecord ApplyOrder(OrderFrame order)
-        {
-            return DatafeedProcessor.ProcessOrder(order);
         }
 
         /// <summary>Applies a trade between a buy and a sell order already applied: the trade takes

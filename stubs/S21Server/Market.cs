@@ -8,7 +8,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using DataFeedBei;
-using TALRANIA.ProtocolFraming;
 using TALRANIA.ProtocolFraming.IqpFraming;
 using TALRANIA.ProtocolFraming.MIFrame;
 using TALRANIA.ProtocolFraming.RemoteTrading;
@@ -206,7 +205,7 @@ namespace S21Server
             }
             if (prev != null) Cancel(prev, "A");
             o.MarketNo = nextMarketNo++;
-            OrderRecord rec = DatafeedHost.ApplyOrder(new OrderFrame
+            OrderRecord rec = DatafeedProcessor.ProcessOrder(new OrderFrame
             {
                 OrderNumber = o.MarketNo, OrderTime = o.Time, OrderCommand = o.Buy ? "0" : "1", SecurityCode = st.StockCode, BoardCode = r.BoardId,
                 BrokerCode = BrokerCode, InvestorType = Clients[r.ClientId][3], Price = o.Price, Volume = o.Volume
@@ -260,7 +259,7 @@ namespace S21Server
         /// <summary>Takes the order's rest off the market (status W withdrawn, A amended).</summary>
         void Cancel(RtOrder o, string status)
         {
-            OrderRecord rec = DatafeedHost.ApplyOrder(new OrderFrame
+            OrderRecord rec = DatafeedProcessor.ProcessOrder(new OrderFrame
             {
                 OrderNumber = o.MarketNo, OrderTime = Now("HHmmss"), OrderCommand = o.Buy ? "2" : "3", SecurityCode = Stock(o.Req.StockId).StockCode,
                 BoardCode = o.Req.BoardId, BrokerCode = BrokerCode, InvestorType = Clients[o.Req.ClientId][3], Price = o.Price, Volume = o.Rest
@@ -279,8 +278,7 @@ namespace S21Server
                 o.DoneValue += t.Volume * t.Price;
                 o.Status = o.Done >= o.Volume ? "M" : "P";
                 Changed(o);
-                MIDataTradeList mi = new MIDataTradeList();
-                Fill(mi, TradeRow(o, t));
+                MIDataTradeList mi = TradeList(o, t);
                 Push(s => Has(s.User, o.Req.ClientId), s => s.SendMI(mi));
             }
             Push(s => s.LiveTrade, s => s.SendIqp(TradeFrame(t)));
@@ -294,8 +292,7 @@ namespace S21Server
                 OrderId = o.Id.ToString(), MarketOrderId = o.MarketNo.ToString(), OrderStatus = o.Status, MatchQty = Text(o.Lots(o.Done)),
                 Note = o.Note, LastUpdate = Now("HH:mm:ss")
             };
-            MIDataOrderList mi = new MIDataOrderList();
-            Fill(mi, OrderRow(o));
+            MIDataOrderList mi = OrderList(o);
             Push(s => s == o.From || Has(s.User, o.Req.ClientId), s => { s.SendRT(rt); if (o.MarketNo != 0) s.SendMI(mi); });
         }
 
@@ -319,26 +316,52 @@ namespace S21Server
                 if (who(s)) send(s);
         }
 
-        public static void Fill(FieldFrameData d, params object[] values)
-        {
-            for (int i = 0; i < values.Length; i++)
-                d.Fields[i] = values[i] is double ? Text((double)values[i]) : Convert.ToString(values[i], CultureInfo.InvariantCulture);
-        }
-
-        /// <summary>The MI order row (MIDataOrderList and MIDataAllRTOrder share the layout).</summary>
-        public object[] OrderRow(RtOrder o)
+        /// <summary>The MI order row of a terminal order.</summary>
+        public MIDataOrderList OrderList(RtOrder o)
         {
             RTOrderSaveDataRequest r = o.Req;
-            return new object[] { o.MarketNo, o.Reference, o.Time, o.Status, Clients[r.ClientId][3], r.BoardId, r.StockId, r.BuySell, o.Price, o.Lot, o.Volume, o.Done,
-                o.User, r.PrevOrderId, r.OrderType, r.OrderExpire, BrokerCode };
+            return new MIDataOrderList
+            {
+                MarketOrderId = o.MarketNo.ToString(), MarketReference = o.Reference, MarketTime = o.Time, MarketStatus = o.Status, InvestorType = Clients[r.ClientId][3],
+                BoardId = r.BoardId, StockId = r.StockId, BuySell = r.BuySell, MarketPrice = Text(o.Price), MarketOrderLot = Text(o.Lot), MarketOrderVolume = o.Volume.ToString(),
+                MarketDoneVolume = o.Done.ToString(), MarketUserId = o.User, PrevMarketReference = r.PrevOrderId, OrderType = r.OrderType, OrderExpire = r.OrderExpire, BrokerId = BrokerCode
+            };
         }
 
-        /// <summary>The MI trade row of a terminal order (MIDataTradeList layout).</summary>
-        public object[] TradeRow(RtOrder o, TradeFrame t)
+        /// <summary>The same order in the list of all RT orders.</summary>
+        public MIDataAllRTOrder AllRTOrder(RtOrder o)
         {
-            return new object[] { t.TradeNumber, t.TradeTime.ToString("HH:mm:ss"), t.BoardCode, o.Buy ? t.SellerCode : t.BuyerCode, o.Req.BuySell,
-                t.TradeTime.ToString("dd/MM/yyyy"), t.SecurityCode, Clients[o.Req.ClientId][3], t.Price, o.Lots(t.Volume), o.Reference, o.MarketNo,
-                o.Status, BrokerCode, o.Time, o.Req.ClientId };
+            RTOrderSaveDataRequest r = o.Req;
+            return new MIDataAllRTOrder
+            {
+                MarketOrderId = o.MarketNo.ToString(), MarketReference = o.Reference, OrderTime = o.Time, OrderStatus = o.Status, InvestorType = Clients[r.ClientId][3],
+                BoardId = r.BoardId, StockId = r.StockId, BuySell = r.BuySell, OrderPrice = Text(o.Price), OrderLot = Text(o.Lot), OrderVolume = o.Volume.ToString(),
+                DoneVolume = o.Done.ToString(), MarketUserId = o.User, PrevMarketReference = r.PrevOrderId, OrderType = r.OrderType, OrderExpire = r.OrderExpire, BrokerId = BrokerCode
+            };
+        }
+
+        /// <summary>The MI trade row of a terminal order.</summary>
+        public MIDataTradeList TradeList(RtOrder o, TradeFrame t)
+        {
+            return new MIDataTradeList
+            {
+                MarketTradeId = t.TradeNumber.ToString(), MarketTime = t.TradeTime.ToString("HH:mm:ss"), BoardId = t.BoardCode, CounterpartBrokerId = o.Buy ? t.SellerCode : t.BuyerCode,
+                BuySell = o.Req.BuySell, MarketDate = t.TradeTime.ToString("dd/MM/yyyy"), StockId = t.SecurityCode, InvestorType = Clients[o.Req.ClientId][3], MarketPrice = Text(t.Price),
+                MarketDoneLot = Text(o.Lots(t.Volume)), MarketReference = o.Reference, MarketOrderId = o.MarketNo.ToString(), MarketStatus = o.Status, BrokerId = BrokerCode,
+                ConfirmTime = o.Time, ClientId = o.Req.ClientId
+            };
+        }
+
+        /// <summary>The same trade in the list of all RT trades.</summary>
+        public MIDataAllRTTrade AllRTTrade(RtOrder o, TradeFrame t)
+        {
+            return new MIDataAllRTTrade
+            {
+                MarketTradeId = t.TradeNumber.ToString(), TradeTime = t.TradeTime.ToString("HH:mm:ss"), BoardId = t.BoardCode, CounterpartBrokerId = o.Buy ? t.SellerCode : t.BuyerCode,
+                BuySell = o.Req.BuySell, StockId = t.SecurityCode, InvestorType = Clients[o.Req.ClientId][3], TradePrice = Text(t.Price), TradeLot = Text(o.Lots(t.Volume)),
+                TradeVolume = t.Volume.ToString(), MarketReference = o.Reference, MarketOrderId = o.MarketNo.ToString(), TradeStatus = o.Status, BrokerId = BrokerCode,
+                OrderTime = o.Time, ClientID = o.Req.ClientId
+            };
         }
         #endregion
 
@@ -349,12 +372,12 @@ namespace S21Server
             StockRecord s = DataFeedContainer.GetStockRecord(t.SecurityCode);
             List<TradeFrame> before = Trades.Where(x => x.SecurityCode == t.SecurityCode && x.TradeNumber <= t.TradeNumber).ToList();
             TradeFrameData f = new TradeFrameData { Status = t.BoardCode, Code = t.SecurityCode };
-            f.TradeData.SetFields(new[]
-            {
-                t.TradeNumber.ToString(), t.TradeTime.ToString("yyyyMMdd"), t.TradeTime.ToString("HHmmss"), "0", Text(t.Price), t.Volume.ToString(),
-                Text(Math.Round(before.Sum(x => x.Price * x.Volume) / Math.Max(1, before.Sum(x => x.Volume)))), Text(t.Price - s.YesterdayClosingPrice),
-                t.BuyerCode, t.BuyerType, t.BuyerOrderNumber.ToString(), t.SellerCode, t.SellerType, t.SellerOrderNumber.ToString()
-            });
+            TradeUnitData d = f.TradeData;
+            d.TradeNumber = t.TradeNumber.ToString(); d.Date = t.TradeTime.ToString("yyyyMMdd"); d.Time = t.TradeTime.ToString("HHmmss"); d.TradeCommand = "0";
+            d.Price = Text(t.Price); d.Volume = t.Volume.ToString();
+            d.AveragePrice = Text(Math.Round(before.Sum(x => x.Price * x.Volume) / Math.Max(1, before.Sum(x => x.Volume)))); d.Change = Text(t.Price - s.YesterdayClosingPrice);
+            d.Buyer = t.BuyerCode; d.BuyerType = t.BuyerType; d.BuyerOrderNumber = t.BuyerOrderNumber.ToString();
+            d.Seller = t.SellerCode; d.SellerType = t.SellerType; d.SellerOrderNumber = t.SellerOrderNumber.ToString();
             return f;
         }
 
@@ -382,7 +405,7 @@ namespace S21Server
             {
                 OrderBook b = s.OrderBookRecord;
                 OrderBook.Entry bid = b.Bid.FirstOrDefault() ?? new OrderBook.Entry(), offer = b.Offer.FirstOrDefault() ?? new OrderBook.Entry();
-                double last = s.ClosingPrice > 0 ? s.ClosingPrice : s.YesterdayClosingPrice, change = last - s.YesterdayClosingPrice;
+                double last = s.ClosingPrice > 0 ? s.ClosingPrice : s.YesterdayClosingPrice;
                 double foreign = s.BrokerForeignBuyerValue, foreignSell = s.BrokerForeignSellerValue;
                 object[] v =
                 {
@@ -390,7 +413,7 @@ namespace S21Server
                     39, offer.Price, 46, offer.Volume, 110, offer.Volume / s.SharesPerLot, 38, offer.Count,
                     54, s.OpeningPrice, 56, last, 57, s.HighestPrice, 59, s.LowestPrice, 61, s.YesterdayClosingPrice, 98, s.YesterdayClosingPrice,
                     64, s.TradedVolume, 114, s.TradedVolume / s.SharesPerLot, 65, s.TradedValue, 70, s.TradedFrequency,
-                    82, change, 117, s.YesterdayClosingPrice == 0 ? 0 : change * 100 / s.YesterdayClosingPrice,
+                    82, s.Change, 117, s.ChangePercent,
                     116, s.TradedVolume == 0 ? 0 : Math.Round(s.TradedValue / s.TradedVolume, 2), 121, s.ClosingVolume / s.SharesPerLot,
                     102, foreign, 103, foreignSell, 104, s.TradedValue - foreign, 105, s.TradedValue - foreignSell
                 };

@@ -327,16 +327,9 @@ namespace S21Server
             SendMI(new MIDataAllRTTrade { MarketTradeId = "0" });
             foreach (RtOrder o in orders.Where(x => x.MarketNo != 0))
             {
-                MIDataAllRTOrder order = new MIDataAllRTOrder();
-                Market.Fill(order, market.OrderRow(o));
-                SendMI(order);
+                SendMI(market.AllRTOrder(o));
                 foreach (TradeFrame t in market.Trades.Where(t => t.BuyerOrderNumber == o.MarketNo || t.SellerOrderNumber == o.MarketNo))
-                {
-                    object[] x = market.TradeRow(o, t);
-                    MIDataAllRTTrade trade = new MIDataAllRTTrade();
-                    Market.Fill(trade, x[0], x[1], x[2], x[3], x[4], x[6], x[7], x[8], x[9], t.Volume, x[10], x[11], x[12], x[13], x[14], x[15]);
-                    SendMI(trade);
-                }
+                    SendMI(market.AllRTTrade(o, t));
             }
             SendMI(new MIDataAllRTTrade { MarketTradeId = "-1" });
         }

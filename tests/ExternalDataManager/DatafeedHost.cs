@@ -4,7 +4,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using ExternalDataManager.Plugin.PluginWebServiceServer;
 using ExternalDataManager.Properties;
 using GALRIVIO.HttpServer;
 using GALRIVIO.WsIDatafeedQuery;
@@ -15,7 +14,7 @@ using TALRANIA.SecureMultiSocket;
 namespace TALRANIA.Tests.ExternalDataManager
 {
     /// <summary>
-    /// ExternalDataManager as its Program joins it (feed connection, MarketInfoManager, DatafeedQuery
+    /// ExternalDataManager as its Program starts it (MEMORY tables, MarketInfoManager, DatafeedQuery
     /// behind IDatafeedQueryServer on an HTTP port), with a feed peer on 127.0.0.1 that speaks IQP on
     /// the Iqp channel and the history database of TALRANIA_MYSQL.
     /// </summary>
@@ -27,7 +26,7 @@ namespace TALRANIA.Tests.ExternalDataManager
         public readonly string Request;
         readonly TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
         readonly IqpClientClass connection = new IqpClientClass();
-        readonly MyHttpServer http = new MyHttpServer();
+        readonly MyHttpServer http;
         NetworkStream feed;
 
         public DatafeedHost()
@@ -44,16 +43,13 @@ namespace TALRANIA.Tests.ExternalDataManager
                 while ((data = SecureMessage.Read(feed, out channel)) != null)
                     Received.Add(channel + " " + Encoding.UTF8.GetString(data));
             }) { IsBackground = true }.Start();
-            connection.Connect("127.0.0.1", ((IPEndPoint)peer.LocalEndpoint).Port);
-            MarketInfoManager.Instance = new MarketInfoManager(connection);
-            Request = NextReceived();
-
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
-            http.Port = ((IPEndPoint)l.LocalEndpoint).Port;
+            Settings.Default.HttpPort = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            http.Handler = new IDatafeedQueryServer(new DatafeedQuery(connection));
-            http.Start();
+            connection.Connect("127.0.0.1", ((IPEndPoint)peer.LocalEndpoint).Port);
+            http = global::ExternalDataManager.Program.Start(connection);
+            Request = NextReceived();
             Ws = new IDatafeedQueryWrapper { ServerAddress = "http://127.0.0.1:" + http.Port + "/" };
         }
 

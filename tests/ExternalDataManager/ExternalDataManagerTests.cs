@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using ExternalDataManager.Plugin.PluginWebServiceServer;
 using Xunit;
@@ -100,7 +101,10 @@ namespace TALRANIA.Tests.ExternalDataManager
         {
             Task<string[]> book = Task.Run(() => host.Ws.GetOrderBook("AGRA"));
             Assert.Equal("Iqp IQP|5|AGRA\r\n", Wait("IQP|5|"));
-            host.Feed("IQP|5|OK|AGRA|B|1505;10;2|1500;30;4", "IQP|5|OK|AGRA|O|1510;5;1");
+            // The two sides come as two frames; the answer waits for both.
+            host.Feed("IQP|5|OK|AGRA|B|1505;10;2|1500;30;4");
+            Thread.Sleep(300);
+            host.Feed("IQP|5|OK|AGRA|O|1510;5;1");
             Assert.Equal(new[] { "B;1505;10;2", "B;1500;30;4", "O;1510;5;1" }, await book);
 
             Task<string[]> top = Task.Run(() => host.Ws.GetTop20("A"));

@@ -112,8 +112,8 @@ namespace TALRANIA.Tests.PluginIntradayWs
             host.Page("frmTotalTradeByPrice?stock=BBBB", out ttbpSid);
             Assert.DoesNotContain("asuSet", host.Get("_asupoll?sid=" + bookSid));
 
-            DatafeedHost.ApplyOrder(new OrderFrame { OrderNumber = 11, OrderTime = "100000", OrderCommand = "0", SecurityCode = "BBBB", BoardCode = "RG", BrokerCode = "XA", InvestorType = "D", Price = 500, Volume = 100 });
-            DatafeedHost.ApplyOrder(new OrderFrame { OrderNumber = 12, OrderTime = "100001", OrderCommand = "1", SecurityCode = "BBBB", BoardCode = "RG", BrokerCode = "XB", InvestorType = "D", Price = 500, Volume = 100 });
+            DatafeedProcessor.ProcessOrder(new OrderFrame { OrderNumber = 11, OrderTime = "100000", OrderCommand = "0", SecurityCode = "BBBB", BoardCode = "RG", BrokerCode = "XA", InvestorType = "D", Price = 500, Volume = 100 });
+            DatafeedProcessor.ProcessOrder(new OrderFrame { OrderNumber = 12, OrderTime = "100001", OrderCommand = "1", SecurityCode = "BBBB", BoardCode = "RG", BrokerCode = "XB", InvestorType = "D", Price = 500, Volume = 100 });
             DatafeedHost.ApplyTrade(11, DatafeedHost.Time("100001"), 11, 12, 500, 100);
 
             Assert.Contains("asuSet(\"asuTextMemoBid\"", host.Get("_asupoll?sid=" + bookSid));

@@ -10,8 +10,8 @@ using IqpClient;
 namespace ExternalDataManager
 {
     /// <summary>
-    /// The market-info service: builds the history tables when its settings say, connects to the
-    /// IQP feed, keeps the day's market data in MarketInfoManager and answers IDatafeedQuery calls
+    /// The market-info service: connects to the IQP feed, builds the history tables when its
+    /// settings say, keeps the day's market data in MarketInfoManager and answers IDatafeedQuery calls
     /// as HTTP JSON on 127.0.0.1:HttpPort.
     /// </summary>
     public static class Program
@@ -19,14 +19,6 @@ namespace ExternalDataManager
         static void Main(string[] args)
         {
             Settings settings = Settings.Default;
-            if (settings.BuildHistory)
-            {
-                MarketInfoManager.dbCreateTabelMemory_historytemp();
-                foreach (string periode in new string[] { "weekly", "monthly", "quarterly", "yearly" })
-                    MarketInfoManager.dbCreateTabelMemory_history_(periode);
-                MarketInfoManager.dbBuildHistoryAll(new DateTime(settings.HistoryFirstYear, 1, 1));
-            }
-
             IqpClientClass connection = new IqpClientClass();
             while (true)
             {
@@ -42,12 +34,7 @@ namespace ExternalDataManager
                     Thread.Sleep(3000);
                 }
             }
-            MarketInfoManager.Instance = new MarketInfoManager(connection);
-
-            MyHttpServer http = new MyHttpServer();
-            http.Port = settings.HttpPort;
-            http.Handler = new IDatafeedQueryServer(new DatafeedQuery(connection));
-            http.Start();
+            MyHttpServer http = Start(connection);
 
             Timer upload = null;
             if (settings.UploadHistoryMinutes > 0)
@@ -72,6 +59,29 @@ namespace ExternalDataManager
             http.Stop();
             connection.Close();
             Console.ResetColor();
+        }
+
+        /// <summary>
+        /// On the connected feed: the MEMORY tables and the history when BuildHistory says, then
+        /// MarketInfoManager and the IDatafeedQuery service on HttpPort.
+        /// </summary>
+        public static MyHttpServer Start(IqpClientClass connection)
+        {
+            Settings settings = Settings.Default;
+            if (settings.BuildHistory)
+            {
+                MarketInfoManager.dbCreateTabelMemory_historytemp();
+                foreach (string periode in new string[] { "weekly", "monthly", "quarterly", "yearly" })
+                    MarketInfoManager.dbCreateTabelMemory_history_(periode);
+                MarketInfoManager.dbBuildHistoryAll(new DateTime(settings.HistoryFirstYear, 1, 1));
+            }
+            MarketInfoManager.Instance = new MarketInfoManager(connection);
+
+            MyHttpServer http = new MyHttpServer();
+            http.Port = settings.HttpPort;
+            http.Handler = new IDatafeedQueryServer(new DatafeedQuery(connection));
+            http.Start();
+            return http;
         }
     }
 }

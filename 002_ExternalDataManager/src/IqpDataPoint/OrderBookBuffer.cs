@@ -5,21 +5,20 @@ using TALRANIA.ProtocolFraming.IqpFraming;
 namespace IqpDataPoint
 {
     /// <summary>
-    /// The latest order book frame of each code and book type on the IQP feed, with the arrival
-    /// number of each code's latest frame so a caller can wait for the answer to its request.
+    /// The latest order book frame of each code and book type on the IQP feed, with the number of
+    /// frames each code has had so a caller can wait for both sides of the answer to its request.
     /// </summary>
     public static class OrderBookBuffer
     {
         static Dictionary<string, BestQuoteOrderBookFrameData> books = new Dictionary<string, BestQuoteOrderBookFrameData>();
         static Dictionary<string, int> arrivals = new Dictionary<string, int>();
-        static int arrival = 0;
 
         public static void Update(BestQuoteOrderBookFrameData frame)
         {
             lock (books)
             {
                 books[frame.Code + "|" + frame.OrderBookType] = frame;
-                arrivals[frame.Code] = ++arrival;
+                arrivals[frame.Code] = Arrival(frame.Code) + 1;
             }
         }
 

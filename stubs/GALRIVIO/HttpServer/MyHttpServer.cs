@@ -41,13 +41,10 @@ namespace GALRIVIO.HttpServer
         /// then sends nothing more.</summary>
         public TcpClient Client { get { Raw = true; return client; } }
 
-        /// <summary>A query parameter, or a form field of a urlencoded body; null when absent.</summary>
+        /// <summary>A query parameter; null when absent.</summary>
         public string GetParam(string name)
         {
-            string v = HttpUtility.ParseQueryString(Query)[name];
-            if (v == null && Method == "POST" && Header("Content-Type").StartsWith("application/x-www-form-urlencoded"))
-                v = HttpUtility.ParseQueryString(Contents)[name];
-            return v;
+            return HttpUtility.ParseQueryString(Query)[name];
         }
 
         public Hashtable QueryTable()

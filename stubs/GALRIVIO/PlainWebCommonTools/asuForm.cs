@@ -96,9 +96,9 @@ namespace GALRIVIO.PlainWebCommonTools
         internal List<asuControl> Controls()
         {
             List<asuControl> list = new List<asuControl>();
-            foreach (FieldInfo f in GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy))
+            foreach (FieldInfo f in GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
-                asuControl c = f.GetValue(f.IsStatic ? null : this) as asuControl;
+                asuControl c = f.GetValue(this) as asuControl;
                 if (c == null) continue;
                 if (c.Name == null) c.Name = f.Name;
                 list.Add(c);

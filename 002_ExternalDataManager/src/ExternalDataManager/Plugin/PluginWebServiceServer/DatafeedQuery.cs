@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using IqpClient;
 using IqpDataPoint;
+using TALRANIA.ProtocolFraming;
 using TALRANIA.ProtocolFraming.IqpFraming;
 
 namespace ExternalDataManager.Plugin.PluginWebServiceServer
@@ -40,17 +41,15 @@ namespace ExternalDataManager.Plugin.PluginWebServiceServer
     }
 
     /// <summary>
-    /// Asks the feed for the stock's book and waits for it; one entry for each level,
-    /// "type;price;lot;orders", in the order of the book types and of the levels.
+    /// Asks the feed for the stock's book and waits for both its frames, bid and offer; one entry
+    /// for each level, "type;price;lot;orders", in the order of the book types and of the levels.
     /// </summary>
     public string[] GetOrderBook(string stockId)
     {
       int seen = OrderBookBuffer.Arrival(stockId);
       RequestBestQuoteOrderBookFrameData req = new RequestBestQuoteOrderBookFrameData();
       req.StockCode = stockId;
-      Connection.Send(frm.CreateFrame(req, 0));
-      for (int t = 0; t < FeedWait && OrderBookBuffer.Arrival(stockId) == seen; t += 50)
-        Thread.Sleep(50);
+      Ask(req, () => OrderBookBuffer.Arrival(stockId) >= seen + 2);
 
       List<string> ret = new List<string>();
       foreach (BestQuoteOrderBookFrameData book in OrderBookBuffer.GetById(stockId))
@@ -68,12 +67,20 @@ namespace ExternalDataManager.Plugin.PluginWebServiceServer
       int seen = Top20Buffer.Arrival(top20Code);
       RequestTop20FrameData req = new RequestTop20FrameData();
       req.Top20Type = (EnumTop20Type)top20Code[0];
-      Connection.Send(frm.CreateFrame(req, 0));
-      for (int t = 0; t < FeedWait && Top20Buffer.Arrival(top20Code) == seen; t += 50)
-        Thread.Sleep(50);
+      Ask(req, () => Top20Buffer.Arrival(top20Code) != seen);
 
       Top20FrameData top = Top20Buffer.GetById(top20Code);
       return top == null ? new string[0] : new List<string>(top.FullTop20).ToArray();
+    }
+
+    /// <summary>
+    /// Sends the request to the feed and waits until answered() or FeedWait is over.
+    /// </summary>
+    void Ask(IFramingData req, Func<bool> answered)
+    {
+      Connection.Send(frm.CreateFrame(req, 0));
+      for (int t = 0; t < FeedWait && !answered(); t += 50)
+        Thread.Sleep(50);
     }
 
     /// <summary>
