@@ -21,12 +21,3 @@ namespace TALRANIA.Net
         frm010_Sell = 10
     }
 }
-
-// Namespaces the forms name in their using lines; they hold nothing the forms use.
-namespace TALRANIA.Net.Events { }
-namespace TALRANIA.Net.BusinessLayer { }
-namespace TALRANIA.Net.Model { }
-namespace TALRANIA.Net.ManagerData { }
-namespace TALRANIA.Net.DataManager { }
-namespace TALRANIA.Net.any { }
-namespace TALRANIA.Net.IndepFunc { }

@@ -148,6 +148,28 @@ namespace TALRANIA.Net
         {
             Send(new RequestTop20FrameData { Top20Type = type });
         }
+
+        /// <summary>
+        /// Asks once for the whole quote (every field) of up to 20 codes.
+        /// </summary>
+        public void RequestFullQuote(params string[] codes)
+        {
+            SubscribtionFrameData subscription = new SubscribtionFrameData();
+            foreach (string code in codes) subscription.SubscribeStock(code);
+            for (int field = 0; field < 128; field++)
+            {
+                subscription.SubscribeField((EnumQuoteFieldIdCode)field);
+            }
+            Send(subscription);
+        }
+
+        /// <summary>
+        /// Asks once for a stock's order book.
+        /// </summary>
+        public void RequestBestQuoteOrderBook(string stock)
+        {
+            Send(new RequestBestQuoteOrderBookFrameData { StockCode = stock });
+        }
         #endregion
 
         private void Send(IFramingData frameData)

@@ -85,6 +85,22 @@ namespace TALRANIA.Net
         public bool IsHasAllClient { get { return _waitlogindata.IsHasAllClient; } }
         public int Progress { get { return _waitlogindata.Count; } }
 
+        /// <summary>
+        /// For each client: its cash position (into Client_Cash) and its stocks (into
+        /// Client_Stock), asked as the withdraw-cash window asks them (Form101, Form810).
+        /// </summary>
+        public static void RequestPortfolio()
+        {
+            S21DSet data = Program.DSetTALRANIA;
+            S21DSet.RTUserRow user = data.RTUser.FindByUserID(data.LoginData.UserId);
+            foreach (S21DSet.ClientRow client in data.Client)
+            {
+                Program.RTradeComm.RequestClientPositionPortfolio(DateTime.Now.ToString("MM/dd/yy"), data.LoginData.UserId, user == null ? "0" : user.AsSales,
+                    user == null ? "0" : user.AsDealer, user == null ? "0" : user.AsController, "0", "0", client.ClientID, client.OfficeID);
+                Program.RTradeComm.RequestClientPortfolioDetail(DateTime.Now, client.ClientID);
+            }
+        }
+
 
         /// <summary>
         /// Progress is reported every time. Loaded fires only once client data is present, and both

@@ -98,6 +98,20 @@ namespace TALRANIA.Net
 
             return _fr;
         }
+        /// <summary>
+        /// The price snapped as FloorPriceFraksi does (as FloorPriceFraksi_old while the table has
+        /// no bands), then one step of the highest band starting at or below it (up), or strictly
+        /// below it (down, not under 0). For example, 200 goes up to 205 and down to 199.
+        /// </summary>
+        public static double StepPriceFraksi(double Price, bool up)
+        {
+            S21DSet.PriceFraksiRow[] rows = (S21DSet.PriceFraksiRow[])Program.DSetTALRANIA.PriceFraksi.Select(Program.DSetTALRANIA.PriceFraksi.PriceFromColumn.ColumnName + " " + ">=0");
+            double floor = rows.Length > 0 ? FloorPriceFraksi(Price) : FloorPriceFraksi_old(Price);
+            PriceFraksi band = rows.OrderByDescending(r => r.PriceFrom).Select(r => new PriceFraksi(r.PriceFrom, r.Fraksi)).Concat(AllPriceFraksi.Reverse())
+                .FirstOrDefault(b => up ? b.Price <= floor : b.Price < floor);
+            double step = band == null ? AllPriceFraksi[0].Fraksi : band.Fraksi;
+            return up ? floor + step : Math.Max(floor - step, 0);
+        }
         public PriceFraksi() { }
         public PriceFraksi(double dblPrice, double dblFraksi)
         {

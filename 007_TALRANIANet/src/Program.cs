@@ -183,6 +183,15 @@ namespace TALRANIA.Net
         }
 
         /// <summary>
+        /// The clipboard entry of the stock chosen last: the order book's when the last active
+        /// window was the order book (Form600), else the stock view's.
+        /// </summary>
+        public static string ChosenClipboard(EnumClipboardName orderBook, EnumClipboardName stockView)
+        {
+            return DSetTALRANIA.CommonClipBoard.Get(LastActiveForm is FormChild.Form600 ? orderBook : stockView);
+        }
+
+        /// <summary>
         /// Adds a quote row for a code the feed does not list as a stock (regional indices,
         /// currencies), so the quote grids can name it before its first quote.
         /// </summary>

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using TALRANIA.LayoutTools;
@@ -79,18 +78,6 @@ namespace TALRANIA.Tests.Terminal
                 foreach (byte b in Next(SecureChannel.RT)) framing.ProcessStream((char)b);
                 if (frame != null && frame.PacketType == ((int)type).ToString()) return frame;
             }
-        }
-
-        /// <summary>Runs the program's timer work and the window messages until done, at most 5 s.</summary>
-        public void Until(Func<bool> done)
-        {
-            for (int i = 0; i < 100 && !done(); i++)
-            {
-                Thread.Sleep(50);
-                Program.ProcessData();
-                Application.DoEvents();
-            }
-            Assert.True(done());
         }
 
         public static T Find<T>(Form form, string name) where T : Control

@@ -3,6 +3,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using TALRANIA.Net;
 using TALRANIA.Net.Data;
 using TALRANIA.Net.Properties;
@@ -43,6 +44,18 @@ namespace TALRANIA.Tests.Terminal
             peer.ReceiveTimeout = 5000;
         }
 
+        /// <summary>Runs the program's timer work and the window messages until done, at most 5 s.</summary>
+        public void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Thread.Sleep(50);
+                Program.ProcessData();
+                Application.DoEvents();
+            }
+            Assert.True(done());
+        }
+
         public void Dispose()
         {
             Program.AllComm.Close();
@@ -53,10 +66,12 @@ namespace TALRANIA.Tests.Terminal
 
     public class ProgramSetupTests : IClassFixture<TerminalConnection>
     {
+        private readonly TerminalConnection connection;
         private readonly TcpClient peer;
 
         public ProgramSetupTests(TerminalConnection connection)
         {
+            this.connection = connection;
             peer = connection.peer;
         }
 
@@ -68,11 +83,7 @@ namespace TALRANIA.Tests.Terminal
             SecureMessage.Write(peer.GetStream(), SecureChannel.RT, new RemoteTradingFraming().CreateFrame(user, 0));
 
             S21DSet data = Program.DSetTALRANIA;
-            for (int i = 0; i < 100 && (data.Quote.FindByCode("BBCA") == null || data.RTUser.FindByUserID("DEALER1") == null); i++)
-            {
-                Thread.Sleep(50);
-                Program.ProcessData();
-            }
+            connection.Until(() => data.Quote.FindByCode("BBCA") != null && data.RTUser.FindByUserID("DEALER1") != null);
             Assert.Equal(9000, data.Quote.FindByCode("BBCA").LastTradedPrice);
             Assert.Equal("1", data.RTUser.FindByUserID("DEALER1").AsDealer);
         }

@@ -20,11 +20,6 @@ namespace TALRANIA.Net.CustomizedControl
             Load += OrderListAll_Load;
         }
 
-        public GridEXAdv GridEXAdvOrderList
-        {
-            get { return gridEXAdvOrderList; }
-        }
-
         private void OrderListAll_Load(object sender, System.EventArgs e)
         {
             if (DesignMode) return;

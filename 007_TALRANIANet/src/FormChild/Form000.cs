@@ -10,8 +10,6 @@ using System.IO;
 using System.Globalization;
 using TALRANIA.Net;
 using TALRANIA.Net.CustomizedControl;
-using TALRANIA.Net.Events;
-using TALRANIA.Net.BusinessLayer;
 using TALRANIA.Net.Data;
 
 

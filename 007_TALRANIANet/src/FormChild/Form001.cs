@@ -32,7 +32,6 @@ namespace TALRANIA.Net.FormChild
             Text = "Change Password";
             btnChange.Click += btnChange_Click;
             ClientPasswordManager.Instance.OnSetLogOnReplied += Manager_OnSetLogOnReplied;
-            Activated += delegate { Program.LastActiveForm = this; };
             FormClosed += delegate { ClientPasswordManager.Instance.OnSetLogOnReplied -= Manager_OnSetLogOnReplied; };
         }
 

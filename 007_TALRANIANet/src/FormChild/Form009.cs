@@ -11,17 +11,7 @@ namespace TALRANIA.Net.FormChild
     /// </summary>
     public class Form009 : FormChild
     {
-        private System.ComponentModel.IContainer components = null;
         private TALRANIA.Net.CustomizedControl.OrderAmmendBuy orderAmmendBuy1;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         private void InitializeComponent()
         {
@@ -48,7 +38,6 @@ namespace TALRANIA.Net.FormChild
             this.Tag = "009";
             this.Text = "Buy";
             this.Load += new System.EventHandler(this.frm009_Load);
-            this.Activated += new System.EventHandler(this.frm009_Activated);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frm009_KeyDown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frm009_FormClosed);
             this.Controls.SetChildIndex(this.orderAmmendBuy1, 0);
@@ -66,21 +55,14 @@ namespace TALRANIA.Net.FormChild
         /// </summary>
         private void frm009_Load(object sender, EventArgs e)
         {
-            TALRANIA.Net.Data.Clipboard clip = Program.DSetTALRANIA.CommonClipBoard;
-            bool fromOrderBook = Program.LastActiveForm is Form600;
-            orderAmmendBuy1.SetNewOrder(clip.Get(fromOrderBook ? EnumClipboardName.COrderBook_StockCode : EnumClipboardName.StockID),
-                clip.Get(fromOrderBook ? EnumClipboardName.COrderBook_BidPrice : EnumClipboardName.StockBP));
+            orderAmmendBuy1.SetNewOrder(Program.ChosenClipboard(EnumClipboardName.COrderBook_StockCode, EnumClipboardName.StockID),
+                Program.ChosenClipboard(EnumClipboardName.COrderBook_BidPrice, EnumClipboardName.StockBP));
         }
 
         /// <summary>Escape, which the panel sends once the order is out, closes the window.</summary>
         private void frm009_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape) Close();
-        }
-
-        private void frm009_Activated(object sender, EventArgs e)
-        {
-            Program.LastActiveForm = this;
         }
 
         private void frm009_FormClosed(object sender, FormClosedEventArgs e)

@@ -11,17 +11,7 @@ namespace TALRANIA.Net.FormChild
     /// </summary>
     public class Form010 : FormChild
     {
-        private System.ComponentModel.IContainer components = null;
         private TALRANIA.Net.CustomizedControl.OrderAmmendSell orderAmmendSell1;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         private void InitializeComponent()
         {
@@ -48,7 +38,6 @@ namespace TALRANIA.Net.FormChild
             this.Tag = "010";
             this.Text = "Sell";
             this.Load += new System.EventHandler(this.frm010_Load);
-            this.Activated += new System.EventHandler(this.frm010_Activated);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frm010_KeyDown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frm010_FormClosed);
             this.Controls.SetChildIndex(this.orderAmmendSell1, 0);
@@ -66,21 +55,14 @@ namespace TALRANIA.Net.FormChild
         /// </summary>
         private void frm010_Load(object sender, EventArgs e)
         {
-            TALRANIA.Net.Data.Clipboard clip = Program.DSetTALRANIA.CommonClipBoard;
-            bool fromOrderBook = Program.LastActiveForm is Form600;
-            orderAmmendSell1.SetNewOrder(clip.Get(fromOrderBook ? EnumClipboardName.COrderBook_StockCode : EnumClipboardName.StockID),
-                clip.Get(fromOrderBook ? EnumClipboardName.COrderBook_OfferPrice : EnumClipboardName.StockQP));
+            orderAmmendSell1.SetNewOrder(Program.ChosenClipboard(EnumClipboardName.COrderBook_StockCode, EnumClipboardName.StockID),
+                Program.ChosenClipboard(EnumClipboardName.COrderBook_OfferPrice, EnumClipboardName.StockQP));
         }
 
         /// <summary>Escape, which the panel sends once the order is out, closes the window.</summary>
         private void frm010_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape) Close();
-        }
-
-        private void frm010_Activated(object sender, EventArgs e)
-        {
-            Program.LastActiveForm = this;
         }
 
         private void frm010_FormClosed(object sender, FormClosedEventArgs e)

@@ -1,6 +1,3 @@
-using System;
-using TALRANIA.Net.Data;
-
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
@@ -11,23 +8,7 @@ namespace TALRANIA.Net.FormChild
     {
         public Form101() : base("Portfolio", "Portfolio.gxl", () => Program.DSetTALRANIA.Client_Stock)
         {
-            Load += delegate { RequestPortfolio(); };
-        }
-
-        /// <summary>
-        /// For each client: its cash position (into Client_Cash) and its stocks (into
-        /// Client_Stock), asked as the withdraw-cash window asks them.
-        /// </summary>
-        internal static void RequestPortfolio()
-        {
-            S21DSet data = Program.DSetTALRANIA;
-            S21DSet.RTUserRow user = data.RTUser.FindByUserID(data.LoginData.UserId);
-            foreach (S21DSet.ClientRow client in data.Client)
-            {
-                Program.RTradeComm.RequestClientPositionPortfolio(DateTime.Now.ToString("MM/dd/yy"), data.LoginData.UserId, user == null ? "0" : user.AsSales,
-                    user == null ? "0" : user.AsDealer, user == null ? "0" : user.AsController, "0", "0", client.ClientID, client.OfficeID);
-                Program.RTradeComm.RequestClientPortfolioDetail(DateTime.Now, client.ClientID);
-            }
+            Load += delegate { PortfolioLoader.RequestPortfolio(); };
         }
     }
 }

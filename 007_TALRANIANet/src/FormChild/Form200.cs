@@ -9,17 +9,7 @@ namespace TALRANIA.Net.FormChild
     /// </summary>
     public class Form200 : FormChild
     {
-        private System.ComponentModel.IContainer components = null;
         private TALRANIA.Net.CustomizedControl.OrderListAll orderListAll1;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         private void InitializeComponent()
         {
@@ -42,7 +32,6 @@ namespace TALRANIA.Net.FormChild
             this.Controls.Add(this.orderListAll1);
             this.Name = "Form200";
             this.Text = "All Order List";
-            this.Activated += new System.EventHandler(this.frm200_Activated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frm200_FormClosed);
             this.Controls.SetChildIndex(this.orderListAll1, 0);
             this.ResumeLayout(false);
@@ -51,11 +40,6 @@ namespace TALRANIA.Net.FormChild
         public Form200()
         {
             InitializeComponent();
-        }
-
-        private void frm200_Activated(object sender, EventArgs e)
-        {
-            Program.LastActiveForm = this;
         }
 
         private void frm200_FormClosed(object sender, FormClosedEventArgs e)

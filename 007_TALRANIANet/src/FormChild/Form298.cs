@@ -31,7 +31,6 @@ namespace TALRANIA.Net.FormChild
                 cboStock.Items.AddRange(Program.ListStockID.ToArray());
                 ShowAlerts();
             };
-            Activated += delegate { Program.LastActiveForm = this; };
         }
 
         private void btnAdd_Click(object sender, EventArgs e)

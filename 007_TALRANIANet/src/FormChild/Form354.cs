@@ -64,7 +64,6 @@ namespace TALRANIA.Net.FormChild
                 if (cboStock.Text == "" && cboStock.Items.Count > 0) cboStock.SelectedIndex = 0;
                 RequestBars();
             };
-            Activated += delegate { Program.LastActiveForm = this; };
             FormClosed += delegate
             {
                 chartHandler.onChartDataCompleted -= chartHandler_onChartDataCompleted;
@@ -144,7 +143,7 @@ namespace TALRANIA.Net.FormChild
             {
                 int i = bars.Length == 1 ? 0 : Math.Max(0, Math.Min(bars.Length - 1, (int)Math.Round((double)e.X * (bars.Length - 1) / chart1.WorkspaceRight)));
                 BarData bar = bars[i];
-                DateTime stamp = BarData.FromJulianDate(bar.jDate).Add(TimeSpan.FromDays(bar.jDate + 0.5 - Math.Floor(bar.jDate + 0.5)));
+                DateTime stamp = DateTime.FromOADate(bar.jDate - 2415018.5);
                 toolTip.Text = stamp.ToString(cboPeriod.SelectedIndex == 0 ? "HH:mm" : "dd-MMM-yyyy") + "\nO " + bar.OpenPrice + "  H " + bar.HighPrice +
                     "\nL " + bar.LowPrice + "  C " + bar.ClosePrice + "\nV " + bar.Volume;
                 toolTip.X = e.X + 10;

@@ -1,7 +1,5 @@
 using System;
-using TALRANIA.Net.any;
 using TALRANIA.Net.CustomizedControl;
-using TALRANIA.Net.IndepFunc;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -8,7 +8,7 @@ namespace TALRANIA.Net.FormChild
     {
         public Form810() : base("Portfolio Cash", null, () => Program.DSetTALRANIA.Client_Cash)
         {
-            Load += delegate { Form101.RequestPortfolio(); };
+            Load += delegate { PortfolioLoader.RequestPortfolio(); };
         }
     }
 }

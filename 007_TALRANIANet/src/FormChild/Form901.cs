@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using TALRANIA.Net.DataManager;
 using TALRANIA.Net.CustomizedControl;
 using TALRANIA.Net.Properties;
 using System.IO;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using TALRANIA.Net.Model;
-using TALRANIA.Net.ManagerData;
 using TALRANIA.Net.Properties;
 using System.IO;
 

@@ -22,7 +22,6 @@ namespace TALRANIA.Net.FormChild
             Controls.SetChildIndex(lstMessage, 0);
             ResumeLayout(false);
             Program.DSetTALRANIA.OnMessage += DSetTALRANIA_OnMessage;
-            Activated += delegate { Program.LastActiveForm = this; };
             FormClosed += delegate { Program.DSetTALRANIA.OnMessage -= DSetTALRANIA_OnMessage; };
         }
 

@@ -899,6 +899,7 @@ namespace TALRANIA.Net.FormChild
             {
                 if (isLocked) allLocker[i].Artifact.FindForm().Focus();
             }
+            Program.LastActiveForm = this;
         }
         
         private void FormChild_ResizeEnd(object sender, EventArgs e)

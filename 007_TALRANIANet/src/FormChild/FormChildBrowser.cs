@@ -49,7 +49,6 @@ namespace TALRANIA.Net.FormChild
             Controls.SetChildIndex(webBrowser1, 0);
             ResumeLayout(false);
             Load += FormChildBrowser_Load;
-            Activated += delegate { Program.LastActiveForm = this; };
         }
 
         private void FormChildBrowser_Load(object sender, EventArgs e)
@@ -60,7 +59,7 @@ namespace TALRANIA.Net.FormChild
                 if (p.Key == "stock")
                 {
                     p.Value.Items.AddRange(Program.ListStockID.ToArray());
-                    p.Value.Text = clip.Get(Program.LastActiveForm is Form600 ? EnumClipboardName.COrderBook_StockCode : EnumClipboardName.StockID);
+                    p.Value.Text = Program.ChosenClipboard(EnumClipboardName.COrderBook_StockCode, EnumClipboardName.StockID);
                 }
                 else if (p.Key == "broker")
                 {

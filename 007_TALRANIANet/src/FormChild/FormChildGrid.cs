@@ -28,7 +28,6 @@ namespace TALRANIA.Net.FormChild
             Controls.Add(gridEXAdv1);
             Text = caption;
             Load += FormChildGrid_Load;
-            Activated += delegate { Program.LastActiveForm = this; };
             Controls.SetChildIndex(gridEXAdv1, 0);
             ResumeLayout(false);
         }

@@ -246,7 +246,6 @@ namespace TALRANIA.Net.FormParent
             Program.DSetTALRANIA.LoginData.UserId = user;
             Program.DSetTALRANIA.LoginData.Password = password;
             Program.DSetTALRANIA.LoginData.TerminalId = terminal;
-            WritetoText.loginTerminal = terminal;
             Program.PINState = EnumPINState.Login;
             logOnText = "logged on as " + user + " (no PIN)";
 
@@ -323,10 +322,8 @@ namespace TALRANIA.Net.FormParent
         public void send_quote_subscribtion_Stock(string stock)
         {
             if (string.IsNullOrEmpty(stock)) return;
-            send_Index_Subscribtion(new string[] { stock });
-            TALRANIA.ProtocolFraming.IqpFraming.RequestBestQuoteOrderBookFrameData request = new TALRANIA.ProtocolFraming.IqpFraming.RequestBestQuoteOrderBookFrameData();
-            request.StockCode = stock;
-            Program.AllComm.SendDataIqp(Program.IqpInfoComm.AldaBexFraming.CreateFrame(request, 0));
+            Program.IqpInfoComm.RequestFullQuote(stock);
+            Program.IqpInfoComm.RequestBestQuoteOrderBook(stock);
         }
 
         /// <summary>
@@ -334,53 +331,19 @@ namespace TALRANIA.Net.FormParent
         /// </summary>
         public void send_Index_Subscribtion(string[] codes)
         {
-            TALRANIA.ProtocolFraming.IqpFraming.SubscribtionFrameData subscription = new TALRANIA.ProtocolFraming.IqpFraming.SubscribtionFrameData();
-            foreach (string code in codes) subscription.SubscribeStock(code);
-            for (int field = 0; field < 128; field++)
-            {
-                subscription.SubscribeField((TALRANIA.ProtocolFraming.IqpFraming.EnumQuoteFieldIdCode)field);
-            }
-            Program.AllComm.SendDataIqp(Program.IqpInfoComm.AldaBexFraming.CreateFrame(subscription, 0));
+            Program.IqpInfoComm.RequestFullQuote(codes);
         }
 
         /// <summary>One price step up, by the step of the band the price is in.</summary>
         public string PriceUp(double price)
         {
-            double floor = PriceFraksi.FloorPriceFraksi(price);
-            return (floor + PriceStep(floor, false)).ToString(CultureInfo.InvariantCulture);
+            return PriceFraksi.StepPriceFraksi(price, true).ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>One price step down, by the step of the band just below the price.</summary>
         public string PriceDown(double price)
         {
-            double floor = PriceFraksi.FloorPriceFraksi(price);
-            return Math.Max(floor - PriceStep(floor, true), 0).ToString(CultureInfo.InvariantCulture);
-        }
-
-        /// <summary>
-        /// The step of the band holding the price (from the server's price fractions, else the
-        /// fixed table). below: the band of the prices just under it.
-        /// </summary>
-        private static double PriceStep(double price, bool below)
-        {
-            double step = PriceFraksi.AllPriceFraksi[0].Fraksi;
-            double from = -1;
-            foreach (S21DSet.PriceFraksiRow row in Program.DSetTALRANIA.PriceFraksi)
-            {
-                if ((below ? row.PriceFrom < price : row.PriceFrom <= price) && row.PriceFrom > from)
-                {
-                    from = row.PriceFrom;
-                    step = row.Fraksi;
-                }
-            }
-            if (from < 0)
-            {
-                foreach (PriceFraksi band in PriceFraksi.AllPriceFraksi)
-                {
-                    if (below ? band.Price < price : band.Price <= price) step = band.Fraksi;
-                }
-            }
-            return step;
+            return PriceFraksi.StepPriceFraksi(price, false).ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -395,15 +358,13 @@ namespace TALRANIA.Net.FormParent
         }
 
         /// <summary>
-        /// When the order expires: the end of the current session for "S", else the close of the
-        /// given date (today when empty), as "MM/dd/yyyy HH:mm:ss".
+        /// When the order expires: the end of the current session for "S", else today's close, as
+        /// "MM/dd/yyyy HH:mm:ss" (the callers give no date).
         /// </summary>
         public string GetExpireTime(string orderExpire, string date)
         {
-            DateTime day = DateTime.Today;
-            if (!string.IsNullOrEmpty(date)) DateTime.TryParse(date, out day);
             string time = orderExpire == "S" && DateTime.Now.Hour < 12 ? " 12:00:00" : " 16:15:00";
-            return day.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + time;
+            return DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + time;
         }
 
         /// <summary>
