@@ -62,19 +62,17 @@ namespace ExternalDataManager
         }
 
         /// <summary>
-        /// On the connected feed: the MEMORY tables and the history when BuildHistory says, then
+        /// On the connected feed: the MEMORY tables, the history when BuildHistory says, then
         /// MarketInfoManager and the IDatafeedQuery service on HttpPort.
         /// </summary>
         public static MyHttpServer Start(IqpClientClass connection)
         {
             Settings settings = Settings.Default;
+            MarketInfoManager.dbCreateTabelMemory_historytemp();
+            foreach (string periode in new string[] { "weekly", "monthly", "quarterly", "yearly" })
+                MarketInfoManager.dbCreateTabelMemory_history_(periode);
             if (settings.BuildHistory)
-            {
-                MarketInfoManager.dbCreateTabelMemory_historytemp();
-                foreach (string periode in new string[] { "weekly", "monthly", "quarterly", "yearly" })
-                    MarketInfoManager.dbCreateTabelMemory_history_(periode);
                 MarketInfoManager.dbBuildHistoryAll(new DateTime(settings.HistoryFirstYear, 1, 1));
-            }
             MarketInfoManager.Instance = new MarketInfoManager(connection);
 
             MyHttpServer http = new MyHttpServer();
