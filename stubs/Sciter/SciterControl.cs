@@ -1,5 +1,6 @@
 // Stands in for the Sciter HTML engine's WinForms controls (Expemerent.UI): a plain control that
-// holds the HTML it is given and shows its text without the markup; it renders no HTML.
+// shows the text of the HTML it is given (its Text), without the markup and with a line for each
+// row, block or line break; it renders no HTML and runs no script.
 using System.Collections.Generic;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -18,8 +19,6 @@ namespace Expemerent.UI.Controls
 {
     public class SciterControl : Control
     {
-        private string html = "";
-
         public SciterControl()
         {
             SciterControls = new List<BindableControl>();
@@ -29,16 +28,16 @@ namespace Expemerent.UI.Controls
 
         public void LoadHtml(string baseUrl, string html)
         {
-            this.html = html ?? "";
+            string text = Regex.Replace(html ?? "", @"<(script|style|title)[\s\S]*?</\1>|\s+", " ", RegexOptions.IgnoreCase);
+            text = Regex.Replace(Regex.Replace(text, @"<(br|tr|div|p|table|li)\b[^>]*>", "\n", RegexOptions.IgnoreCase), "<[^>]*>", " ");
+            Text = Regex.Replace(Regex.Replace(WebUtility.HtmlDecode(text), @" *\n\s*", "\n"), " {2,}", " ").Trim();
             Invalidate();
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            string text = Regex.Replace(Regex.Replace(html, @"<(script|style)[\s\S]*?</\1>|<[^>]*>", " ", RegexOptions.IgnoreCase), @"\s+", " ");
-            TextRenderer.DrawText(e.Graphics, WebUtility.HtmlDecode(text).Trim(), Font, ClientRectangle, ForeColor,
-                TextFormatFlags.WordBreak);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.WordBreak);
         }
     }
 }

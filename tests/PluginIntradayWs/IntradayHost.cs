@@ -51,18 +51,24 @@ namespace TALRANIA.Tests.PluginIntradayWs
             File.WriteAllLines(Path.Combine(folder, file), lines);
         }
 
-        public string Get(string path)
+        public string Get(string path, string cookie = null)
         {
-            using (WebClient c = new WebClient { Encoding = Encoding.UTF8 }) return c.DownloadString(Server + path);
+            using (WebClient c = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                if (cookie != null) c.Headers.Add(HttpRequestHeader.Cookie, cookie);
+                return c.DownloadString(Server + path);
+            }
         }
 
-        /// <summary>Loads a page and returns its HTML and its session id.</summary>
-        public string Page(string path, out string sid)
+        /// <summary>Loads a page and returns its HTML and its session cookie.</summary>
+        public string Page(string path, out string cookie)
         {
-            string html = Get(path);
-            int at = html.IndexOf("asuStart('") + 10;
-            sid = html.Substring(at, html.IndexOf('\'', at) - at);
-            return html;
+            using (WebClient c = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                string html = c.DownloadString(Server + path);
+                cookie = c.ResponseHeaders[HttpResponseHeader.SetCookie];
+                return html;
+            }
         }
 
         public void Dispose()

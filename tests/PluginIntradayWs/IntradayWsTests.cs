@@ -110,18 +110,18 @@ namespace TALRANIA.Tests.PluginIntradayWs
             string bookSid, ttbpSid, obSid;
             host.Page("frmOrderBook?stock=BBBB", out bookSid);
             host.Page("frmTotalTradeByPrice?stock=BBBB", out ttbpSid);
-            Assert.DoesNotContain("asuSet", host.Get("_asupoll?sid=" + bookSid));
+            Assert.Equal("", host.Get("asu_asuForm_Form_pool", bookSid));
 
             DatafeedProcessor.ProcessOrder(new OrderFrame { OrderNumber = 11, OrderTime = "100000", OrderCommand = "0", SecurityCode = "BBBB", BoardCode = "RG", BrokerCode = "XA", InvestorType = "D", Price = 500, Volume = 100 });
             DatafeedProcessor.ProcessOrder(new OrderFrame { OrderNumber = 12, OrderTime = "100001", OrderCommand = "1", SecurityCode = "BBBB", BoardCode = "RG", BrokerCode = "XB", InvestorType = "D", Price = 500, Volume = 100 });
             DatafeedHost.ApplyTrade(11, DatafeedHost.Time("100001"), 11, 12, 500, 100);
 
-            Assert.Contains("asuSet(\"asuTextMemoBid\"", host.Get("_asupoll?sid=" + bookSid));
-            Assert.Contains("drawTTBP([['500','1','1','" + 50.ToString("f2") + " K'", host.Get("_asupoll?sid=" + ttbpSid));
+            Assert.Contains("document.getElementById(\"asuTextMemoBid\").innerHTML=\"", host.Get("asu_asuForm_Form_pool", bookSid));
+            Assert.Contains("drawTTBP([['500','1','1','" + 50.ToString("f2") + " K'", host.Get("asu_asuForm_Form_pool", ttbpSid));
 
             host.Page("frmNewOrderBook", out obSid);
-            Assert.Contains("drawStockSummary('1000'", host.Get("_asupoll?sid=" + obSid));
-            Assert.Contains("drawStockSummary('500'", host.Get("_asuevent?sid=" + obSid + "&id=asuCbStocks&v=BBBB"));
+            Assert.Contains("drawStockSummary('1000'", host.Get("asu_asuForm_Form_pool", obSid));
+            Assert.Contains("drawStockSummary('500'", host.Get("_asuevent?id=asuCbStocks&v=BBBB", obSid));
         }
 
         [Fact]

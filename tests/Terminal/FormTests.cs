@@ -3,15 +3,18 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using DataFeedBei;
 using Janus.Windows.GridEX;
 using TALRANIA.LayoutTools;
 using TALRANIA.Net;
+using TALRANIA.Net.CustomizedControl;
 using TALRANIA.Net.Data;
 using TALRANIA.Net.FormChild;
 using TALRANIA.Net.FormParent;
 using TALRANIA.ProtocolFraming.Administrator;
 using TALRANIA.ProtocolFraming.RemoteTrading;
 using TALRANIA.SecureMultiSocket;
+using TALRANIA.Tests.PluginIntradayWs;
 using Xunit;
 
 namespace TALRANIA.Tests.Terminal
@@ -86,13 +89,16 @@ namespace TALRANIA.Tests.Terminal
         }
     }
 
+    [Collection("intraday")]
     public class FormTests : IClassFixture<TerminalWindows>
     {
         private readonly TerminalWindows t;
+        private readonly IntradayHost intraday;
 
-        public FormTests(TerminalWindows windows)
+        public FormTests(TerminalWindows windows, IntradayHost intraday)
         {
             t = windows;
+            this.intraday = intraday;
         }
 
         [Fact]
@@ -177,6 +183,24 @@ namespace TALRANIA.Tests.Terminal
             TerminalWindows.Find<Button>(setup, "btnRemove").PerformClick();
             Assert.Empty(Program.AppFrmMain.AlertHandler.GetAllAlertData());
             setup.Close();
+        }
+
+        [Fact]
+        public void OrderTrackingPageShowsTheQueueAndFollowsTheFeed()
+        {
+            Program.defaultWebServerIntraday = intraday.Server;
+            DatafeedProcessor.ProcessOrder(new OrderFrame { OrderNumber = 21, OrderTime = "100200", OrderCommand = "0", SecurityCode = "BBBB", BoardCode = "RG", BrokerCode = "XA", InvestorType = "D", Price = 480, Volume = 300 });
+            Program.LastActiveForm = Program.AppFrmMain;
+            Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.StockID, "BBBB");
+            Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.Price, "480");
+            Form page = t.Forms.DisplayForm((int)EnumS21FormType.Form355OrderTracking);
+            Control view = TerminalWindows.Find<IntradayBrowser>(page, "intradayBrowser1").Controls[0];
+            t.Until(() => view.Text.Contains("Order Tracking BID BBBB @ 480\n") && view.Text.Contains("\n21 3 "));
+
+            DatafeedProcessor.ProcessOrder(new OrderFrame { OrderNumber = 21, OrderTime = "100300", OrderCommand = "2", SecurityCode = "BBBB", BoardCode = "RG", Price = 480 });
+            t.Until(() => view.Text.Contains("Order Tracking OFFER BBBB @ 480\n"));
+            Assert.DoesNotContain("\n21 ", view.Text);
+            page.Close();
         }
 
         [Fact]

@@ -81,12 +81,11 @@ namespace TALRANIA.Net.CustomizedControl
                         {
                             int startPos = -1;
                             int endPos = 0;
-                            // Only the first statement in the result is applied on this tick. It
-                            // runs up to the next "document.getElementById" or to the end of the
-                            // string.
+                            // Each statement in the result is applied in turn. It runs up to the
+                            // next "document.getElementById" or to the end of the string.
                             startPos = s.IndexOf("document.getElementById", endPos);
                             endPos = s.IndexOf("document.getElementById", (startPos + 1));
-                            if (startPos > -1)
+                            while (startPos > -1)
                             {
                                 string vOk = "";
                                 if (endPos > 0)
@@ -109,7 +108,7 @@ namespace TALRANIA.Net.CustomizedControl
                                 vOk = vOk.Substring((intStart1 + 9)).Trim();
                                 string id1 = vOk.Substring(1, (vOk.Length - 2)).Replace("\"", "");
                                 // If no element has this id, the exception lands in the catch
-                                // below and nothing is applied this tick.
+                                // below and the rest of the result is not applied.
                                 HtmlNode e1 = doc.GetElementbyId(id);
                                 e1.InnerHtml = id1;
                                 // The whole patched document is serialized and reloaded, with

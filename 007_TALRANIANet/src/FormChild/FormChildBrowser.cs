@@ -1,21 +1,24 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
+using TALRANIA.Net.CustomizedControl;
 using TALRANIA.Net.Data;
 
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// A child window holding one browser on a page of the intraday web server
+    /// A child window holding one IntradayBrowser on a page of the intraday web server
     /// (Program.defaultWebServerIntraday), as the order book's "Trade Done" tab shows
     /// frmTotalTradeByPrice. The page's parameters (stock, broker, price) are picked above it;
     /// the stock starts on the clipboard's, the price on the one last clicked in an order book.
+    /// The browser shows the page and applies the updates its poller fetches.
     /// </summary>
     public class FormChildBrowser : FormChild
     {
         private readonly string page;
         private readonly Dictionary<string, ComboBox> parameters = new Dictionary<string, ComboBox>();
-        private readonly WebBrowser webBrowser1 = new WebBrowser();
+        private readonly IntradayBrowser intradayBrowser1 = new IntradayBrowser();
         private readonly FlowLayoutPanel panelParameter = new FlowLayoutPanel();
 
         /// <summary>The page's address as last shown.</summary>
@@ -25,8 +28,9 @@ namespace TALRANIA.Net.FormChild
         {
             this.page = page;
             SuspendLayout();
-            webBrowser1.Dock = DockStyle.Fill;
-            webBrowser1.Name = "webBrowser1";
+            intradayBrowser1.Dock = DockStyle.Fill;
+            intradayBrowser1.Name = "intradayBrowser1";
+            intradayBrowser1.ForeColor = Color.White;
             panelParameter.Dock = DockStyle.Top;
             panelParameter.Height = 28;
             foreach (string name in parameterNames)
@@ -42,11 +46,11 @@ namespace TALRANIA.Net.FormChild
             btnShow.Click += delegate { ShowPage(); };
             panelParameter.Controls.Add(btnShow);
             ClientSize = new System.Drawing.Size(640, 420);
-            Controls.Add(webBrowser1);
+            Controls.Add(intradayBrowser1);
             Controls.Add(panelParameter);
             Text = caption;
             Controls.SetChildIndex(panelParameter, 0);
-            Controls.SetChildIndex(webBrowser1, 0);
+            Controls.SetChildIndex(intradayBrowser1, 0);
             ResumeLayout(false);
             Load += FormChildBrowser_Load;
         }
@@ -77,14 +81,16 @@ namespace TALRANIA.Net.FormChild
         /// <summary>Shows the page once every parameter has a value.</summary>
         private void ShowPage()
         {
-            string address = Program.defaultWebServerIntraday + page;
+            string address = page;
             foreach (KeyValuePair<string, ComboBox> p in parameters)
             {
                 if (p.Value.Text.Trim() == "") return;
                 address += (address.Contains("?") ? "&" : "?") + p.Key + "=" + Uri.EscapeDataString(p.Value.Text.Trim().ToUpper());
             }
-            Address = address;
-            webBrowser1.Navigate(address);
+            IntradayParam param = new IntradayParam { Source = Program.defaultWebServerIntraday, Page = address, BackColor = Color.Black,
+                ForeColor = Color.White, PriceUpColor = Color.DarkGreen, PriceDownColor = Color.Red, PriceEqualColor = Color.Yellow };
+            intradayBrowser1.Connect(param);
+            Address = param.CreateParam();
         }
     }
 }

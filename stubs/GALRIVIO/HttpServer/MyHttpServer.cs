@@ -1,5 +1,6 @@
 // Stand-in for the maker's web framework (GALRIVIO.HttpServer): a small HTTP/1.1 server on a
-// TcpListener at 127.0.0.1, one request per connection, handing each request to Process.
+// TcpListener at 127.0.0.1, one request per connection unless the client asks to keep it alive,
+// handing each request to Process.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -69,12 +70,12 @@ namespace GALRIVIO.HttpServer
             Stream s = c.GetStream();
             MemoryStream head = new MemoryStream();
             int b, n = 0;
-            while (n < 4 && (b = s.ReadByte()) >= 0)
+            while (n < 2 && (b = s.ReadByte()) >= 0)
             {
                 head.WriteByte((byte)b);
-                n = (b == '\r' || b == '\n') ? n + 1 : 0;
+                n = b == '\n' ? n + 1 : b == '\r' ? n : 0;
             }
-            string[] lines = Encoding.ASCII.GetString(head.ToArray()).Split(new[] { "\r\n" }, StringSplitOptions.None);
+            string[] lines = Encoding.ASCII.GetString(head.ToArray()).Replace("\r", "").Split('\n');
             string[] first = lines[0].Split(' ');
             if (first.Length < 2) return null;
             MyHttpRequest r = new MyHttpRequest { Method = first[0].ToUpperInvariant(), client = c };
@@ -101,6 +102,9 @@ namespace GALRIVIO.HttpServer
             return r;
         }
 
+        /// <summary>The client asked to keep the connection for its next request.</summary>
+        internal bool KeepAlive { get { return !Raw && Header("Connection").ToLowerInvariant() == "keep-alive"; } }
+
         internal void Send()
         {
             if (Raw) return;
@@ -109,7 +113,7 @@ namespace GALRIVIO.HttpServer
             h.Append("HTTP/1.1 ").Append(StatusCode).Append(StatusCode == 200 ? " OK" : StatusCode == 404 ? " Not Found" : " Error").Append("\r\n");
             h.Append("Content-Type: ").Append(ContentType).Append("\r\n");
             h.Append("Content-Length: ").Append(body.Length).Append("\r\n");
-            h.Append("Cache-Control: no-cache\r\nConnection: close\r\n");
+            h.Append("Cache-Control: no-cache\r\nConnection: ").Append(KeepAlive ? "keep-alive" : "close").Append("\r\n");
             foreach (string x in ReplyHeaders) h.Append(x).Append("\r\n");
             h.Append("\r\n");
             byte[] hb = Encoding.ASCII.GetBytes(h.ToString());
@@ -161,7 +165,7 @@ namespace GALRIVIO.HttpServer
                 while (true)
                 {
                     TcpClient c = l.AcceptTcpClient();
-                    ThreadPool.QueueUserWorkItem(Serve, c);
+                    new Thread(Serve) { IsBackground = true }.Start(c);
                 }
             }
             catch (SocketException) { }
@@ -173,26 +177,30 @@ namespace GALRIVIO.HttpServer
             TcpClient c = (TcpClient)o;
             try
             {
-                MyHttpRequest req = MyHttpRequest.Read(c);
-                if (req == null) return;
-                if (DebugLevel > 0) Console.WriteLine("HTTP " + req.Method + " /" + req.UriC + (req.Query != "" ? "?" + req.Query : ""));
-                try
+                MyHttpRequest req;
+                do
                 {
-                    if (!Process(req))
+                    req = MyHttpRequest.Read(c);
+                    if (req == null) return;
+                    if (DebugLevel > 0) Console.WriteLine("HTTP " + req.Method + " /" + req.UriC + (req.Query != "" ? "?" + req.Query : ""));
+                    try
                     {
-                        req.StatusCode = 404;
-                        req.ContentType = "text/plain";
-                        req.Write("Not found: " + req.UriC);
+                        if (!Process(req))
+                        {
+                            req.StatusCode = 404;
+                            req.ContentType = "text/plain";
+                            req.Write("Not found: " + req.UriC);
+                        }
                     }
-                }
-                catch (Exception e)
-                {
-                    req.StatusCode = 500;
-                    req.ContentType = "text/plain";
-                    req.Reply.Clear().Append("ERROR : " + e.Message);
-                    if (DebugLevel > 0) Console.WriteLine(e);
-                }
-                req.Send();
+                    catch (Exception e)
+                    {
+                        req.StatusCode = 500;
+                        req.ContentType = "text/plain";
+                        req.Reply.Clear().Append("ERROR : " + e.Message);
+                        if (DebugLevel > 0) Console.WriteLine(e);
+                    }
+                    req.Send();
+                } while (req.KeepAlive);
             }
             catch (IOException) { }
             finally { c.Close(); }

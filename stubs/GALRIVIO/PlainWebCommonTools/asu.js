@@ -1,9 +1,8 @@
-// Page runtime of the web framework stand-in: polls the server for queued scripts and changed
-// memos, and posts control events.
-var asuSid;
+// Page runtime of the web framework stand-in: polls the server (with the page's session cookie)
+// for queued scripts and changed memos, and posts control events.
 function asuReq(url, done) {
     var x = window.XMLHttpRequest ? new XMLHttpRequest() : new ActiveXObject('Microsoft.XMLHTTP');
-    x.open('GET', url + (url.indexOf('?') < 0 ? '?' : '&') + 'sid=' + asuSid + '&t=' + new Date().getTime(), true);
+    x.open('GET', url + (url.indexOf('?') < 0 ? '?' : '&') + 't=' + new Date().getTime(), true);
     x.onreadystatechange = function () {
         if (x.readyState != 4) return;
         if (x.status == 200 && x.responseText) { try { eval(x.responseText); } catch (e) { } }
@@ -11,7 +10,6 @@ function asuReq(url, done) {
     };
     x.send(null);
 }
-function asuSet(id, html) { var e = document.getElementById(id); if (e) e.innerHTML = html; }
-function asuPoll() { asuReq('_asupoll', function (status) { if (status != 404) setTimeout(asuPoll, 1000); }); }
+function asuPoll() { asuReq('asu_asuForm_Form_pool', function (status) { if (status != 404) setTimeout(asuPoll, status == 200 ? 0 : 1000); }); }
 function asuEv(id, v) { asuReq('_asuevent?id=' + encodeURIComponent(id) + '&v=' + encodeURIComponent(v)); }
-function asuStart(sid) { asuSid = sid; asuPoll(); }
+function asuStart() { asuPoll(); }

@@ -30,7 +30,7 @@ namespace GALRIVIO.PlainWebCommonTools
     public class OnAsuEventEventArgs : EventArgs { public string ControlId; }
 
     /// <summary>
-    /// One shown page: the page carries its session id, and its polls and events name it.
+    /// One shown page: the page's answer sets its session id as a cookie, and its polls and events carry it.
     /// Pushes reach the browser through the script queue and the changed memos.
     /// </summary>
     public class MSession
@@ -53,7 +53,8 @@ namespace GALRIVIO.PlainWebCommonTools
             lock (sent) foreach (asuControl c in CurrentForm.Controls()) sent[c] = c.Version;
         }
 
-        /// <summary>The queued scripts, then a refresh of each memo changed since last sent.</summary>
+        /// <summary>The queued scripts, then each memo changed since last sent as a statement
+        /// document.getElementById("name").innerHTML="html"; (its quotes made single, its line breaks spaces).</summary>
         internal string TakePoll()
         {
             LastSeen = DateTime.Now;
@@ -67,8 +68,8 @@ namespace GALRIVIO.PlainWebCommonTools
                     if (c is asuTextMemo && (!sent.TryGetValue(c, out v) || v != c.Version))
                     {
                         sent[c] = c.Version;
-                        sb.Append("asuSet(").Append(HttpUtility.JavaScriptStringEncode(c.Name, true)).Append(',')
-                          .Append(HttpUtility.JavaScriptStringEncode(c.Text ?? "", true)).Append(");\n");
+                        sb.Append("document.getElementById(\"").Append(c.Name).Append("\").innerHTML=\"")
+                          .Append((c.Text ?? "").Replace('"', '\'').Replace('\r', ' ').Replace('\n', ' ')).Append("\";\n");
                     }
                 }
             return sb.ToString();
@@ -114,7 +115,7 @@ namespace GALRIVIO.PlainWebCommonTools
             foreach (string s in scripts) sb.Append("<script src='").Append(s).Append("'></script>\n");
             sb.Append("</head><body>\n");
             foreach (asuControl c in Controls()) sb.Append(c.Render()).Append('\n');
-            sb.Append("<script>asuStart('").Append(MySession.Id).Append("');</script>\n</body></html>");
+            sb.Append("<script>asuStart();</script>\n</body></html>");
             return sb.ToString();
         }
     }

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
 using GALRIVIO.HttpServer;
 
 namespace GALRIVIO.PlainWebCommonTools
@@ -12,7 +14,9 @@ namespace GALRIVIO.PlainWebCommonTools
     /// Serves pages: the first path segment names an asuForm class of the assembly given to Start,
     /// and the query string becomes its UriParameter. Files embedded in that assembly (and the
     /// framework's asu.js) are served by name; anything else goes to HandleUnrecognizedUrl.
-    /// A page's script polls "_asupoll" and posts control events to "_asuevent".
+    /// A page's answer sets the cookie of its session; with that cookie the page polls
+    /// "asu_asuForm_Form_pool" (answered when something changed or after PollWait, "ERROR…" for an
+    /// unknown session) and posts control events to "_asuevent".
     /// </summary>
     public class asuWebServer : MyHttpServer
     {
@@ -23,6 +27,8 @@ namespace GALRIVIO.PlainWebCommonTools
         Dictionary<string, Assembly> files = new Dictionary<string, Assembly>(StringComparer.OrdinalIgnoreCase);
         List<string> scripts = new List<string>();
         static readonly TimeSpan SessionIdle = TimeSpan.FromMinutes(2);
+        static readonly TimeSpan PollWait = TimeSpan.FromSeconds(5);
+        const string SessionCookie = "asusession";
 
         public void Start(Assembly pagesAssembly)
         {
@@ -46,13 +52,16 @@ namespace GALRIVIO.PlainWebCommonTools
         {
             Type page;
             Assembly file;
-            if (req.UriC == "_asupoll" || req.UriC == "_asuevent")
+            if (req.UriC == "asu_asuForm_Form_pool" || req.UriC == "_asuevent")
             {
-                MSession s = Find(req.GetParam("sid"));
-                if (s == null) { req.StatusCode = 404; req.Write("unknown session"); return true; }
+                MSession s = Find(req.Header("Cookie"));
+                if (s == null) { req.StatusCode = 404; req.Write("ERROR : unknown session"); return true; }
                 if (req.UriC == "_asuevent") PostEvent(s, req);
                 req.ContentType = "text/javascript; charset=utf-8";
-                req.Write(s.TakePoll());
+                string answer = s.TakePoll();
+                for (DateTime until = DateTime.Now + PollWait; answer == "" && req.UriC != "_asuevent" && DateTime.Now < until; answer = s.TakePoll())
+                    Thread.Sleep(100);
+                req.Write(answer);
             }
             else if (pages.TryGetValue(req.UriC, out page))
             {
@@ -66,6 +75,7 @@ namespace GALRIVIO.PlainWebCommonTools
                 string html = form.Render(scripts);
                 s.MarkSent();
                 form.RaiseLoaded();
+                req.AddRHeader("Set-Cookie", SessionCookie + "=" + s.Id + "; path=/");
                 req.Write(html);
             }
             else if (files.TryGetValue(req.UriC, out file))
@@ -95,8 +105,10 @@ namespace GALRIVIO.PlainWebCommonTools
             return s;
         }
 
-        static MSession Find(string id)
+        /// <summary>The session named in a Cookie header.</summary>
+        static MSession Find(string cookie)
         {
+            string id = Regex.Match(cookie, SessionCookie + "=(\\w+)").Groups[1].Value;
             lock (MSession.AllSession) return MSession.AllSession.FirstOrDefault(x => x.Id == id);
         }
 
