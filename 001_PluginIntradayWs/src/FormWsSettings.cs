@@ -49,6 +49,10 @@ namespace PluginIntradayWs
 
         void ok_Click(object sender, EventArgs e)
         {
+            // Mono can miss the first key typed into a number box, leaving its Value on the old
+            // number: giving each box its text back makes it parse what was typed (within range).
+            numHttpPort.Text = numHttpPort.Text + " ";
+            numDebugLevel.Text = numDebugLevel.Text + " ";
             Settings.Default.HttpPort = (int)numHttpPort.Value;
             Settings.Default.DebuLevel = (int)numDebugLevel.Value;
             Settings.Default.UseSSL = chkUseSsl.Checked;

@@ -123,13 +123,11 @@ namespace PluginIntradayWs
                             foreach (var it in HashOrderTracking.Keys)
                             {
                                 string s = (string)it;
-                                // Keys have the form stock@side@price. Only the stock and the
-                                // price are matched against each form, so forms match on stock and
-                                // price whatever the side token is.
+                                // Keys have the form stock@price: one key for the queue at that
+                                // price, so its newest list replaces any older one.
                                 string[] ss = s.Split('@');
                                 string st = ss[0];
-                                string buysell = ss[1];
-                                double on = Convert.ToDouble(ss[2]);
+                                double on = Convert.ToDouble(ss[1]);
                                 MarketOrderList mol = (MarketOrderList)HashOrderTracking[s];
                                 MSession[] sis = MSession.AllSession.ToArray();
                                 for (int i = 0; i < sis.Length; i++)
@@ -188,7 +186,6 @@ namespace PluginIntradayWs
 
             string stock = e.OrderData.OrderData.SecurityCode;
             double price = e.OrderData.OrderData.Price;
-            string buysell = e.OrderData.OrderData.OrderCommand;
             bool Order = false;
 
             DataFeedBei.StockRecord st = DataFeedBei.DataFeedContainer.GetStockRecord(stock);
@@ -235,7 +232,7 @@ namespace PluginIntradayWs
                                 // Fetched under the lock; a newer list for the same key replaces
                                 // the older one, so each key is sent at most once per tick.
                                 MarketOrderList mol = proc.OrderListAtPrice(stock, price);
-                                string key = stock + "@" + buysell + "@" + price.ToString();
+                                string key = stock + "@" + price.ToString();
                                 if (HashOrderTracking.ContainsKey(key))
                                 {
                                     HashOrderTracking[key] = mol;
@@ -327,6 +324,7 @@ namespace PluginIntradayWs
             TotalTradeAtPrice[] ttap = proc.TotalTradeByPrice(stock);
             DataFeedBei.StockRecord st = DataFeedBei.DataFeedContainer.GetStockRecord(stock);
             string txtOb = "";
+            bool queued = false;
             for (int i = 0; i < MSession.AllSession.Count; i++)
             {
                 MSession s = MSession.AllSession[i];
@@ -356,6 +354,11 @@ namespace PluginIntradayWs
                             frm.NewTotalTradeData(txtOb);
                         }
                     }
+                    else if (s.CurrentForm.GetType() == typeof(frmNewTotalTradeByPrice))
+                    {
+                        if (((frmNewTotalTradeByPrice)s.CurrentForm).StockCode == stock)
+                            lock (HashNewTotalTradeByPrice) HashNewTotalTradeByPrice[stock] = frmNewTotalTradeByPrice.CreateTotalTradeData(st, ttap);
+                    }
                     else if (s.CurrentForm.GetType() == typeof(frmOrderTracking))
                     {
                         string key = "";
@@ -367,16 +370,16 @@ namespace PluginIntradayWs
                             // price picks the key.
                             if (e.TradeData.PointerToLinkedBidOrderRecord.OrderData.OrderNumber > e.TradeData.PointerToLinkedOfferOrderRecord.OrderData.OrderNumber)
                             {
-                                key = stock + "@S@" + e.TradeData.PointerToLinkedOfferOrderRecord.OrderData.Price.ToString();
+                                key = stock + "@" + e.TradeData.PointerToLinkedOfferOrderRecord.OrderData.Price.ToString();
                                 price = e.TradeData.PointerToLinkedOfferOrderRecord.OrderData.Price;
                             }
                             else
                             {
-                                key = stock + "@B@" + e.TradeData.PointerToLinkedBidOrderRecord.OrderData.Price.ToString();
+                                key = stock + "@" + e.TradeData.PointerToLinkedBidOrderRecord.OrderData.Price.ToString();
                                 price = e.TradeData.PointerToLinkedBidOrderRecord.OrderData.Price;
                             }
                             frmOrderTracking frm = (frmOrderTracking)s.CurrentForm;
-                            if (frm.StockCode == stock && price == frm.onPrice)
+                            if (!queued && frm.StockCode == stock && price == frm.onPrice)
                             {
                                 lock (HashOrderTracking)
                                 {
@@ -390,9 +393,9 @@ namespace PluginIntradayWs
                                         HashOrderTracking.Add(key, mol);
                                     }
                                 }
-                                // As with order data, a single queued entry covers every session
-                                // watching this queue.
-                                break;
+                                // A single queued entry covers every session watching this queue,
+                                // so it is queued once; the other pages still get the trade.
+                                queued = true;
                             }
                         }
                     }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Text;
 using GALRIVIO.PlainWebCommonTools;
@@ -11,7 +12,15 @@ namespace PluginIntradayWs
 
         public frmIntradayOHLC()
         {
+            OnLoad += new EventHandler<EventArgs>(frmIntradayOHLC_OnLoad);
+        }
 
+        private void frmIntradayOHLC_OnLoad(object sender, EventArgs e)
+        {
+            string stock = UriParameter["stock"] == null ? null : UriParameter["stock"].ToString();
+            string hour = UriParameter["hour"] == null ? "0" : UriParameter["hour"].ToString();
+            string minute = UriParameter["minute"] == null ? "0" : UriParameter["minute"].ToString();
+            asuTextMemoIntradayOHLC.Text = CreateIntradayData(stock, (IntradayPagesServer)OwnerProcessRequest, Convert.ToInt32(hour), Convert.ToInt32(minute));
         }
 
         /// <summary>

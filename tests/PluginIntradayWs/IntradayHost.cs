@@ -3,6 +3,8 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
 using PluginIntradayWs.Properties;
 using S21Server;
 using Xunit;
@@ -63,6 +65,14 @@ namespace TALRANIA.Tests.PluginIntradayWs
             int at = html.IndexOf("asuStart('") + 10;
             sid = html.Substring(at, html.IndexOf('\'', at) - at);
             return html;
+        }
+
+        /// <summary>Polls a page until what it got holds the text (at most 5 s); returns that, unescaped.</summary>
+        public string PollFor(string sid, string text)
+        {
+            string got = "";
+            for (int i = 0; i < 50 && !got.Contains(text); i++, Thread.Sleep(100)) got += Regex.Unescape(Get("_asupoll?sid=" + sid));
+            return got;
         }
 
         public void Dispose()

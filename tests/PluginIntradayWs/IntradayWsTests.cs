@@ -102,14 +102,20 @@ namespace TALRANIA.Tests.PluginIntradayWs
             string list = host.Get("frmTradeList?stock=AAAA&start=0&count=10");
             Assert.Contains(">09:02:00</td><td class ='Price' align='center' width='14%'>3</td>", list);
             Assert.Equal(3, list.Split(new[] { "<tr class='Cell" }, StringSplitOptions.None).Length - 1);
+
+            string ohlc = host.Get("frmIntradayOHLC?stock=AAAA&hour=9&minute=2");
+            Assert.Contains("09:02;1010;1010;1010;1010;400;1;404000;", ohlc);
+            Assert.DoesNotContain("09:01;", ohlc);
         }
 
         [Fact]
         public void FeedEventsReachOpenPagesAndEventsReachTheirControls()
         {
-            string bookSid, ttbpSid, obSid;
+            string otSid, bookSid, ttbpSid, nttbpSid, obSid;
+            host.Page("frmOrderTracking?stock=BBBB&price=500", out otSid);
             host.Page("frmOrderBook?stock=BBBB", out bookSid);
             host.Page("frmTotalTradeByPrice?stock=BBBB", out ttbpSid);
+            host.Page("frmNewTotalTradeByPrice?stock=BBBB", out nttbpSid);
             Assert.DoesNotContain("asuSet", host.Get("_asupoll?sid=" + bookSid));
 
             DatafeedProcessor.ProcessOrder(new OrderFrame { OrderNumber = 11, OrderTime = "100000", OrderCommand = "0", SecurityCode = "BBBB", BoardCode = "RG", BrokerCode = "XA", InvestorType = "D", Price = 500, Volume = 100 });
@@ -118,6 +124,9 @@ namespace TALRANIA.Tests.PluginIntradayWs
 
             Assert.Contains("asuSet(\"asuTextMemoBid\"", host.Get("_asupoll?sid=" + bookSid));
             Assert.Contains("drawTTBP([['500','1','1','" + 50.ToString("f2") + " K'", host.Get("_asupoll?sid=" + ttbpSid));
+            Assert.Contains(">500</td>", host.PollFor(nttbpSid, ">500</td>"));
+            // The queue at 500 was joined by both orders and emptied by the trade: the last list sent is the empty one.
+            Assert.Contains("class='Hd'></td></tr></table>", host.PollFor(otSid, "class='Hd'></td></tr></table>"));
 
             host.Page("frmNewOrderBook", out obSid);
             Assert.Contains("drawStockSummary('1000'", host.Get("_asupoll?sid=" + obSid));
