@@ -71,6 +71,14 @@ namespace TALRANIA.Tests.PluginIntradayWs
             }
         }
 
+        /// <summary>Polls a page until what it got holds the text (at most three polls); returns that.</summary>
+        public string PollFor(string cookie, string text)
+        {
+            string got = "";
+            for (int i = 0; i < 3 && !got.Contains(text); i++) got += Get("asu_asuForm_Form_pool", cookie);
+            return got;
+        }
+
         public void Dispose()
         {
             host.StopPlugins();

@@ -16,7 +16,7 @@ using TALRANIA.SecureMultiSocket;
 using Xunit;
 
 // ClientPasswordManager is one instance per process: the tests that log on through it take turns.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: CollectionBehavior(DisableTestParallelization = true, MaxParallelThreads = 1)]
 
 namespace TALRANIA.Tests.S21Server
 {
