@@ -21,9 +21,7 @@ namespace TALRANIA.Net
                     link = "";
                     break;
                 case Link.WebReport:
-                    // The report address is fixed here, so changing the host or port requires a
-                    // rebuild.
-                    link = "http://203.0.113.10:8010/";
+                    link = Properties.Settings.Default.WebReport;
                     break;
                 default:
                     break;

@@ -1,7 +1,7 @@
 // Stand-in server program: the broker/exchange server the terminals and ExternalDataManager
-// connect to (SecureMultiSocket channels on 127.0.0.1), and the host of the datafeed: market data
-// from the files in its data folder, replayed into DataFeedBei, with the datafeed plug-ins
-// (PluginIntradayWs) running on it.
+// connect to (SecureMultiSocket channels on 127.0.0.1), the broker's web report server (Report),
+// and the host of the datafeed: market data from the files in its data folder, replayed into
+// DataFeedBei, with the datafeed plug-ins (PluginIntradayWs) running on it.
 using System;
 using System.IO;
 using System.Net.Sockets;
@@ -15,8 +15,9 @@ namespace S21Server
         static void Main(string[] args)
         {
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Settings.Default.DataFolder);
-            DatafeedHost host = Start(folder, Settings.Default.Port, Settings.Default.Plugins, Settings.Default.InitializePlugins);
-            Console.WriteLine("S21Server: datafeed ready from " + folder + ", terminals on 127.0.0.1:" + Settings.Default.Port + "; Ctrl+C stops");
+            DatafeedHost host = Start(folder, Settings.Default.Port, Settings.Default.Plugins, Settings.Default.InitializePlugins, Settings.Default.ReportPort);
+            Console.WriteLine("S21Server: datafeed ready from " + folder + ", terminals on 127.0.0.1:" + Settings.Default.Port
+                + ", web report on http://127.0.0.1:" + Settings.Default.ReportPort + "/; Ctrl+C stops");
 
             ManualResetEvent quit = new ManualResetEvent(false);
             Console.CancelKeyPress += delegate(object s, ConsoleCancelEventArgs e) { e.Cancel = true; quit.Set(); };
@@ -25,8 +26,8 @@ namespace S21Server
         }
 
         /// <summary>Loads the market of the data folder, starts the plug-ins, replays the day and
-        /// listens for terminals on 127.0.0.1:port.</summary>
-        public static DatafeedHost Start(string folder, int port, string plugins, bool initializePlugins)
+        /// listens for terminals on 127.0.0.1:port and for web report requests on reportPort.</summary>
+        public static DatafeedHost Start(string folder, int port, string plugins, bool initializePlugins, int reportPort)
         {
             DatafeedHost host = new DatafeedHost();
             DatafeedHost.LoadReference(folder);
@@ -35,6 +36,7 @@ namespace S21Server
             DatafeedHost.Replay(folder);
             market.Open();
             Session.Listen(market, port);
+            Report.Listen(market, reportPort);
             return host;
         }
     }

@@ -2,8 +2,10 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using TALRANIA.Net.Common;
@@ -28,7 +30,7 @@ namespace TALRANIA.Tests.S21Server
     /// </summary>
     public class S21ServerHost : IDisposable
     {
-        public readonly int Port;
+        public readonly int Port, ReportPort;
         readonly string folder = Path.Combine(Path.GetTempPath(), "s21server-" + Guid.NewGuid().ToString("N"));
 
         public S21ServerHost()
@@ -47,19 +49,27 @@ namespace TALRANIA.Tests.S21Server
             Write("pricefractions.txt", "0|500|1", "500|5000|5");
             Write("bots.txt");
 
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            Port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            Port = FreePort();
+            ReportPort = FreePort();
             AppDomain server = AppDomain.CreateDomain("S21Server", null, AppDomain.CurrentDomain.SetupInformation);
             server.SetData("folder", folder);
             server.SetData("port", Port);
+            server.SetData("reportPort", ReportPort);
             server.DoCallBack(Start);
         }
 
         static void Start()
         {
-            global::S21Server.Program.Start((string)AppDomain.CurrentDomain.GetData("folder"), (int)AppDomain.CurrentDomain.GetData("port"), "", false);
+            global::S21Server.Program.Start((string)AppDomain.CurrentDomain.GetData("folder"), (int)AppDomain.CurrentDomain.GetData("port"), "", false, (int)AppDomain.CurrentDomain.GetData("reportPort"));
+        }
+
+        static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
         }
 
         void Write(string file, params string[] lines)
@@ -246,6 +256,24 @@ namespace TALRANIA.Tests.S21Server
             seller.Rt.RequestClientPortfolioDetail(DateTime.Now, "C2");
             seller.Until(() => balance == "9800" && seller.Data.Client_Stock.FindByClientIDStockID("C2", "BBBB") != null);
             Assert.Equal("200", seller.Data.Client_Stock.FindByClientIDStockID("C2", "BBBB").Sell);
+        }
+
+        [Fact]
+        public void ReportPageListsTheUsersOrdersForTheTerminalsSignatureOnly()
+        {
+            Terminal t = new Terminal(host.Port);
+            Assert.Equal("1", t.LogOn("u1", "pw1"));
+            t.Until(() => t.Data.Stock.Rows.Count == 3);
+            t.Order("1", "C1", "CCCC", 2000, 1, "B", "0");
+            t.Until(() => t.Row("1").OrderStatus == "O");
+
+            // As Form813 signs it: SHA-1 of user id, upper-cased password and timestamp.
+            string hash = string.Concat(SHA1.Create().ComputeHash(Encoding.UTF8.GetBytes("u1PW11700000000")).Select(b => b.ToString("x2")));
+            string url = "http://127.0.0.1:" + host.ReportPort + "/?userid=u1&timestamp=1700000000&hash=";
+            WebClient web = new WebClient();
+            Assert.Contains("<td>C1</td><td>B</td><td>CCCC</td><td>RG</td><td>2000</td><td>1</td><td>0</td><td>O</td>", web.DownloadString(url + hash));
+            WebException refused = Assert.Throws<WebException>(() => web.DownloadString(url + hash.Substring(1)));
+            Assert.Equal(HttpStatusCode.Forbidden, ((HttpWebResponse)refused.Response).StatusCode);
         }
 
         [Fact]

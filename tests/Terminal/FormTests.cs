@@ -9,6 +9,7 @@ using TALRANIA.Net;
 using TALRANIA.Net.Data;
 using TALRANIA.Net.FormChild;
 using TALRANIA.Net.FormParent;
+using TALRANIA.Net.Properties;
 using TALRANIA.ProtocolFraming.Administrator;
 using TALRANIA.ProtocolFraming.RemoteTrading;
 using TALRANIA.SecureMultiSocket;
@@ -177,6 +178,35 @@ namespace TALRANIA.Tests.Terminal
             TerminalWindows.Find<Button>(setup, "btnRemove").PerformClick();
             Assert.Empty(Program.AppFrmMain.AlertHandler.GetAllAlertData());
             setup.Close();
+        }
+
+        [Fact]
+        public void Dashboard906ShowsTheOrderBookPickedInItsFifthBook()
+        {
+            Program.RefreshLists();
+            Form dashboard = t.Forms.DisplayForm((int)EnumS21FormType.Form906);
+            TerminalWindows.Find<ComboBox>(dashboard, "cboStock5").SelectedItem = "AGRA";
+            t.Send(SecureChannel.Iqp, "IQP|5|0|AGRA|B|1490;10;2|1485;4;1\r\n");
+            GridEX book = TerminalWindows.Find<TALRANIA.Net.CustomizedControl.OrderBook>(dashboard, "orderBook5").GridEXAdvOrderBook.GridEXObject;
+            t.Until(() => book.RowCount == 2);
+            // Closing saves the settings: cancelled, as Mono writes those left at their defaults empty.
+            System.Configuration.SettingsSavingEventHandler keep = (s, e) => e.Cancel = true;
+            Settings.Default.SettingsSaving += keep;
+            dashboard.Close();
+            Settings.Default.SettingsSaving -= keep;
+        }
+
+        [Fact]
+        public void RestoreWorkspacePutsACenteredWindowBackWhereItWasSaved()
+        {
+            Form notations = t.Forms.DisplayForm((int)EnumS21FormType.Form308IDXSpecialNotation);
+            notations.Location = new System.Drawing.Point(10, 20);
+            t.Forms.CheckIn();
+            notations.Close();
+            t.Forms.Checkout();
+            Form restored = Program.AppFrmMain.MdiChildren.OfType<Form308>().Single();
+            Assert.Equal(new System.Drawing.Point(10, 20), restored.Location);
+            restored.Close();
         }
 
         [Fact]

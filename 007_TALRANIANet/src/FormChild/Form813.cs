@@ -19,7 +19,8 @@ namespace TALRANIA.Net.FormChild
 
         /// <summary>
         /// Builds a SHA-1 digest of the user id, the upper-cased password and the timestamp. It is
-        /// written as 40 lowercase hex characters.
+        /// written as 40 lowercase hex characters, and the web report page is opened with the user
+        /// id, the timestamp and the digest.
         /// </summary>
         private void Form813_Load(object sender, EventArgs e)
         {
@@ -36,6 +37,7 @@ namespace TALRANIA.Net.FormChild
             {
                 hashedString.Append(result[i].ToString("x2"));
             }
+            webBrowser1.Navigate(ListLink.getLink(ListLink.Link.WebReport) + "?userid=" + userID + "&timestamp=" + ts + "&hash=" + hashedString);
 
             this.Location = new System.Drawing.Point(1, 1);
             // For a 1280×800 main window, this gives 1265×640.

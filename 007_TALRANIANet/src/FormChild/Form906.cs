@@ -28,6 +28,8 @@ namespace TALRANIA.Net.FormChild
                 orderBook1.OrderBookLayout = filePath;
                 orderBook2.OrderBookLayout = filePath;
                 orderBook3.OrderBookLayout = filePath;
+                orderBook4.OrderBookLayout = filePath;
+                orderBook5.OrderBookLayout = filePath;
             }
 
             if (File.Exists(filePath2))
@@ -35,6 +37,8 @@ namespace TALRANIA.Net.FormChild
                 orderBook1.OrderBookQuoteLayout = filePath2;
                 orderBook2.OrderBookQuoteLayout = filePath2;
                 orderBook3.OrderBookQuoteLayout = filePath2;
+                orderBook4.OrderBookQuoteLayout = filePath2;
+                orderBook5.OrderBookQuoteLayout = filePath2;
             }
 
             if (File.Exists(filePath3))
@@ -42,6 +46,8 @@ namespace TALRANIA.Net.FormChild
                 orderBook1.OrderBookQuoteNewLayout = filePath3;
                 orderBook2.OrderBookQuoteNewLayout = filePath3;
                 orderBook3.OrderBookQuoteNewLayout = filePath3;
+                orderBook4.OrderBookQuoteNewLayout = filePath3;
+                orderBook5.OrderBookQuoteNewLayout = filePath3;
             }
 
             if (File.Exists(filePath4))
@@ -49,6 +55,8 @@ namespace TALRANIA.Net.FormChild
                 orderBook1.OrderBookQuoteAddLayout = filePath4;
                 orderBook2.OrderBookQuoteAddLayout = filePath4;
                 orderBook3.OrderBookQuoteAddLayout = filePath4;
+                orderBook4.OrderBookQuoteAddLayout = filePath4;
+                orderBook5.OrderBookQuoteAddLayout = filePath4;
             }
 
             #region Data Stock dan Board
@@ -93,6 +101,8 @@ namespace TALRANIA.Net.FormChild
             orderBook1.GridEXAdvOrderBook.GridEX1.ColumnAutoResize = true;
             orderBook2.GridEXAdvOrderBook.GridEX1.ColumnAutoResize = true;
             orderBook3.GridEXAdvOrderBook.GridEX1.ColumnAutoResize = true;
+            orderBook4.GridEXAdvOrderBook.GridEX1.ColumnAutoResize = true;
+            orderBook5.GridEXAdvOrderBook.GridEX1.ColumnAutoResize = true;
         }
 
         private void SetPositionSize()

@@ -342,14 +342,14 @@ namespace TALRANIA.Net.FormChild
                     try
                     {
                         LayoutControl frmCtrl = new LayoutControl(ctrl.GetData(formNameList[idx]), formNameList[idx]);
-                        // If a value fails to parse, the steps after it are skipped. The form
-                        // stays attached to the parent with whatever was already set, and Show is
-                        // not reached.
+                        // Shown first, where its StartPosition puts it, then moved to its saved
+                        // place. If a value fails to parse, the steps after it are skipped. The
+                        // form stays with whatever was already set, and Show is not reached.
+                        frm.Visible = Convert.ToBoolean(frmCtrl.GetData("Visible"), CultureInfo.InvariantCulture);
                         frm.Top = Convert.ToInt32(frmCtrl.GetData("Top"), CultureInfo.InvariantCulture);
                         frm.Left = Convert.ToInt32(frmCtrl.GetData("Left"), CultureInfo.InvariantCulture);
                         frm.Height = Convert.ToInt32(frmCtrl.GetData("Height"), CultureInfo.InvariantCulture);
                         frm.Width = Convert.ToInt32(frmCtrl.GetData("Width"), CultureInfo.InvariantCulture);
-                        frm.Visible = Convert.ToBoolean(frmCtrl.GetData("Visible"), CultureInfo.InvariantCulture);
 
                         if (frm.GetType() == (typeof(Form600)))
                         {

@@ -200,8 +200,8 @@ namespace TALRANIA.Net.FormParent
         /// <summary>
         /// Logs on in two steps: the user and password (the server then sends the user's rights
         /// and the market lists on the RT channel, and the portfolio is loaded), then the PIN in
-        /// FormPin, which opens the order windows. With the password already taken, only the PIN
-        /// is asked.
+        /// FormPin, after which the order windows open without asking. With the password already
+        /// taken, only the PIN is asked.
         /// </summary>
         public void MenuLoginClick()
         {

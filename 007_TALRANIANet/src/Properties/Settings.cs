@@ -76,6 +76,21 @@ namespace TALRANIA.Net.Properties {
         }
         
         /// <summary>
+        /// Web report server (trade activity, Form813).
+        /// </summary>
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8010/")]
+        public string WebReport {
+            get {
+                return ((string)(this["WebReport"]));
+            }
+            set {
+                this["WebReport"] = value;
+            }
+        }
+        
+        /// <summary>
         /// Grid layout files under Program.LayoutsPath.
         /// </summary>
         [global::System.Configuration.UserScopedSettingAttribute()]

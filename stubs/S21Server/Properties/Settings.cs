@@ -57,6 +57,16 @@ namespace S21Server.Properties {
             }
         }
         
+        /// <summary>Port of the web report server (the terminals' trade activity page), on 127.0.0.1.</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("8010")]
+        public int ReportPort {
+            get {
+                return ((int)(this["ReportPort"]));
+            }
+        }
+        
         /// <summary>The broker whose terminals connect: the broker code of their orders on the market.</summary>
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
