@@ -54,14 +54,14 @@ namespace TALRANIA.Net.Communication
         #endregion
         #region Login event handler
         /// <summary>
-        /// Passes each received byte, widened to a char, to the framing state machine, which raises
-        /// OnNewFrame.
+        /// Passes each received character (the message read as UTF-8) to the framing state machine,
+        /// which raises OnNewFrame.
         /// </summary>
         void _socket_OnRxDataAdmin(object sender, ReceiveEventArgs e)
         {
-            for (int i = 0; i < e.ReceivedData.Count; ++i)
+            foreach (char c in System.Text.Encoding.UTF8.GetString(e.ReceivedData.ToArray()))
             {
-                _frm.ProcessStream((char)e.ReceivedData[i]);
+                _frm.ProcessStream(c);
             }
         }
         #endregion

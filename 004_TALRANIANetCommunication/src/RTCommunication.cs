@@ -45,9 +45,9 @@ namespace TALRANIA.Net.Communication
         #region ReceiveData
         private void socketComm_OnReceiveDataRT(object sender, ReceiveEventArgs e)
         {
-            foreach (byte b in e.ReceivedData)
+            foreach (char c in System.Text.Encoding.UTF8.GetString(e.ReceivedData.ToArray()))
             {
-                framing.ProcessStream((char)b);
+                framing.ProcessStream(c);
             }
         }
 

@@ -63,9 +63,9 @@ namespace TALRANIA.Net
 
         private void socketComm_OnReceiveDataIqp(object sender, ReceiveEventArgs e)
         {
-            foreach (byte b in e.ReceivedData)
+            foreach (char c in System.Text.Encoding.UTF8.GetString(e.ReceivedData.ToArray()))
             {
-                framing.ProcessStream((char)b);
+                framing.ProcessStream(c);
             }
         }
 

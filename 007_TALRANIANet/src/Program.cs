@@ -116,7 +116,7 @@ namespace TALRANIA.Net
             miFraming.OnNewFrame += delegate (object sender, NewFrameEventArgs e) { DSetTALRANIA.PushCommand((MIData)e.Data); };
             AllComm.OnReceiveDataMI += delegate (object sender, ReceiveEventArgs e)
             {
-                foreach (byte b in e.ReceivedData) miFraming.ProcessStream((char)b);
+                foreach (char c in Encoding.UTF8.GetString(e.ReceivedData.ToArray())) miFraming.ProcessStream(c);
             };
 
             ClientPasswordManager.Instance.Initialize(AllComm);

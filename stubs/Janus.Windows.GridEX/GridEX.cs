@@ -1,6 +1,7 @@
 // Stands in for the commercial GridEX grid control: the members the terminal calls, over a
 // WinForms DataGridView. Bound to a DataTable, DataView, BindingSource or DataRow[] (shown through
-// a DataView of its own that carries the filter and sort keys) or unbound (AddItem/ClearItems).
+// a DataView of its own that carries the filter and the sort keys, else the source view's sort) or
+// unbound (AddItem/ClearItems).
 // Layout files are a plain XML of this stand-in's own (see SaveLayoutFile).
 using System;
 using System.Collections.Generic;
@@ -171,7 +172,8 @@ namespace Janus.Windows.GridEX
 
         public void AutoSizeColumns()
         {
-            if (ColumnAutoSizeMode == ColumnAutoSizeMode.AllCells)
+            // With no rows there is nothing to fit: the layout's widths stay.
+            if (ColumnAutoSizeMode == ColumnAutoSizeMode.AllCells && RowCount > 0)
                 AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
         }
 
@@ -289,9 +291,12 @@ namespace Janus.Windows.GridEX
             if (view == null || RootTable == null) return;
             GridEXFilterCondition filter = RootTable.FilterCondition;
             view.RowFilter = filter == null ? "" : filter.ToRowFilter(view.Table);
-            view.Sort = string.Join(", ", RootTable.SortKeys.Keys
+            string keys = string.Join(", ", RootTable.SortKeys.Keys
                 .Where(k => view.Table.Columns.Contains(k.Key.Field))
                 .Select(k => "[" + k.Key.Field + "]" + (k.Value == Janus.Windows.GridEX.SortOrder.Descending ? " DESC" : "")));
+            // Without sort keys the rows keep the order of the source's own view.
+            DataView source = (dataSource is BindingSource ? ((BindingSource)dataSource).List : dataSource) as DataView;
+            view.Sort = keys == "" && source != null ? source.Sort : keys;
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
@@ -316,12 +321,13 @@ namespace Janus.Windows.GridEX
             }
         }
 
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
         {
-            base.OnCurrentCellDirtyStateChanged(e);
-            // A ticked check box is committed at once, so its cell Value follows the click.
-            if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell)
-                CommitEdit(DataGridViewDataErrorContexts.Commit);
+            base.OnCellContentClick(e);
+            // A ticked check box is committed to its data row at once (Mono does not mark the cell
+            // dirty), so the tick holds and the table's other views see it.
+            if (CurrentCell is DataGridViewCheckBoxCell)
+                UpdateData();
         }
 
         protected override void OnEnter(EventArgs e)

@@ -425,6 +425,7 @@ namespace S21Server
             {
                 1, i.IndexCode, 73, i.Index, 74, i.PreviousIndex, 76, i.High, 78, i.Low, 80, i.PreviousIndex, 83, i.Change,
                 117, i.PreviousIndex == 0 ? 0 : i.Change * 100 / i.PreviousIndex, 64, i.TotalVolume, 65, i.TotalValue, 70, i.TotalFrequency,
+                114, Trades.Where(t => (i.Board == "*" || i.Board == t.BoardCode) && i.HasMember(Stock(t.SecurityCode))).Sum(t => t.Volume / Stock(t.SecurityCode).SharesPerLot),
                 102, i.BrokerForeignBuyerValue, 103, i.BrokerForeignSellerValue, 104, i.BrokerDomesticBuyerValue, 105, i.BrokerDomesticSellerValue
             };
             for (int k = 0; k < x.Length; k += 2) put((int)x[k], x[k + 1]);

@@ -128,7 +128,7 @@ namespace S21Server
             IFraming framing = channel == SecureChannel.Admin ? admin : channel == SecureChannel.Iqp ? iqp : channel == SecureChannel.RT ? rt
                 : channel == SecureChannel.MI ? (IFraming)mi : null;
             if (framing != null)
-                foreach (byte b in data) framing.ProcessStream((char)b);
+                foreach (char c in Encoding.UTF8.GetString(data)) framing.ProcessStream(c);
             else if (User != null && channel == SecureChannel.Arm)
                 Arm(Encoding.UTF8.GetString(data));
             else if (User != null && channel == SecureChannel.Graph)

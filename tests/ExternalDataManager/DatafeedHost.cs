@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -27,6 +28,7 @@ namespace TALRANIA.Tests.ExternalDataManager
         readonly TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
         readonly IqpClientClass connection = new IqpClientClass();
         readonly MyHttpServer http;
+        TcpClient feedClient;
         NetworkStream feed;
 
         public DatafeedHost()
@@ -37,11 +39,20 @@ namespace TALRANIA.Tests.ExternalDataManager
             peer.Start();
             new Thread(delegate ()
             {
-                feed = peer.AcceptTcpClient().GetStream();
-                SecureChannel channel;
-                byte[] data;
-                while ((data = SecureMessage.Read(feed, out channel)) != null)
-                    Received.Add(channel + " " + Encoding.UTF8.GetString(data));
+                try
+                {
+                    // A new connection (the client's, after Restart) takes the place of the last.
+                    while (true)
+                    {
+                        feed = (feedClient = peer.AcceptTcpClient()).GetStream();
+                        SecureChannel channel;
+                        byte[] data;
+                        while ((data = SecureMessage.Read(feed, out channel)) != null)
+                            Received.Add(channel + " " + Encoding.UTF8.GetString(data));
+                    }
+                }
+                catch (SocketException) { }
+                catch (IOException) { }
             }) { IsBackground = true }.Start();
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -57,6 +68,12 @@ namespace TALRANIA.Tests.ExternalDataManager
         public void Feed(params string[] frames)
         {
             foreach (string f in frames) SecureMessage.Write(feed, SecureChannel.Iqp, Encoding.UTF8.GetBytes(f + "\r\n"));
+        }
+
+        /// <summary>Drops the connection, as the feed does when it restarts.</summary>
+        public void Restart()
+        {
+            feedClient.Client.Shutdown(SocketShutdown.Send);
         }
 
         public string NextReceived()

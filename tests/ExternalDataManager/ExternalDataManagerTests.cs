@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using ExternalDataManager.Plugin.PluginWebServiceServer;
@@ -111,6 +112,30 @@ namespace TALRANIA.Tests.ExternalDataManager
             Assert.Equal("Iqp IQP|4|A\r\n", Wait("IQP|4|"));
             host.Feed("IQP|4|A|OK|TMBG|AGRA" + new string('|', 18));
             Assert.Equal(new[] { "TMBG", "AGRA", "" }, (await top).Take(3));
+        }
+
+        [Fact]
+        public void AfterTheFeedRestartsTheDayIsAskedAgainFromTheLastTrade()
+        {
+            host.Feed("IQP|2|OK|KOPI|4;20240102;100000;0;880;500;880;0;ZZX1;D;41;YYX2;D;42");
+            DatafeedHost.Wait(() => AllDataTrade.LastTradeNumber, n => n == 4);
+            host.Restart();
+            Assert.Equal("Iqp IQP|2|REQ||4;;;;;;;;;;;;;\r\n", Wait("IQP|2|REQ"));
+        }
+
+        [Fact]
+        public void Top100RtfIsServedAsQuotesRtf()
+        {
+            host.Feed("IQP|1|0|0;KOPI|56;885|82;5|64;3200|65;2832000", "IQP|1|0|0;TMBG|56;2390|82;-10|64;1800|65;4302000",
+                "IQP|1|0|0;COMPOSITE|73;7100|65;99999999");
+            DatafeedHost.Wait(() => host.Ws.GetQuote("COMPOSITE", new[] { 65 })[0], v => v != "");
+
+            // GetTop100Rtf sends the client on to quotes.rtf: stocks by traded value, no index.
+            string rtf = new WebClient().DownloadString(host.Ws.ServerAddress + "GetTop100Rtf");
+            Assert.StartsWith(@"{\rtf1", rtf);
+            Assert.Contains(@"\intbl TMBG\cell\pard\intbl 2390\cell\pard\intbl -10\cell\pard\intbl 1800\cell\pard\intbl 4302000\cell\row", rtf);
+            Assert.InRange(rtf.IndexOf("TMBG"), 0, rtf.IndexOf("KOPI"));
+            Assert.DoesNotContain("COMPOSITE", rtf);
         }
 
         string Wait(string prefix)

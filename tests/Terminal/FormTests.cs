@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
@@ -138,16 +139,34 @@ namespace TALRANIA.Tests.Terminal
         [Fact]
         public void AllOrdersGridShowsTheOrdersAndChoosesTheOneToAmend()
         {
-            t.Rt(new RTAllOrderData { OrderId = "21", ClientOrderID = "9001", BoardID = "RG", BuySell = "S", StockId = "AGRA", ClientId = "C001", OrderPrice = "1510", OrderLot = "5", OrderStatus = "O", RecordCount = "3" });
-            t.Rt(new RTAllOrderData { OrderId = "-1", RecordCount = "3" });
-            t.Until(() => Program.DSetTALRANIA.Order.Select("OrderID = 21").Length == 1);
-
+            t.Rt(new RTAllOrderData { OrderId = "0", RecordCount = "4" });
+            t.Until(() => Program.DSetTALRANIA.Order.Rows.Count == 0);
             Form orders = t.Forms.DisplayForm((int)EnumS21FormType.Form200AllOrder);
             GridEX grid = TerminalWindows.Find<GridEX>(orders, "GridEX1");
-            GridEXRow row = Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRow(i)).Single(r => r.Cells["OrderID"].Value.Equals(21));
+            Assert.Equal(20, grid.Columns["Selected"].Width);
+
+            t.Rt(new RTAllOrderData { OrderId = "21", ClientOrderID = "9001", BoardID = "RG", BuySell = "S", StockId = "AGRA", ClientId = "C001", OrderPrice = "1510", OrderLot = "5", OrderStatus = "O", RecordCount = "4" });
+            t.Rt(new RTAllOrderData { OrderId = "22", ClientOrderID = "9002", BoardID = "RG", BuySell = "B", StockId = "AGRA", ClientId = "C001", OrderPrice = "1490", OrderLot = "2", OrderStatus = "O", RecordCount = "4" });
+            t.Rt(new RTAllOrderData { OrderId = "-1", RecordCount = "4" });
+            t.Until(() => grid.RowCount == 2);
+            // Newest first, as OrderListAll's view asks.
+            Assert.Equal(new object[] { 22, 21 }, Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRow(i).Cells["OrderID"].Value));
+            GridEXRow row = grid.GetRow(1);
             Assert.Equal(new object[] { "S", "AGRA", "O" }, new[] { "BuySell", "StockID", "OrderStatus" }.Select(c => row.Cells[c].Value));
-            grid.CurrentCell = grid.Rows[Enumerable.Range(0, grid.RowCount).First(i => grid.GetRow(i).Cells["OrderID"].Value.Equals(21))].Cells[1];
+            grid.CurrentCell = grid.Rows[1].Cells[1];
             Assert.Equal("21", Program.OrderId);
+
+            // A click on the tick holds at once: both ticked orders are in the open withdraw window.
+            Form withdraw = t.Forms.DisplayForm((int)EnumS21FormType.Form021Withdraw);
+            GridEX ticked = TerminalWindows.Find<GridEX>(withdraw, "GridEX1");
+            foreach (int i in new[] { 1, 0 })
+            {
+                grid.CurrentCell = grid.Rows[i].Cells["Selected"];
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, i) });
+            }
+            t.Until(() => ticked.RowCount == 2);
+            Assert.True(grid.GetRow(0).Cells["Selected"].Value.Equals(true));
+            withdraw.Close();
             orders.Close();
         }
 

@@ -24,10 +24,13 @@ namespace IqpClient
 
         public event EventHandler<TradeEventArgs> OnTradeFrame;
         public event EventHandler<QuoteEventArgs> OnQuoteFrame;
+        /// <summary>Raised on each new connection to the feed, the first and every reconnect.</summary>
+        public event EventHandler<ConnectedEventArgs> OnConnected;
 
         public IqpClientClass()
         {
             socket.OnReceiveDataIqp += new EventHandler<ReceiveEventArgs>(socket_OnReceiveDataIqp);
+            socket.OnConnected += delegate(object s, ConnectedEventArgs e) { if (OnConnected != null) OnConnected(this, e); };
             frm.OnTradeFrame += new EventHandler<TradeEventArgs>(frm_OnTradeFrame);
             frm.OnQuoteFrame += new EventHandler<QuoteEventArgs>(frm_OnQuoteFrame);
             frm.OnBestQuoteOrderBookFrame += delegate(object s, BestQuoteOrderBookEventArgs e) { OrderBookBuffer.Update(e.BestQuoteOrderBookData); };
@@ -60,11 +63,11 @@ namespace IqpClient
         {
             lock (SyncRoot)
             {
-                for (int i = 0; i < e.ReceivedData.Count; i++)
+                foreach (char c in System.Text.Encoding.UTF8.GetString(e.ReceivedData.ToArray()))
                 {
                     try
                     {
-                        frm.ProcessStream((char)e.ReceivedData[i]);
+                        frm.ProcessStream(c);
                     }
                     catch (Exception exp)
                     {

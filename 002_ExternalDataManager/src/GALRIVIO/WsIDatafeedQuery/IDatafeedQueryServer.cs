@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using System.Text;
+using IqpDataPoint;
 using System.Net.Sockets;
 using GALRIVIO.JsonWebService;
 using GALRIVIO.HttpServer;
@@ -134,6 +138,11 @@ namespace GALRIVIO.WsIDatafeedQuery
       if (req.UriC == "GetTop100Rtf")
       {
         GetTop100Rtf(req);
+      }
+      else
+      if (req.UriC == "quotes.rtf")
+      {
+        QuotesRtf(req);
       }
       else
       {
@@ -466,6 +475,28 @@ namespace GALRIVIO.WsIDatafeedQuery
       catch
       {
       }
+    }
+
+    /// <summary>
+    /// The target of GetTop100Rtf: an RTF table of the 100 stocks of the quote buffer (codes with
+    /// a last price) with the highest traded value: code, last, change, volume, value.
+    /// </summary>
+    void QuotesRtf(MyHttpRequest req)
+    {
+      List<string[]> rows = new List<string[]> { new[] { "Code", "Last", "Change", "Volume", "Value" } };
+      rows.AddRange(QuoteBuffer.GetAllId().Select(c => QuoteBuffer.GetById(c).FullQuoteData).Where(q => q[56] != "")
+        .OrderByDescending(q => q[65] == "" ? 0 : double.Parse(q[65], CultureInfo.InvariantCulture)).Take(100)
+        .Select(q => new[] { q[0], q[56], q[82], q[64], q[65] }));
+      StringBuilder rtf = new StringBuilder(@"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\fs18" + "\r\n");
+      foreach (string[] row in rows)
+      {
+        rtf.Append(@"\trowd\cellx1400\cellx2800\cellx4200\cellx5600\cellx7000");
+        foreach (string cell in row)
+          rtf.Append(@"\pard\intbl ").Append(cell).Append(@"\cell");
+        rtf.Append(@"\row").Append("\r\n");
+      }
+      req.ContentType = "application/rtf";
+      req.Write(rtf.Append("}").ToString());
     }
 
   }

@@ -58,6 +58,12 @@ namespace ExternalDataManager.Plugin.PluginWebServiceServer
             // cleared first so the replay does not add to stale totals.
             tfd.TradeData.TradeNumber = "0"; // from begining
             ClientConnection.Send(frm.CreateFrame(tfd, 0));
+            // A new connection to the feed (after it restarts) asks again from the last trade held.
+            ClientConnection.OnConnected += delegate
+            {
+                tfd.TradeData.TradeNumber = AllDataTrade.LastTradeNumber.ToString();
+                ClientConnection.Send(frm.CreateFrame(tfd, 0));
+            };
         }
 
         private void ClientConnection_OnTradeFrame(object sender, TradeEventArgs e)
