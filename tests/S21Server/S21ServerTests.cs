@@ -18,7 +18,7 @@ using TALRANIA.SecureMultiSocket;
 using Xunit;
 
 // ClientPasswordManager is one instance per process: the tests that log on through it take turns.
-[assembly: CollectionBehavior(DisableTestParallelization = true, MaxParallelThreads = 1)]
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace TALRANIA.Tests.S21Server
 {

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using DataFeedBei;
 using Janus.Windows.GridEX;
@@ -209,6 +210,9 @@ namespace TALRANIA.Tests.Terminal
         public void OrderTrackingPageShowsTheQueueAndFollowsTheFeed()
         {
             Program.defaultWebServerIntraday = intraday.Server;
+            // The page's fetch completes on a pool thread, not in the queue of whichever test thread made the first control.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
             DatafeedProcessor.ProcessOrder(new OrderFrame { OrderNumber = 21, OrderTime = "100200", OrderCommand = "0", SecurityCode = "BBBB", BoardCode = "RG", BrokerCode = "XA", InvestorType = "D", Price = 480, Volume = 300 });
             Program.LastActiveForm = Program.AppFrmMain;
             Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.StockID, "BBBB");
@@ -221,6 +225,7 @@ namespace TALRANIA.Tests.Terminal
             t.Until(() => view.Text.Contains("Order Tracking OFFER BBBB @ 480\n"));
             Assert.DoesNotContain("\n21 ", view.Text);
             page.Close();
+            WindowsFormsSynchronizationContext.AutoInstall = true;
         }
 
         [Fact]
