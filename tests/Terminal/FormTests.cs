@@ -174,6 +174,8 @@ namespace TALRANIA.Tests.Terminal
             }
             t.Until(() => ticked.RowCount == 2);
             Assert.True(grid.GetRow(0).Cells["Selected"].Value.Equals(true));
+            TerminalWindows.Find<Button>(withdraw, "btnWithdraw").PerformClick();
+            Assert.Equal(new[] { "21", "22" }, new[] { t.NextRt(EnumRemoteTradingFrame.RTOrderWithdrawData), t.NextRt(EnumRemoteTradingFrame.RTOrderWithdrawData) }.Select(f => f.Fields[0]).OrderBy(x => x));
             withdraw.Close();
             orders.Close();
         }
@@ -237,7 +239,7 @@ namespace TALRANIA.Tests.Terminal
             t.Send(SecureChannel.Iqp, "IQP|5|0|AGRA|B|1490;10;2|1485;4;1\r\n");
             GridEX book = TerminalWindows.Find<TALRANIA.Net.CustomizedControl.OrderBook>(dashboard, "orderBook5").GridEXAdvOrderBook.GridEXObject;
             t.Until(() => book.RowCount == 2);
-            // Closing saves the settings: cancelled, as Mono writes those left at their defaults empty.
+            // Closing saves the settings: cancelled, so that the run leaves no settings file behind.
             System.Configuration.SettingsSavingEventHandler keep = (s, e) => e.Cancel = true;
             Settings.Default.SettingsSaving += keep;
             dashboard.Close();

@@ -86,7 +86,7 @@ namespace TALRANIA.Net.CustomizedControl
         {
             GridEXRow selectedRow = null;
             List<RTData> datas = new List<RTData>();
-            for (int rowIndex = 0; rowIndex < grdxOrderListWithdraw.GridEXObject.RowCount; rowIndex++)
+            for (int rowIndex = grdxOrderListWithdraw.GridEXObject.RowCount - 1; rowIndex >= 0; rowIndex--)
             {
 
                 selectedRow = grdxOrderListWithdraw.GridEXObject.GetRow(rowIndex);
@@ -128,8 +128,8 @@ namespace TALRANIA.Net.CustomizedControl
                 }
             }
 
-            // Frames go out only after the whole grid has been scanned, one per order, in grid row
-            // order.
+            // Frames go out only after the whole grid has been scanned, one per order, from the
+            // grid's last row up (a sent order leaves the list while it is scanned).
             for (int i = 0; i < datas.Count; i++ )
                 Program.AllComm.SendDataRT(_RTframing.CreateFrame(datas[i], 0));
             SendKeys.Send("{ESC}");
@@ -161,7 +161,7 @@ namespace TALRANIA.Net.CustomizedControl
             // An empty grid leaves nothing to set.
             if (grdxOrderListWithdraw.GridEXObject.RowCount == 0)
                 return;
-            for (int rowIndex = 0; rowIndex < grdxOrderListWithdraw.GridEXObject.RowCount; rowIndex++)
+            for (int rowIndex = grdxOrderListWithdraw.GridEXObject.RowCount - 1; rowIndex >= 0; rowIndex--)
             {
                 selectedRow = grdxOrderListWithdraw.GridEXObject.GetRow(rowIndex);
                 if (selectedRow.RowType == RowType.Record)

@@ -19,6 +19,16 @@ namespace TALRANIA.Net.Properties {
         }
         
         /// <summary>
+        /// Saves every setting with its value: Mono writes a setting that was not assigned as empty.
+        /// </summary>
+        public override void Save() {
+            foreach (global::System.Configuration.SettingsProperty p in this.Properties) {
+                this[p.Name] = this[p.Name];
+            }
+            base.Save();
+        }
+        
+        /// <summary>
         /// Host of the server (SecureMultiSocket).
         /// </summary>
         [global::System.Configuration.UserScopedSettingAttribute()]
