@@ -59,7 +59,7 @@ namespace TALRANIA.Net.Communication
         /// </summary>
         void _socket_OnRxDataAdmin(object sender, ReceiveEventArgs e)
         {
-            foreach (char c in System.Text.Encoding.UTF8.GetString(e.ReceivedData.ToArray()))
+            foreach (char c in e.Text)
             {
                 _frm.ProcessStream(c);
             }

@@ -45,7 +45,7 @@ namespace TALRANIA.Net.Communication
         #region ReceiveData
         private void socketComm_OnReceiveDataRT(object sender, ReceiveEventArgs e)
         {
-            foreach (char c in System.Text.Encoding.UTF8.GetString(e.ReceivedData.ToArray()))
+            foreach (char c in e.Text)
             {
                 framing.ProcessStream(c);
             }

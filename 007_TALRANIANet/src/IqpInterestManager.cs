@@ -63,7 +63,7 @@ namespace TALRANIA.Net
 
         private void socketComm_OnReceiveDataIqp(object sender, ReceiveEventArgs e)
         {
-            foreach (char c in System.Text.Encoding.UTF8.GetString(e.ReceivedData.ToArray()))
+            foreach (char c in e.Text)
             {
                 framing.ProcessStream(c);
             }

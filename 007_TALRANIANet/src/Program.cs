@@ -116,7 +116,7 @@ namespace TALRANIA.Net
             miFraming.OnNewFrame += delegate (object sender, NewFrameEventArgs e) { DSetTALRANIA.PushCommand((MIData)e.Data); };
             AllComm.OnReceiveDataMI += delegate (object sender, ReceiveEventArgs e)
             {
-                foreach (char c in Encoding.UTF8.GetString(e.ReceivedData.ToArray())) miFraming.ProcessStream(c);
+                foreach (char c in e.Text) miFraming.ProcessStream(c);
             };
 
             ClientPasswordManager.Instance.Initialize(AllComm);
@@ -169,7 +169,7 @@ namespace TALRANIA.Net
         /// </summary>
         private static void AllComm_OnReceiveDataArm(object sender, ReceiveEventArgs e)
         {
-            DSetTALRANIA.PushQueueARMSBot(Encoding.UTF8.GetString(e.ReceivedData.ToArray()).Split('\u0003'));
+            DSetTALRANIA.PushQueueARMSBot(e.Text.Split('\u0003'));
             if (AppFrmMain != null && AppFrmMain.IsHandleCreated)
             {
                 AppFrmMain.BeginInvoke(new MethodInvoker(DSetTALRANIA.ProcessCommandARMSBots));

@@ -99,7 +99,7 @@ namespace TALRANIA.Tests.S21Server
             iqp.OnQuoteFrame += (s, e) => Data.PushQueueQuote(e.QuoteData);
             iqp.OnTradeFrame += (s, e) => Data.PushQueueTrade(e.TradeData);
             Socket.OnReceiveDataIqp += (s, e) => { lock (iqp) foreach (byte b in e.ReceivedData) iqp.ProcessStream((char)b); };
-            Socket.OnReceiveDataArm += (s, e) => Data.PushQueueARMSBot(Encoding.UTF8.GetString(e.ReceivedData.ToArray()).Split('\u0003'));
+            Socket.OnReceiveDataArm += (s, e) => Data.PushQueueARMSBot(e.Text.Split('\u0003'));
             Rt.DataQueue = Data;
             Rt.Initialize(Socket);
             Socket.Connect("127.0.0.1", port);

@@ -63,7 +63,7 @@ namespace IqpClient
         {
             lock (SyncRoot)
             {
-                foreach (char c in System.Text.Encoding.UTF8.GetString(e.ReceivedData.ToArray()))
+                foreach (char c in e.Text)
                 {
                     try
                     {

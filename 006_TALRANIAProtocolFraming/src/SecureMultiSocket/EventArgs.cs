@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text;
 
 namespace TALRANIA.SecureMultiSocket
 {
@@ -18,6 +19,12 @@ namespace TALRANIA.SecureMultiSocket
         public List<byte> ReceivedData
         {
             get { return _ReceivedData; }
+        }
+
+        /// <summary>The payload read as UTF-8, the encoding the frames are written in.</summary>
+        public string Text
+        {
+            get { return Encoding.UTF8.GetString(_ReceivedData.ToArray()); }
         }
     }
 
