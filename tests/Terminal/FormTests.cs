@@ -109,8 +109,14 @@ namespace TALRANIA.Tests.Terminal
         {
             Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.StockID, "AGRA");
             Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.StockBP, "1500");
-            Program.AppFrmMain.PubDisplayForm(EnumFormName.frm009_Buy);
-            Form buy = Program.AppFrmMain.MdiChildren.OfType<Form009>().Single();
+            // Buy chosen again while its window is open closes that window and opens a working one.
+            Form buy = null;
+            for (int i = 0; i < 3; i++)
+            {
+                Program.AppFrmMain.PubDisplayForm(EnumFormName.frm009_Buy);
+                buy = Program.AppFrmMain.MdiChildren.OfType<Form009>().Single();
+                Assert.True(buy.Visible && !buy.IsDisposed);
+            }
             t.Rt(new RTTradeLimitData { ClientId = t.NextRt(EnumRemoteTradingFrame.RTTradeLimitDataRequest).Fields[0], TradeLimit = "200000000" });
             t.Until(() => TerminalWindows.Find<Control>(buy, "txtTradingLimitNewAB").Text == "200,000,000");
 

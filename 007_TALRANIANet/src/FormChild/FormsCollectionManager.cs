@@ -146,15 +146,15 @@ namespace TALRANIA.Net.FormChild
                     frm = get_form(formname, 0);
                     break;
                 case S21FormCategories.IsOrderType:
-                    // The first instance is fetched before the order-entry windows are closed.
+                    // The order-entry windows are closed first, then the first instance is fetched.
                     // HideForm calls Close, which removes each closed form from mArrayForm.
-                    frm = get_form(formname, 0);
                     HideForm(typeof(Form009).ToString());
                     HideForm(typeof(Form010).ToString());
                     HideForm(typeof(Form011).ToString());
                     HideForm(typeof(Form012).ToString());
                     HideForm(typeof(Form020).ToString());
                     HideForm(typeof(Form021).ToString());
+                    frm = get_form(formname, 0);
                     break;
                 // A value outside the three handled categories (None, or a combined flag value)
                 // opens nothing.
