@@ -294,8 +294,8 @@ namespace PluginIntradayWs
     {
         
         /// <summary>
-        /// Index lookups are not bounded by these limits, so the 651st stock or the 201st broker
-        /// would index past the end of the array.
+        /// These are the starting sizes; the array grows when the lookups hand out a larger
+        /// stock or broker index.
         /// </summary>
         private const int MAX_STOCKS = 650;
         private const int MAX_BROKERS = 200;
@@ -318,6 +318,25 @@ namespace PluginIntradayWs
             Initialize();
         }
 
+        private static void EnsureCapacity(int stockIdx, int brokerIdx)
+        {
+            int rows = AllBuySellByData.GetLength(0);
+            int cols = AllBuySellByData.GetLength(1);
+            if (stockIdx < rows && brokerIdx < cols)
+            {
+                return;
+            }
+            DataTotalBuySellBy[,] grown = new DataTotalBuySellBy[Math.Max(rows, stockIdx + 1), Math.Max(cols, brokerIdx + 1)];
+            for (int i = 0; i < rows; i++)
+            {
+                for (int j = 0; j < cols; j++)
+                {
+                    grown[i, j] = AllBuySellByData[i, j];
+                }
+            }
+            AllBuySellByData = grown;
+        }
+
       
        
         
@@ -331,6 +350,7 @@ namespace PluginIntradayWs
             int stockIdx = LookupTool.getStockIdx(trade.SecurityCode);
             int buyBrokerIdx = LookupTool.getBrokerIdx(trade.BuyerCode);
             int sellBrokerIdx = LookupTool.getBrokerIdx(trade.SellerCode);
+            EnsureCapacity(stockIdx, Math.Max(buyBrokerIdx, sellBrokerIdx));
 
             // Each accumulator is created on first use; a null slot means that broker has not
             // traded that stock.
@@ -359,7 +379,11 @@ namespace PluginIntradayWs
         {
             List<DataTotalBuySellBy> list = new List<DataTotalBuySellBy>();
             int stockIdx = LookupTool.getStockIdx(stockId);
-            int brokerCount = LookupTool.getBrokerCount();
+            int brokerCount = Math.Min(LookupTool.getBrokerCount(), AllBuySellByData.GetLength(1));
+            if (stockIdx >= AllBuySellByData.GetLength(0))
+            {
+                return list.ToArray();
+            }
             // Indexes run from 0 to Count - 1 in order of first sight, so this loop covers every
             // broker registered so far.
             for (int i = 0; i < brokerCount; i++)
@@ -376,7 +400,11 @@ namespace PluginIntradayWs
         {
             List<DataTotalBuySellBy> list = new List<DataTotalBuySellBy>();
             int brokerIdx = LookupTool.getBrokerIdx(broker);
-            int stockCount = LookupTool.getStockCount();
+            int stockCount = Math.Min(LookupTool.getStockCount(), AllBuySellByData.GetLength(0));
+            if (brokerIdx >= AllBuySellByData.GetLength(1))
+            {
+                return list.ToArray();
+            }
             for (int i = 0; i < stockCount; i++)
             {
                 if (AllBuySellByData[i, brokerIdx] != null && AllBuySellByData[i, brokerIdx].HasData)
