@@ -14,7 +14,7 @@ namespace PluginIntradayWs
 {
     /// <summary>
     /// Serves market data from the datafeed's in-memory records and reads historical trade
-    /// summaries from PostgreSQL through one shared static connection.
+    /// summaries from PostgreSQL.
     /// </summary>
     public class IntradayWsProcess : IIntradayWsWsMgr, IDisposable
     {
@@ -232,6 +232,8 @@ namespace PluginIntradayWs
             List<MarketTrade> tradelist = new List<MarketTrade>();
 
             DataFeedBei.StockRecord stockrecord = DataFeedBei.DataFeedContainer.GetStockRecord(stock);
+            if (stockrecord == null)
+                return tradelist.ToArray();
 
             if (count <= 0)
                 return tradelist.ToArray();
@@ -584,7 +586,8 @@ namespace PluginIntradayWs
             }
 
             
-            NpgsqlConnection conn = getconnection();
+            NpgsqlConnection conn = new NpgsqlConnection(PluginIntradayWs.Properties.Settings.Default.DatabaseConnection);
+            conn.Open();
             NpgsqlCommand command = new NpgsqlCommand(sql, conn);
             // A null code or type is sent as an empty string rather than as a database NULL.
             command.Parameters.AddWithValue("@code", (object)Code ?? string.Empty);
@@ -630,7 +633,7 @@ namespace PluginIntradayWs
                     tradeSummary =null;
                 }
 
-            // Closing here lets the next getconnection call reopen the shared connection.
+            // Closing here releases this request's own connection.
             conn.Close();
 
             return tradeSummaryHistory.ToArray();
@@ -849,6 +852,8 @@ namespace PluginIntradayWs
         {
             List<MarketTradeDone> tradeDoneList = new List<MarketTradeDone>();
             DataFeedBei.StockRecord stockrecord = DataFeedBei.DataFeedContainer.GetStockRecord(stock);
+            if (stockrecord == null)
+                return tradeDoneList.ToArray();
             // Trades are returned in the stored order, unpaged and unsorted.
             for (int i = 0; i < stockrecord._TradeList.Count; i++)
             {
@@ -905,6 +910,8 @@ namespace PluginIntradayWs
             List<DataFeedBei.OrderRecord> orderfiltered = new List<DataFeedBei.OrderRecord>();
 
             DataFeedBei.StockRecord stockrecord = DataFeedBei.DataFeedContainer.GetStockRecord(stock);
+            if (stockrecord == null)
+                return detaillist.ToArray();
 
             // OrderCommand "0" selects the orders this method returns. SellOrderDetailList uses
             // "1".
@@ -975,6 +982,8 @@ namespace PluginIntradayWs
             List<DataFeedBei.OrderRecord> orderfiltered = new List<DataFeedBei.OrderRecord>();
 
             DataFeedBei.StockRecord stockrecord = DataFeedBei.DataFeedContainer.GetStockRecord(stock);
+            if (stockrecord == null)
+                return detaillist.ToArray();
             // OrderCommand "1" selects the orders this method returns. BuyOrderDetailList uses
             // "0".
             orderfiltered =
