@@ -113,8 +113,7 @@ namespace PluginIntradayWs
             
             NewTotalTradeData(arrtrd);
 
-            // The detail strip expects GetStockRecord to return a record for this code, since it
-            // reads the record's fields straight away.
+            // The detail strip is left empty when GetStockRecord finds no record for this code.
             asuTextMemoStockDetail.Text = CreateStockRecordInstance(stockcode);
             asuTextMemoTradeDone.Text = CreateTradeDoneInstance(stockcode, proc);
             // The buyer and seller tables get the same buytype and selltype filters, but each has
@@ -160,6 +159,7 @@ namespace PluginIntradayWs
         public string CreateStockRecordInstance(string stock)
         {
             DataFeedBei.StockRecord record = DataFeedBei.DataFeedContainer.GetStockRecord(stock);
+            if (record == null) { return ""; }
             // The value is the last price times the closing volume, not a sum over each trade. For
             // example, 1,500 × 2,000 gives 3,000,000.
             double totalvalue = record.ClosingPrice * record.ClosingVolume;
