@@ -145,7 +145,7 @@ namespace PluginIntradayWs
             if (number >= 1000000000)
                 return (number / 1000000000).ToString("F2") + " B";
             else if (number <= -1000000000)
-                return (number / -1000000000).ToString("F2") + " B";
+                return (number / 1000000000).ToString("F2") + " B";
 
             else return number.ToString("N0");
         }

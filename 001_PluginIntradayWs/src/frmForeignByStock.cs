@@ -165,9 +165,9 @@ namespace PluginIntradayWs
 
         /// <summary>
         /// Formats a number for a cell. At one billion or more in magnitude it shows billions with
-        /// two decimals: 2,500,000,000 gives "2.50 B", and -2,500,000,000 also gives "2.50 B", with
-        /// no sign. Below that magnitude it uses N0 with culture grouping, so 999,999,999 gives
-        /// "999,999,999" and a negative keeps its minus sign.
+        /// two decimals: 2,500,000,000 gives "2.50 B", and -2,500,000,000 gives "-2.50 B". Below
+        /// that magnitude it uses N0 with culture grouping, so 999,999,999 gives "999,999,999" and
+        /// a negative keeps its minus sign.
         /// </summary>
         public static string Metric(double number)
         {
@@ -178,9 +178,7 @@ namespace PluginIntradayWs
             }
             else if(number <= -1000000000)
             {
-                // Dividing by a negative divisor makes the result positive, so the sign is dropped
-                // here and callers must not count on a minus sign in billion-scale output.
-                return (number / -1000000000).ToString("F2") + " B";
+                return (number / 1000000000).ToString("F2") + " B";
             }
             else
             {

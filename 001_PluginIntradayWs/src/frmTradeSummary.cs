@@ -683,13 +683,11 @@ namespace PluginIntradayWs
             }
             else
             {
-                // For the negative billions branch the value is multiplied by -1 before
-                // formatting, so -2,500,000,000 also comes back as "2.50 B" with no sign. The
-                // caller's cell class (the Min or Plus variant) is then the only thing that shows
-                // the direction for these values.
+                // The negative billions keep their sign, so -2,500,000,000 comes back as
+                // "-2.50 B".
                 if (number <= (-1000000000))
                 {
-                    double maMilyar = (number / (1000000000) * (-1));
+                    double maMilyar = (number / (1000000000));
                     return maMilyar.ToString("F2") + " B";
 
                 }
