@@ -194,11 +194,11 @@ namespace PluginIntradayWs
         /// </summary>
         public void CreateForeignByStock(string sortby, bool asc,IntradayWsProcess proc)
         {
-            proc.TotalForeignBuySellByStockList();
+            TotalForeignBuySellByStock[] Temp = proc.TotalForeignBuySellByStockList();
 
             DataFeedContainer.GetListOfStocks();
 
-            System.Collections.Generic.List<TotalForeignBuySellByStock> FrgListByStock = new System.Collections.Generic.List<TotalForeignBuySellByStock>();
+            System.Collections.Generic.List<TotalForeignBuySellByStock> FrgListByStock = new System.Collections.Generic.List<TotalForeignBuySellByStock>(Temp);
 
             // The sort links point back to this page with the current colours appended, so the
             // colours survive each re-sort.
