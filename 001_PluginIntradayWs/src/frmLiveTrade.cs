@@ -77,9 +77,8 @@ namespace PluginIntradayWs
 
             StockRecord rec = DataFeedContainer.GetStockRecord(trd.SecurityCode);
             // Price colour is relative to yesterday's close: equal uses the plain style, higher
-            // green, lower red. rec is not null-checked, so the trade's code must exist in the
-            // feed.
-            double yst = rec.YesterdayClosingPrice;
+            // green, lower red. A code with no stock record in the feed uses the plain style.
+            double yst = rec != null ? rec.YesterdayClosingPrice : trd.Price;
 
             StringBuilder sbOri = new StringBuilder();
             sbOri.Append("<table><tr>");
