@@ -96,8 +96,7 @@ namespace PluginIntradayWs
             if (st == null) return "";
             List<String> mines = new List<string>(moids);
             MarketOrderList mol = proc.OrderListAtPrice(st.StockCode, price);
-            CreateOrderTracking(st, price, mol, moids);
-            return "";
+            return CreateOrderTracking(st, price, mol, moids);
         }
         /// <summary>
         /// Builds the HTML queue table for one stock and price. Rows follow the order of mol.List,
