@@ -173,11 +173,11 @@ namespace PluginIntradayWs
                             List<OrderRecord> sorted = null;
                             if (frm.price <= 0)
                             {
-                                sorted = new List<OrderRecord>(stk.AllOrders.OrderByDescending(o => o.OrderData.OrderTime));
+                                sorted = new List<OrderRecord>(stk.AllOrders.Where(o => o.OrderData.BoardCode == "RG").OrderByDescending(o => o.OrderData.OrderTime));
                             }
                             else
                             {
-                                sorted = new List<OrderRecord>(stk.AllOrders.Where(o => o.OrderData.Price == frm.price).OrderByDescending(o => o.OrderData.OrderTime));
+                                sorted = new List<OrderRecord>(stk.AllOrders.Where(o => o.OrderData.Price == frm.price && o.OrderData.BoardCode == "RG").OrderByDescending(o => o.OrderData.OrderTime));
                             }
                             // IndexOf returns -1 when the order falls outside the price filter,
                             // and then nothing is sent.
