@@ -472,7 +472,7 @@ namespace PluginIntradayWs
                 // Rows use the foreign (F) columns only when both types are "F", and the domestic
                 // (D) columns only when both are "D". With either type empty, the combined columns
                 // are used.
-                if (!string.IsNullOrEmpty(buytype) && !string.IsNullOrEmpty(selltype))
+                if ((buytype == "F" && selltype == "F") || (buytype == "D" && selltype == "D"))
                 {
                     if (buytype == "F" && selltype == "F")
                     {
@@ -559,8 +559,8 @@ namespace PluginIntradayWs
                 }
                 else
                 {
-                    // This is the combined branch, reached when buytype or selltype is empty or
-                    // missing.
+                    // This is the combined branch, reached when buytype and selltype are not both
+                    // "F" or both "D".
                     transaction.Append("<tr>");
                     transaction.Append(Tpl.TD("class='HStock' width='75px' align='left'", tb.Stock));
                     transaction.Append(Tpl.TD("class='BF' width='65px' align='center'", tb.BuyFreq == 0 ? "0" : "" + tb.BuyFreq + ""));
