@@ -70,7 +70,6 @@ namespace PluginIntradayWs
 			set
 			{
 				this.buytype = value;
-				this.mode |= 3;
 			}
 		}
 		private string selltype = "";
@@ -83,7 +82,6 @@ namespace PluginIntradayWs
 			set
 			{
 				this.selltype = value;
-				this.mode |= 4;
 			}
 		}
 		private int mode;
@@ -1695,7 +1693,7 @@ namespace PluginIntradayWs
                             }
                             else
                             {
-                                sb.Append(GALRIVIO.PlainWebCommonTools.Tpl.TD("class='NetAvgMin'", netavgf.ToString() == "NaN" ? "0" : Metric(netLotf).Replace("-", " ")));
+                                sb.Append(GALRIVIO.PlainWebCommonTools.Tpl.TD("class='NetAvgMin'", netavgf.ToString() == "NaN" ? "0" : Metric(netavgf).Replace("-", " ")));
                             }
                             total_buy_freq += t.BuyFreqF;
                             total_buy_vol += buyvolf;
