@@ -175,11 +175,12 @@ namespace ExternalDataManager.Plugin.PluginWebServiceServer
         private static MySqlConnection dbConnection()
         {
             // One shared connection is opened on first use and is reused for every quote save. It
-            // is never reopened, so later saves go through this same object.
-            if (dbconn == null)
+            // is opened again whenever it is missing or no longer open.
+            if (dbconn == null || dbconn.State != System.Data.ConnectionState.Open)
             {
-                dbconn = new MySqlConnection(Properties.Settings.Default.DatabaseConnection);
-                dbconn.Open();
+                MySqlConnection conn = new MySqlConnection(Properties.Settings.Default.DatabaseConnection);
+                conn.Open();
+                dbconn = conn;
             }
             return dbconn;
         }
@@ -328,7 +329,8 @@ namespace ExternalDataManager.Plugin.PluginWebServiceServer
                 // stamped exactly at that time is left out of the rebuild.
                 cmd.CommandText = "select Stamp, StockId, Open, High, Low, Close, Volume, Value"
                     + " from history where Stamp>'" 
-                    + firstYearProcessed.ToString(DBDateTimeFormat) + "';";
+                    + firstYearProcessed.ToString(DBDateTimeFormat) + "'"
+                    + " order by StockId, Stamp;";
                 reader = cmd.ExecuteReader();
                 Console.ForegroundColor = ConsoleColor.Yellow;
                 Console.WriteLine("     Loading History Daily from Database");
@@ -687,15 +689,15 @@ namespace ExternalDataManager.Plugin.PluginWebServiceServer
             StringBuilder sb = new StringBuilder();
             sb.Append("call " + spName + "(");
             sb.Append("@stockId,");
-            // The stamp goes in as yyyy-MM-dd HH:mm:ss. The numbers use the current culture's
-            // ToString, so a culture with a comma decimal separator sends values such as "1,5".
+            // The stamp goes in as yyyy-MM-dd HH:mm:ss. The numbers use the invariant culture,
+            // so the decimal separator is always a dot.
             sb.Append("'" + bar.Stamp.ToString(DBDateTimeFormat) + "',");
-            sb.Append("'" + bar.OpenPx.ToString() + "',");
-            sb.Append("'" + bar.HighPx.ToString() + "',");
-            sb.Append("'" + bar.LowPx.ToString() + "',");
-            sb.Append("'" + bar.ClosePx.ToString() + "',");
-            sb.Append("'" + bar.Vol.ToString() + "',");
-            sb.Append("'" + bar.Val.ToString() + "'");
+            sb.Append("'" + bar.OpenPx.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',");
+            sb.Append("'" + bar.HighPx.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',");
+            sb.Append("'" + bar.LowPx.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',");
+            sb.Append("'" + bar.ClosePx.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',");
+            sb.Append("'" + bar.Vol.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',");
+            sb.Append("'" + bar.Val.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'");
             sb.Append(");");
 
             MySqlCommand cmd = new MySqlCommand();
