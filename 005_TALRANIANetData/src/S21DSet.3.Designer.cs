@@ -375,8 +375,9 @@ namespace TALRANIA.Net.Data {
                 if (row != null)
                 {
                     row.BeforeT0 = dBefore;  
-                    row.T1 = dT1; 
-                    row.T2 = dT2; 
+                    row.T0 = dT1; 
+                    row.T1 = dT2; 
+                    row.T2 = dT3;
                     row.Total = dTotal;
                 }
                 else
