@@ -569,7 +569,7 @@ namespace TALRANIA.Net.Data {
                 _data.StockId = HandleInstStock(_data.HendleInst, _data.StockId);
                 OrderRow[] _OrderRow = null;
                 _OrderRow = (OrderRow[])Order.Select("OrderID = '" + EscapeFilterValue(_data.OrderId) + "'");               
-                if (_OrderRow == null)
+                if (_OrderRow == null || _OrderRow.Length == 0)
                 {
                     _OrderRow = (OrderRow[])Order.Select("ClientOrderID = '" + EscapeFilterValue(_data.ClientOrderID) + "'");                                    
                 }

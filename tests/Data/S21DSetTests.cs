@@ -169,6 +169,11 @@ namespace TALRANIA.Tests.Data
             Assert.Equal("4", order.DoneLot);
             Assert.Equal(400.0.ToString("N0"), order.DoneVolume);
             Assert.Equal("09:31:00", order.MatchTime);
+
+            // An order list that names a sent order before its save reply fills that order's row.
+            ds.AddDataOrder(new RTOrderSaveDataRequest { ClientOrderId = "6", ClientId = "C1", StockId = "BBCA", BuySell = "S", OrderLot = "5", OrderPrice = "9600", LotInShare = "100" });
+            Rt(new RTAllOrderData { OrderId = "78", ClientOrderID = "6", BoardID = "RG", BuySell = "S", StockId = "BBCA", ClientId = "C1", OrderPrice = "9600", OrderLot = "5", OrderStatus = "O", RecordCount = "1" });
+            Assert.Equal(78, Assert.Single((S21DSet.OrderRow[])ds.Order.Select("ClientOrderID = '6'")).OrderID);
         }
 
         [Fact]
