@@ -71,9 +71,9 @@ namespace TALRANIA.ProtocolFraming.IqpFraming
         /// <returns>Does it receive the end of a frame</returns>
         public bool ProcessStream(char dataByte)
         {
-            // '\r' is acted on only in the Status, Price and NumberOfOrders states. In the other
+            // '\r' is acted on only in the Status, Type, Price and NumberOfOrders states. In the other
             // states it is dropped and the method returns false without raising an event.
-            if (dataByte == '\r' && _bestquoteorderbook_state != eReceiveBestQuoteOrderBook.rsBestQuoteOrderBookNumberOfOrders && _bestquoteorderbook_state != eReceiveBestQuoteOrderBook.rsBestQuoteOrderBookStatus && _bestquoteorderbook_state != eReceiveBestQuoteOrderBook.rsBestQuoteOrderBookPrice)
+            if (dataByte == '\r' && _bestquoteorderbook_state != eReceiveBestQuoteOrderBook.rsBestQuoteOrderBookNumberOfOrders && _bestquoteorderbook_state != eReceiveBestQuoteOrderBook.rsBestQuoteOrderBookStatus && _bestquoteorderbook_state != eReceiveBestQuoteOrderBook.rsBestQuoteOrderBookPrice && _bestquoteorderbook_state != eReceiveBestQuoteOrderBook.rsBestQuoteOrderBookType)
             {
                 return false;
             }
