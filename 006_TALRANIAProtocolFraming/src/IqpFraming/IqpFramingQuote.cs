@@ -225,7 +225,7 @@ namespace TALRANIA.ProtocolFraming.IqpFraming
                         _QuoteData.QuoteData.Add(new QuoteUnitData());
                         _QuoteData.QuoteData[field_ctr - 1].FieldId = _first_field;
                         _QuoteData.QuoteData[field_ctr - 1].FieldValue = _first_field_value;
-                        if (String.IsNullOrEmpty(_first_field))
+                        if (_first_field == "0")
                             _QuoteData.Code = _first_field_value;
                     }
                     else
