@@ -129,6 +129,10 @@ namespace TALRANIA.ProtocolFraming.IqpFraming
             {
                 OnSubsLiveOrder(this, (SubsLiveOrderEventArgs) e);
             }
+            if (OnNewFrame != null)
+            {
+                OnNewFrame(this, e);
+            }
         }
 
         #endregion
@@ -146,6 +150,10 @@ namespace TALRANIA.ProtocolFraming.IqpFraming
             if (OnSubsLiveTrade != null)
             {
                 OnSubsLiveTrade(this, (SubsLiveTradeEventArgs) e);
+            }
+            if (OnNewFrame != null)
+            {
+                OnNewFrame(this, e);
             }
         }
 
@@ -165,6 +173,10 @@ namespace TALRANIA.ProtocolFraming.IqpFraming
             {
                 OnSubsTop20(this, (SubsTop20EventArgs) e);
             }
+            if (OnNewFrame != null)
+            {
+                OnNewFrame(this, e);
+            }
         }
 
         #endregion
@@ -183,6 +195,10 @@ namespace TALRANIA.ProtocolFraming.IqpFraming
             {
                 OnSubsQuote(this, (SubsQuoteEventArgs) e);
             }
+            if (OnNewFrame != null)
+            {
+                OnNewFrame(this, e);
+            }
         }
 
         #endregion
@@ -200,6 +216,10 @@ namespace TALRANIA.ProtocolFraming.IqpFraming
             if (OnSubsOrderBook != null)
             {
                 OnSubsOrderBook(this, (SubsOrderBookEventArgs) e);
+            }
+            if (OnNewFrame != null)
+            {
+                OnNewFrame(this, e);
             }
         }
 
@@ -474,10 +494,12 @@ namespace TALRANIA.ProtocolFraming.IqpFraming
                 case eReceiveState.rsRcvType:
                     if (dataByte == '|')
                     {
-                        // Convert.ToInt32 of the empty string is 0, so "IQP||" is read as a
+                        // An empty type string is taken as 0, so "IQP||" is read as a
                         // control frame. Digits that overflow Int32 throw, and ProcessStream then
                         // resets and rethrows.
-                        int rcv_type_id = Convert.ToInt32(rcv_type, CultureInfo.InvariantCulture);
+                        int rcv_type_id = string.IsNullOrEmpty(rcv_type)
+                            ? 0
+                            : Convert.ToInt32(rcv_type, CultureInfo.InvariantCulture);
                         // The header detector resets here whatever the type, so the next header
                         // can be detected while the body streams.
                         _rcv_state_header = eReceiveState.rsIdle;
