@@ -192,7 +192,7 @@ namespace TALRANIA.Net.CustomizedControl
             double _x = height;
             double _m = 0.0625;
             double _n = n1 - (_m * h1);
-            return (int)((_x * _m) + _n);
+            return Math.Max(0, (int)((_x * _m) + _n));
         }
 
         /// <summary>
