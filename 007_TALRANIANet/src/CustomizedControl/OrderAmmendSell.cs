@@ -139,6 +139,7 @@ namespace TALRANIA.Net.CustomizedControl
 
             double SB = 0, volOrd = 0, doneVol = 0;
             double.TryParse(txtVolumeAS.Text, out volOrd);
+            double.TryParse(txtDoneAS.Text, out doneVol);
 
             double.TryParse(e.Balance, out SB);
             // Balance in lots is the pending order's own volume plus the whole lots of the
@@ -282,6 +283,7 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void InitSavingAS()
         {
+            _ammendS.IsSave = false;
             // A zero new price is rejected before any other check.
             if (txtPriceNewAS.Value.ToString() == "0")
             {
