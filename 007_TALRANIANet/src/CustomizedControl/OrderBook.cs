@@ -834,10 +834,10 @@ namespace TALRANIA.Net.CustomizedControl
             // Columns 1–2 give the bid price and 3–4 the offer price. Any other column copies "0".
             switch (gridEXAdvOrderBook.GridEX1.Col)
             {
-                case 1: _price = row.Cells["BidPrice"].Value.ToString(); break;
-                case 2: _price = row.Cells["BidPrice"].Value.ToString(); break;
-                case 3: _price = row.Cells["OfferPrice"].Value.ToString(); break;
-                case 4: _price = row.Cells["OfferPrice"].Value.ToString(); break;
+                case 1: _price = (row.Cells["BidPrice"].Value ?? "0").ToString(); break;
+                case 2: _price = (row.Cells["BidPrice"].Value ?? "0").ToString(); break;
+                case 3: _price = (row.Cells["OfferPrice"].Value ?? "0").ToString(); break;
+                case 4: _price = (row.Cells["OfferPrice"].Value ?? "0").ToString(); break;
                 default: break;
             }
             // The price goes to the shared clipboard before subscribers are told, even when it is
