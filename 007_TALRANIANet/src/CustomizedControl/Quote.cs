@@ -104,7 +104,7 @@ namespace TALRANIA.Net.CustomizedControl
             // Removes one stock, then clears the local quotes and resends subscriptions for all
             // remaining stocks. List.Remove drops only the first copy of a duplicate, and the
             // resend happens even if the stock was not listed.
-            Program.IqpInfoComm.DeinterestingOnQuote(StockID);
+            Program.IqpInfoComm.DeinterestingOnQuote(StockID + (StockID.ToUpper().Contains("-R") ? "TN" : ""));
             ListData.Remove(StockID);
 
             dsMarketInfo.Clear();
@@ -116,7 +116,7 @@ namespace TALRANIA.Net.CustomizedControl
             // Unsubscribes every listed stock but keeps the list.
             foreach (string stock in ListData)
             {
-                Program.IqpInfoComm.DeinterestingOnQuote(stock);
+                Program.IqpInfoComm.DeinterestingOnQuote(stock + (stock.ToUpper().Contains("-R") ? "TN" : ""));
             }
         }
 
