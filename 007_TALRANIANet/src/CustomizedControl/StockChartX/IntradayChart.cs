@@ -119,8 +119,9 @@ namespace TALRANIA.Net.CustomizedControl.StockChartX
                 stop = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 16, 15, 0);
             }
 
-            // Padding always starts at the last stored bar's Stamp, not at the session open.
-            start = this.localData.Bars[this.localData.Bars.Count - 1].Stamp;
+            // Padding starts at the last stored bar's Stamp, or at the session open when no bar is stored.
+            if (this.localData.Bars.Count > 0)
+                start = this.localData.Bars[this.localData.Bars.Count - 1].Stamp;
             TimeSpan span = stop - start;
             // One bar per whole minute: last stamp 09:00 and stop 12:00 gives 180 bars, 09:01
             // through 12:00. A last stamp past stop gives a negative span and no bars.
