@@ -9,8 +9,8 @@ using System.Net.Security;
 namespace TALRANIA.Net.CustomizedControl {
 	class HttpPooler {
 		Queue<string> poolResult = new Queue<string> ();
-		Thread procThread;
-		bool run;
+		volatile Thread procThread;
+		volatile bool run;
 
 		public void EnqueueResult ( string res ) {
 			lock ( poolResult ) {
@@ -76,7 +76,7 @@ namespace TALRANIA.Net.CustomizedControl {
 			}
 			IPEndPoint ep = new IPEndPoint ( ip, uri.Port );
 			TcpClient client = null;
-			while ( run ) {
+			while ( run && procThread == Thread.CurrentThread ) {
 				if ( client == null ) {
 					client = new TcpClient ();
 					try {
@@ -126,7 +126,7 @@ namespace TALRANIA.Net.CustomizedControl {
 				}
 
 				bool loopFlag = true;
-				while ( loopFlag && client.Connected) {
+				while ( loopFlag && client.Connected && run && procThread == Thread.CurrentThread ) {
 					while ( !hd.HasHeaders && sbuff.HasLine () ) {
 						hd.Add ( sbuff.ReadLine () );
 					}
