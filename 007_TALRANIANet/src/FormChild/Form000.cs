@@ -311,9 +311,8 @@ namespace TALRANIA.Net.FormChild
 			if (currentRow == null)
 			    return;
 
-                // Removes the code currently in the text box, not the code of the selected row;
-                // the selected row is only checked for null.
-                quote1.Deinteresting(txtStockID.Text);
+                // Removes the code of the selected row.
+                quote1.Deinteresting(currentRow.Cells["Code"].Value.ToString());
                 txtStockID.Select();
 			}
 		}
