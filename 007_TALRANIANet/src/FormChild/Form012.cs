@@ -30,9 +30,9 @@ namespace TALRANIA.Net.FormChild
         public bool mnuitemAmmendB_Click(object sender, EventArgs e)
         {
             int intTag = Program.GetTag(sender);
-            // Only a sender tagged 11 triggers the amend-sell action; any other tag returns false
+            // Only a sender tagged 12 triggers the amend-sell action; any other tag returns false
             // and does nothing.
-            if (intTag == 11)
+            if (intTag == 12)
             {
                 orderAmmendSell1.BtnAmmendSClick(sender, e);
                 return true;
