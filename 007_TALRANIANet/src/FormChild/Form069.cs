@@ -24,14 +24,16 @@ namespace TALRANIA.Net.FormChild
             // Calculate runs again every time position data arrives, which keeps the net cash
             // current.
             Program.DSetTALRANIA.OnClientPositionPortfolioData += new EventHandler<ClientPositionDataEventArgs>(DSetTALRANIA_OnClientPositionPortfolioData);
+            this.FormClosed += delegate { Program.DSetTALRANIA.OnClientPositionPortfolioData -= new EventHandler<ClientPositionDataEventArgs>(DSetTALRANIA_OnClientPositionPortfolioData); };
             S21DSet dSetTALRANIA = Program.DSetTALRANIA;
             foreach (S21DSet.ClientRow client in dSetTALRANIA.Client)
             {
                 cboClientID.Items.Add(client.ClientID);
             }
             // Selecting index 0 raises SelectedIndexChanged, which loads the first client. An
-            // empty Client table makes this assignment throw.
-            cboClientID.SelectedIndex = 0;            
+            // empty Client table leaves nothing selected.
+            if (cboClientID.Items.Count > 0)
+                cboClientID.SelectedIndex = 0;            
         }
 
         private void Calculate()
@@ -52,6 +54,10 @@ namespace TALRANIA.Net.FormChild
                 txtBid.Text = dBid.ToString("N0");
                 txtNetCash.Text = dNetCash.ToString("N0");
             }
+            else
+            {
+                ClearData();
+            }
         }
         void DSetTALRANIA_OnClientPositionPortfolioData(object sender, ClientPositionDataEventArgs e)
         {
@@ -60,6 +66,7 @@ namespace TALRANIA.Net.FormChild
 
         private void cboClientID_SelectedIndexChanged(object sender, EventArgs e)
         {
+            ClearData();
             string LoginSales = "0";
             string LoginDealer = "0";
             string LoginController = "0";
@@ -87,6 +94,7 @@ namespace TALRANIA.Net.FormChild
                     btnWithdrawCash.Visible = false;
                     return;
                 }
+                btnWithdrawCash.Visible = true;
                 Program.RTradeComm.RequestClientPositionPortfolio(DateTime.Now.ToString("MM/dd/yy"), Program.DSetTALRANIA.LoginData.UserId, LoginSales, LoginDealer, LoginController, "0", "0", clientRow.ClientID, clientRow.OfficeID);
                 System.Threading.Thread.Sleep(10);
                 Program.RTradeComm.RequestClientPortfolioDetail(DateTime.Now, cboClientID.Text);
