@@ -307,6 +307,7 @@ namespace TALRANIA.Net.FormChild
            if(value < 0)
            {
                 value *= -1;
+                result = value;
                 isNegative = true;
            }
 
