@@ -54,9 +54,9 @@ namespace TALRANIA.Net.FormChild
 
             if (cTop20List > 0)
             {
-                // Starts at 0, so if no queued batch matches the current type, the first queued
-                // batch is shown anyway.
-                int idxFound = 0;
+                // Starts at -1, so if no queued batch matches the current type, no batch is
+                // shown.
+                int idxFound = -1;
                 S21DSet.Top20DataTable dtTop20 = null;
                 for (int i = 0; i < cTop20List; i++)
                 {
@@ -77,7 +77,8 @@ namespace TALRANIA.Net.FormChild
                     catch { }
                 }
 
-                this.processQuote(top20List[idxFound].DFDataTable as S21DSet.Top20DataTable);
+                if (idxFound >= 0)
+                    this.processQuote(top20List[idxFound].DFDataTable as S21DSet.Top20DataTable);
 
                 // Removes only the entries counted at the start, so nothing added during
                 // processing is lost. Each call leaves the queue empty.
