@@ -192,7 +192,7 @@ namespace TALRANIA.Net.FormChild
             GetData(1, cboStock1.Text, cboBoard1.Text);
             // The selected index is also used to look up ListStockName, so that list must stay
             // parallel to ListStockID, in the same order as the items added at load.
-            lblStock1.Text = Program.ListStockName[cboStock1.SelectedIndex];
+            lblStock1.Text = cboStock1.SelectedIndex >= 0 ? Program.ListStockName[cboStock1.SelectedIndex] : "";
         }
 
         private void cboBoard2_SelectedIndexChanged(object sender, EventArgs e)
@@ -203,7 +203,7 @@ namespace TALRANIA.Net.FormChild
         private void cboStock2_SelectedIndexChanged(object sender, EventArgs e)
         {
             GetData(2, cboStock2.Text, cboBoard2.Text);
-           lblStock2.Text = Program.ListStockName[cboStock2.SelectedIndex];
+           lblStock2.Text = cboStock2.SelectedIndex >= 0 ? Program.ListStockName[cboStock2.SelectedIndex] : "";
         }
 
         private void cboBoard3_SelectedIndexChanged(object sender, EventArgs e)
@@ -214,7 +214,7 @@ namespace TALRANIA.Net.FormChild
         private void cboStock3_SelectedIndexChanged(object sender, EventArgs e)
         {
             GetData(3, cboStock3.Text, cboBoard3.Text);
-            lblStock3.Text = Program.ListStockName[cboStock3.SelectedIndex];
+            lblStock3.Text = cboStock3.SelectedIndex >= 0 ? Program.ListStockName[cboStock3.SelectedIndex] : "";
         }
 
         private void cboBoard4_SelectedIndexChanged(object sender, EventArgs e)
@@ -225,7 +225,7 @@ namespace TALRANIA.Net.FormChild
         private void cboStock4_SelectedIndexChanged(object sender, EventArgs e)
         {
             GetData(4, cboStock4.Text, cboBoard4.Text);
-            lblStock4.Text = Program.ListStockName[cboStock4.SelectedIndex];
+            lblStock4.Text = cboStock4.SelectedIndex >= 0 ? Program.ListStockName[cboStock4.SelectedIndex] : "";
         }
 
         private void cboBoard5_SelectedIndexChanged(object sender, EventArgs e)
@@ -236,7 +236,7 @@ namespace TALRANIA.Net.FormChild
         private void cboStock5_SelectedIndexChanged(object sender, EventArgs e)
         {
             GetData(5, cboStock5.Text, cboBoard5.Text);
-            lblStock5.Text = Program.ListStockName[cboStock5.SelectedIndex];
+            lblStock5.Text = cboStock5.SelectedIndex >= 0 ? Program.ListStockName[cboStock5.SelectedIndex] : "";
         }
 
         private void PreReqStockData(string Stock)
