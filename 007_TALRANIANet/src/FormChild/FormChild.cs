@@ -573,15 +573,17 @@ namespace TALRANIA.Net.FormChild
 
         /// <summary>
         /// Applied at once on every mouse move, not by the timer. e.X is the pointer offset from
-        /// the left border, so the window shifts by it and the width shrinks by it. Location is set
-        /// through the base property, while Width goes through this class's rounding setter.
+        /// the left border, so the width shrinks by it and the window shifts by the width actually
+        /// removed. Location is set through the base property, while Width goes through this
+        /// class's rounding setter.
         /// </summary>
         private void panelLeft_MouseMove(object sender, MouseEventArgs e)
         {
             if (left)
             {
-                this.Location = new Point(this.Location.X + e.X, this.Location.Y);
+                int oldWidth = this.Width;
                 this.Width -= e.X;
+                this.Location = new Point(this.Location.X + oldWidth - this.Width, this.Location.Y);
             }
         }
 
@@ -607,8 +609,9 @@ namespace TALRANIA.Net.FormChild
                 // Refuses any step that would put the top edge at or above the parent's top.
                 if (p.Y + e.Y > 0)
                 {
-                    this.Location = new Point(this.Location.X, this.Location.Y + e.Y);
+                    int oldHeight = this.Height;
                     this.Height -= e.Y;
+                    this.Location = new Point(this.Location.X, this.Location.Y + oldHeight - this.Height);
                 }
             }
         }
