@@ -692,9 +692,9 @@ namespace TALRANIA.Net.FormChild
             {
                 if (IsVerticalCollide(this, childForms[i]))
                 {
-                    // Only siblings that start strictly below this Bottom count here; a sibling
-                    // that starts exactly at Bottom is skipped.
-                    if (childForms[i].Top > this.Bottom)
+                    // Only siblings that start at or below this Bottom count here; a sibling
+                    // that starts exactly at Bottom is included.
+                    if (childForms[i].Top >= this.Bottom)
                     {
                         if (mostBottom > childForms[i].Top)
                             mostBottom = childForms[i].Top;
