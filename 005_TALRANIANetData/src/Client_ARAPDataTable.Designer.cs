@@ -70,8 +70,8 @@ namespace TALRANIA.Net.Data {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.cj != null)) {
-                    this.cj(this, new Client_ARAPRowChangeEvent(((Client_ARAPRow)(e.Row)), e.Action));
+                if ((this.client_ARAPRowChanged != null)) {
+                    this.client_ARAPRowChanged(this, new Client_ARAPRowChangeEvent(((Client_ARAPRow)(e.Row)), e.Action));
                 }
             }
             
@@ -81,8 +81,8 @@ namespace TALRANIA.Net.Data {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.ci != null)) {
-                    this.ci(this, new Client_ARAPRowChangeEvent(((Client_ARAPRow)(e.Row)), e.Action));
+                if ((this.client_ARAPRowChanging != null)) {
+                    this.client_ARAPRowChanging(this, new Client_ARAPRowChangeEvent(((Client_ARAPRow)(e.Row)), e.Action));
                 }
             }
             
@@ -92,8 +92,8 @@ namespace TALRANIA.Net.Data {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.cl != null)) {
-                    this.cl(this, new Client_ARAPRowChangeEvent(((Client_ARAPRow)(e.Row)), e.Action));
+                if ((this.client_ARAPRowDeleted != null)) {
+                    this.client_ARAPRowDeleted(this, new Client_ARAPRowChangeEvent(((Client_ARAPRow)(e.Row)), e.Action));
                 }
             }
             
@@ -103,8 +103,8 @@ namespace TALRANIA.Net.Data {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.ck != null)) {
-                    this.ck(this, new Client_ARAPRowChangeEvent(((Client_ARAPRow)(e.Row)), e.Action));
+                if ((this.client_ARAPRowDeleting != null)) {
+                    this.client_ARAPRowDeleting(this, new Client_ARAPRowChangeEvent(((Client_ARAPRow)(e.Row)), e.Action));
                 }
             }
             

@@ -38,7 +38,7 @@ namespace TALRANIA.Net.Data {
                 stocks[i].HaircutVal = (1 - HairCut) * PortBalance * MarketPrice;
             }
             Client_Stock.AcceptChanges();
-            if (this.ag != null) this.ag(this, new EventArgs());
+            if (this.onUpdateClientStock != null) this.onUpdateClientStock(this, new EventArgs());
         }
 
         public void UpdateOrderBookData(TALRANIA.ProtocolFraming.IqpFraming.BestQuoteOrderBookFrameData data)
@@ -109,9 +109,9 @@ namespace TALRANIA.Net.Data {
             }
 
             OrderBook.AcceptChanges();
-            if (this.h != null)
+            if (this.onOrderbookLastData != null)
             {
-                this.h(this, new DataFeedDataEArgs(DtHasUpdate));
+                this.onOrderbookLastData(this, new DataFeedDataEArgs(DtHasUpdate));
             }
         }
         
@@ -214,9 +214,9 @@ namespace TALRANIA.Net.Data {
                         bot.RTOrderStatus = baBotAuto[18];
                         bot.RTOrderID = baBotAuto[19];
                         bot.Remarks = baBotAuto[20];
-                        if (this.ad != null)
+                        if (this.onARMSBotsData != null)
                         {
-                            this.ad(this, new Bots(bot));
+                            this.onARMSBotsData(this, new Bots(bot));
                         }
 
                     }
@@ -224,22 +224,22 @@ namespace TALRANIA.Net.Data {
                     {
                         if (baBotAuto[1].Trim().ToUpper() == "TRUE")
                         {
-                            if (this.z != null) this.z(this, new EventArgs());
+                            if (this.onARMSCreatedBotsSuccess != null) this.onARMSCreatedBotsSuccess(this, new EventArgs());
                         }
                         else if (baBotAuto[1].Trim().ToUpper() == "FALSE")
                         {
-                            if (this.aa != null) this.aa(this, new EventArgs());
+                            if (this.onARMSCreatedBotsFail != null) this.onARMSCreatedBotsFail(this, new EventArgs());
                         }
                     }
                     else if (baBotAuto.Length > 1 && baBotAuto[0].Trim().ToUpper() == "DELETEBOT")
                     {
                         if (baBotAuto[1].Trim().ToUpper() == "TRUE")
                         {
-                            if (this.ab != null) this.ab(this, new EventArgs());
+                            if (this.onARMSDeleteBotsSuccess != null) this.onARMSDeleteBotsSuccess(this, new EventArgs());
                         }
                         else if (baBotAuto[1].Trim().ToUpper() == "FALSE")
                         {
-                            if (this.ac != null) this.ac(this, new EventArgs());
+                            if (this.onARMSDeleteBotsFail != null) this.onARMSDeleteBotsFail(this, new EventArgs());
                         }
                     }
                 }
@@ -330,20 +330,20 @@ namespace TALRANIA.Net.Data {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.ah = ((System.EventHandler<System.EventArgs>)System.Delegate.Combine(this.ah, value));
+                this.onProcessCommandRT = ((System.EventHandler<System.EventArgs>)System.Delegate.Combine(this.onProcessCommandRT, value));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.ah = ((System.EventHandler<System.EventArgs>)System.Delegate.Remove(this.ah, value));
+                this.onProcessCommandRT = ((System.EventHandler<System.EventArgs>)System.Delegate.Remove(this.onProcessCommandRT, value));
             }
         }
         public void ProcessCommandRT()
         {
             if (_QCommandRT.Count == 0)
                 return;
-            if (this.ah != null)
-                this.ah(new object(), new EventArgs());
+            if (this.onProcessCommandRT != null)
+                this.onProcessCommandRT(new object(), new EventArgs());
 
             for (int i = 0; i < _QCommandRT.Count && i < 50; i++)
             {
@@ -662,8 +662,8 @@ namespace TALRANIA.Net.Data {
 
         private void ProcessRTMessage(TALRANIA.ProtocolFraming.RemoteTrading.RTMessageData _data)
         {
-            if (this.i != null)
-                this.i(this, new RTMessageEventArgs(_data));
+            if (this.onMessage != null)
+                this.onMessage(this, new RTMessageEventArgs(_data));
         }
     }
 }

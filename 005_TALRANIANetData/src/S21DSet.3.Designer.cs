@@ -91,9 +91,9 @@ namespace TALRANIA.Net.Data {
 
             if ((itemp == Client.Rows.Count) || (_data.ClientId == ""))
             {
-                if (this.l != null)
+                if (this.onAllClientLastData != null)
                 {
-                    this.l(this, new EventArgs());
+                    this.onAllClientLastData(this, new EventArgs());
                 }
             }
         }
@@ -125,9 +125,9 @@ namespace TALRANIA.Net.Data {
                 if (itemp > _ProgressSendStock)
                 {
                     _ProgressSendStock = itemp;
-                    if ( (_ProgressSendStock % 40 == 0) && this.p != null)
+                    if ( (_ProgressSendStock % 40 == 0) && this.onAllStockBlock != null)
                     {
-                        this.p(this, null);
+                        this.onAllStockBlock(this, null);
                     }
                 }
             }
@@ -291,8 +291,8 @@ namespace TALRANIA.Net.Data {
         #region Process Get User Data
         public event EventHandler<EventArgs> OnRTInitUserData
         {
-            add { lock(this){ this.ai += value; } }
-            remove { lock(this){ this.ai -= value; } }
+            add { lock(this){ this.onRTInitUserData += value; } }
+            remove { lock(this){ this.onRTInitUserData -= value; } }
         }
         private void ProcessRTInitUserData(TALRANIA.ProtocolFraming.RemoteTrading.RTInitUserData _data)
         {
@@ -343,9 +343,9 @@ namespace TALRANIA.Net.Data {
 
             RTUser.AcceptChanges();
 
-            if (this.ai != null)
+            if (this.onRTInitUserData != null)
             {
-                this.ai(new object(), new EventArgs());
+                this.onRTInitUserData(new object(), new EventArgs());
             }
         }
         #endregion
@@ -437,9 +437,9 @@ namespace TALRANIA.Net.Data {
             
             Client_Cash.AcceptChanges();
             
-            if (this.v != null)
+            if (this.onClientPositionPortfolioData != null)
             {
-                this.v(this, new ClientPositionDataEventArgs(_data.ClientId));
+                this.onClientPositionPortfolioData(this, new ClientPositionDataEventArgs(_data.ClientId));
             }
         }
         #endregion
@@ -451,9 +451,9 @@ namespace TALRANIA.Net.Data {
             {
                 if (_data.StockId.Trim() == "1" )
                 {
-                    if (this.w != null)
+                    if (this.onClientPortfolioDetailData != null)
                     {
-                        this.w(this, new ClientPositionDataEventArgs(_data.ClientId));
+                        this.onClientPortfolioDetailData(this, new ClientPositionDataEventArgs(_data.ClientId));
                     }
                     return;
                 }
@@ -546,9 +546,9 @@ namespace TALRANIA.Net.Data {
         #region ProcessRTTradeLimitData
         private void ProcessRTTradeLimitData(TALRANIA.ProtocolFraming.RemoteTrading.RTTradeLimitData _data)
         {
-            if (this.x != null)
+            if (this.onTradeLimitLastData != null)
             {
-                this.x(this, new TradeLimitDataEventArgs(_data.ClientId, _data.TradeLimit, "0"));
+                this.onTradeLimitLastData(this, new TradeLimitDataEventArgs(_data.ClientId, _data.TradeLimit, "0"));
             }
         }
         #endregion
@@ -557,9 +557,9 @@ namespace TALRANIA.Net.Data {
 
         private void ProcessRTStockBalanceData(TALRANIA.ProtocolFraming.RemoteTrading.RTStockBalanceData _data)
         {
-            if (this.y != null)
+            if (this.onStockBalanceLastData != null)
             {
-                this.y(this, new StockBalanceDataEventArgs(_data.ClientId, _data.StockId, _data.StockBalance));
+                this.onStockBalanceLastData(this, new StockBalanceDataEventArgs(_data.ClientId, _data.StockId, _data.StockBalance));
             }
         }
 
@@ -594,9 +594,9 @@ namespace TALRANIA.Net.Data {
                 }
                 this.Order.AcceptChanges();
 
-                if (this.q != null)
+                if (this.onRTOrderChangedData != null)
                 {
-                    this.q(this, new OrderChangedDataEventArgs(data.OrderId , data.OrderStatus));
+                    this.onRTOrderChangedData(this, new OrderChangedDataEventArgs(data.OrderId , data.OrderStatus));
                 }
             }
         }
@@ -610,9 +610,9 @@ namespace TALRANIA.Net.Data {
                 rows[0].LastUpdate = System.DateTime.Now.ToString("HH:mm:ss");
                 this.Order.AcceptChanges();
             }
-            if (this.s != null)
+            if (this.onOrderSaveData != null)
             {
-                this.s(this, new RTOrderSaveEventArgs(data.ClientOrderId));
+                this.onOrderSaveData(this, new RTOrderSaveEventArgs(data.ClientOrderId));
             }
         }
 
@@ -624,9 +624,9 @@ namespace TALRANIA.Net.Data {
         private void ProcessRTCheckConnectData(TALRANIA.ProtocolFraming.RemoteTrading.RTCheckConnectData _data)
         {
 
-            if (this.u != null)
+            if (this.onCheckConnectStatusData != null)
             {
-                this.u(this, new RTCheckConnectStatusEventArgs(_data));
+                this.onCheckConnectStatusData(this, new RTCheckConnectStatusEventArgs(_data));
             }
         }
         

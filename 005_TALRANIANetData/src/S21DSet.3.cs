@@ -15,33 +15,33 @@ namespace TALRANIA.Net.Data {
                 // The Synchronized attribute locks this table instance while a handler is added or
                 // removed, so two concurrent subscriptions cannot overwrite each other.
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { bb += value; }
+                add { rt_TradeRowChanging += value; }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { bb -= value; }
+                remove { rt_TradeRowChanging -= value; }
             }
             
             public event RT_TradeRowChangeEventHandler RT_TradeRowChanged
             {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { bc += value; }
+                add { rt_TradeRowChanged += value; }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { bc -= value; }
+                remove { rt_TradeRowChanged -= value; }
             }
             
             public event RT_TradeRowChangeEventHandler RT_TradeRowDeleting
             {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { bd += value; }
+                add { rt_TradeRowDeleting += value; }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { bd -= value; }
+                remove { rt_TradeRowDeleting -= value; }
             }
             
             public event RT_TradeRowChangeEventHandler RT_TradeRowDeleted
             {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { be += value; }
+                add { rt_TradeRowDeleted += value; }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { be -= value; }
+                remove { rt_TradeRowDeleted -= value; }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -250,8 +250,8 @@ namespace TALRANIA.Net.Data {
                 // The base DataTable event is raised before the typed one, so plain RowChanged
                 // handlers run first.
                 base.OnRowChanged(e);
-                if ((this.bc != null)) {
-                    this.bc(this, new RT_TradeRowChangeEvent(((RT_TradeRow)(e.Row)), e.Action));
+                if ((this.rt_TradeRowChanged != null)) {
+                    this.rt_TradeRowChanged(this, new RT_TradeRowChangeEvent(((RT_TradeRow)(e.Row)), e.Action));
                 }
             }
             
@@ -260,24 +260,24 @@ namespace TALRANIA.Net.Data {
                 // The typed Changing handlers see the proposed values before they are committed.
                 // An exception thrown by a handler cancels the change.
                 base.OnRowChanging(e);
-                if ((this.bb != null)) {
-                    this.bb(this, new RT_TradeRowChangeEvent(((RT_TradeRow)(e.Row)), e.Action));
+                if ((this.rt_TradeRowChanging != null)) {
+                    this.rt_TradeRowChanging(this, new RT_TradeRowChangeEvent(((RT_TradeRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.be != null)) {
-                    this.be(this, new RT_TradeRowChangeEvent(((RT_TradeRow)(e.Row)), e.Action));
+                if ((this.rt_TradeRowDeleted != null)) {
+                    this.rt_TradeRowDeleted(this, new RT_TradeRowChangeEvent(((RT_TradeRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.bd != null)) {
-                    this.bd(this, new RT_TradeRowChangeEvent(((RT_TradeRow)(e.Row)), e.Action));
+                if ((this.rt_TradeRowDeleting != null)) {
+                    this.rt_TradeRowDeleting(this, new RT_TradeRowChangeEvent(((RT_TradeRow)(e.Row)), e.Action));
                 }
             }
             
@@ -424,13 +424,13 @@ namespace TALRANIA.Net.Data {
 
             private global::System.Data.DataColumn columnSplitVolume;
 
-            private RT_OrderRowChangeEventHandler bf;
+            private RT_OrderRowChangeEventHandler rt_OrderRowChanging;
 
-            private RT_OrderRowChangeEventHandler bg;
+            private RT_OrderRowChangeEventHandler rt_OrderRowChanged;
 
-            private RT_OrderRowChangeEventHandler bh;
+            private RT_OrderRowChangeEventHandler rt_OrderRowDeleting;
 
-            private RT_OrderRowChangeEventHandler bi;
+            private RT_OrderRowChangeEventHandler rt_OrderRowDeleted;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public RT_OrderDataTable() {
@@ -474,33 +474,33 @@ namespace TALRANIA.Net.Data {
                 // Adding or removing a handler locks this table instance, so concurrent
                 // subscriptions do not lose handlers.
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { bf += value; }
+                add { rt_OrderRowChanging += value; }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { bf -= value; }
+                remove { rt_OrderRowChanging -= value; }
             }
 
             public event RT_OrderRowChangeEventHandler RT_OrderRowChanged
             {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { bg += value; }
+                add { rt_OrderRowChanged += value; }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { bg -= value; }
+                remove { rt_OrderRowChanged -= value; }
             }
 
             public event RT_OrderRowChangeEventHandler RT_OrderRowDeleting
             {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { bh += value; }
+                add { rt_OrderRowDeleting += value; }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { bh -= value; }
+                remove { rt_OrderRowDeleting -= value; }
             }
 
             public event RT_OrderRowChangeEventHandler RT_OrderRowDeleted
             {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { bi += value; }
+                add { rt_OrderRowDeleted += value; }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { bi -= value; }
+                remove { rt_OrderRowDeleted -= value; }
             }
             
             #region Column accessors

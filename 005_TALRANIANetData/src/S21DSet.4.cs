@@ -13,44 +13,44 @@ namespace TALRANIA.Net.Data {
                 // does not take this lock.
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.bn += value;
+                    this.client_CashRowChanging += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.bn -= value;
+                    this.client_CashRowChanging -= value;
                 }
             }
 
             public event Client_CashRowChangeEventHandler Client_CashRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.bo += value;
+                    this.client_CashRowChanged += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.bo -= value;
+                    this.client_CashRowChanged -= value;
                 }
             }
 
             public event Client_CashRowChangeEventHandler Client_CashRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.bp += value;
+                    this.client_CashRowDeleting += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.bp -= value;
+                    this.client_CashRowDeleting -= value;
                 }
             }
 
             public event Client_CashRowChangeEventHandler Client_CashRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.bq += value;
+                    this.client_CashRowDeleted += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.bq -= value;
+                    this.client_CashRowDeleted -= value;
                 }
             }
 
@@ -252,8 +252,8 @@ namespace TALRANIA.Net.Data {
                 // The base call raises the untyped RowChanged event first, so its handlers always
                 // run before the typed Client_CashRowChanged handlers.
                 base.OnRowChanged(e);
-                if ((this.bo != null)) {
-                    this.bo(this, new Client_CashRowChangeEvent(((Client_CashRow)(e.Row)), e.Action));
+                if ((this.client_CashRowChanged != null)) {
+                    this.client_CashRowChanged(this, new Client_CashRowChangeEvent(((Client_CashRow)(e.Row)), e.Action));
                 }
             }
 
@@ -262,24 +262,24 @@ namespace TALRANIA.Net.Data {
                 // The changing and deleting events fire before the change is applied. An exception
                 // thrown by a handler propagates out of the add, edit or delete and stops it.
                 base.OnRowChanging(e);
-                if ((this.bn != null)) {
-                    this.bn(this, new Client_CashRowChangeEvent(((Client_CashRow)(e.Row)), e.Action));
+                if ((this.client_CashRowChanging != null)) {
+                    this.client_CashRowChanging(this, new Client_CashRowChangeEvent(((Client_CashRow)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.bq != null)) {
-                    this.bq(this, new Client_CashRowChangeEvent(((Client_CashRow)(e.Row)), e.Action));
+                if ((this.client_CashRowDeleted != null)) {
+                    this.client_CashRowDeleted(this, new Client_CashRowChangeEvent(((Client_CashRow)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.bp != null)) {
-                    this.bp(this, new Client_CashRowChangeEvent(((Client_CashRow)(e.Row)), e.Action));
+                if ((this.client_CashRowDeleting != null)) {
+                    this.client_CashRowDeleting(this, new Client_CashRowChangeEvent(((Client_CashRow)(e.Row)), e.Action));
                 }
             }
 

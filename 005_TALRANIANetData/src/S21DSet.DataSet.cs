@@ -396,31 +396,31 @@ namespace TALRANIA.Net.Data {
         #endregion
         
         #region Event backing fields
-        private EventHandler<DataFeedDataEArgs> h { get { return this.OnOrderbookLastData; } }
-        private EventHandler<RTMessageEventArgs> i { get { return this.OnMessage; } }
-        private EventHandler<RTLogOnEventArgs> j { get { return this.OnLoginData; } }
-        private EventHandler<RTLogOnDeniedEventArgs> k { get { return this.OnLoginDenied; } }
-        private EventHandler<EventArgs> l { get { return this.OnAllClientLastData; } }
-        private EventHandler<EventArgs> o { get { return this.OnAllOrderLastData; } }
-        private EventHandler<EventArgs> p { get { return this.OnAllStockBlock; } }
-        private EventHandler<OrderChangedDataEventArgs> q { get { return this.OnRTOrderChangedData; } }
-        private EventHandler<EventArgs> r { get { return this.OnRTInitBrokerInterface; } }
-        private EventHandler<RTOrderSaveEventArgs> s { get { return this.OnOrderSaveData; } }
-        private EventHandler<RTClientPortfolioHeaderEventArgs> t { get { return this.OnClientPortfolioHeaderData; } }
-        private EventHandler<RTCheckConnectStatusEventArgs> u { get { return this.OnCheckConnectStatusData; } }
-        private EventHandler<ClientPositionDataEventArgs> v { get { return this.OnClientPositionPortfolioData; } }
-        private EventHandler<ClientPositionDataEventArgs> w { get { return this.OnClientPortfolioDetailData; } }
-        private EventHandler<TradeLimitDataEventArgs> x { get { return this.OnTradeLimitLastData; } }
-        private EventHandler<StockBalanceDataEventArgs> y { get { return this.OnStockBalanceLastData; } }
-        private EventHandler<EventArgs> z { get { return this.OnARMSCreatedBotsSuccess; } }
-        private EventHandler<EventArgs> aa { get { return this.OnARMSCreatedBotsFail; } }
-        private EventHandler<EventArgs> ab { get { return this.OnARMSDeleteBotsSuccess; } }
-        private EventHandler<EventArgs> ac { get { return this.OnARMSDeleteBotsFail; } }
-        private EventHandler<Bots> ad { get { return this.OnARMSBotsData; } }
-        private EventHandler<EventArgs> ag { get { return this.OnUpdateClientStock; } }
-        private EventHandler<EventArgs> ah;
-        private EventHandler<EventArgs> ai;
-        private EventHandler<EventArgs> aj;
+        private EventHandler<DataFeedDataEArgs> onOrderbookLastData { get { return this.OnOrderbookLastData; } }
+        private EventHandler<RTMessageEventArgs> onMessage { get { return this.OnMessage; } }
+        private EventHandler<RTLogOnEventArgs> onLoginData { get { return this.OnLoginData; } }
+        private EventHandler<RTLogOnDeniedEventArgs> onLoginDenied { get { return this.OnLoginDenied; } }
+        private EventHandler<EventArgs> onAllClientLastData { get { return this.OnAllClientLastData; } }
+        private EventHandler<EventArgs> onAllOrderLastData { get { return this.OnAllOrderLastData; } }
+        private EventHandler<EventArgs> onAllStockBlock { get { return this.OnAllStockBlock; } }
+        private EventHandler<OrderChangedDataEventArgs> onRTOrderChangedData { get { return this.OnRTOrderChangedData; } }
+        private EventHandler<EventArgs> onRTInitBrokerInterface { get { return this.OnRTInitBrokerInterface; } }
+        private EventHandler<RTOrderSaveEventArgs> onOrderSaveData { get { return this.OnOrderSaveData; } }
+        private EventHandler<RTClientPortfolioHeaderEventArgs> onClientPortfolioHeaderData { get { return this.OnClientPortfolioHeaderData; } }
+        private EventHandler<RTCheckConnectStatusEventArgs> onCheckConnectStatusData { get { return this.OnCheckConnectStatusData; } }
+        private EventHandler<ClientPositionDataEventArgs> onClientPositionPortfolioData { get { return this.OnClientPositionPortfolioData; } }
+        private EventHandler<ClientPositionDataEventArgs> onClientPortfolioDetailData { get { return this.OnClientPortfolioDetailData; } }
+        private EventHandler<TradeLimitDataEventArgs> onTradeLimitLastData { get { return this.OnTradeLimitLastData; } }
+        private EventHandler<StockBalanceDataEventArgs> onStockBalanceLastData { get { return this.OnStockBalanceLastData; } }
+        private EventHandler<EventArgs> onARMSCreatedBotsSuccess { get { return this.OnARMSCreatedBotsSuccess; } }
+        private EventHandler<EventArgs> onARMSCreatedBotsFail { get { return this.OnARMSCreatedBotsFail; } }
+        private EventHandler<EventArgs> onARMSDeleteBotsSuccess { get { return this.OnARMSDeleteBotsSuccess; } }
+        private EventHandler<EventArgs> onARMSDeleteBotsFail { get { return this.OnARMSDeleteBotsFail; } }
+        private EventHandler<Bots> onARMSBotsData { get { return this.OnARMSBotsData; } }
+        private EventHandler<EventArgs> onUpdateClientStock { get { return this.OnUpdateClientStock; } }
+        private EventHandler<EventArgs> onProcessCommandRT;
+        private EventHandler<EventArgs> onRTInitUserData;
+        private EventHandler<EventArgs> onMIAllTradeList;
         #endregion
         
         public partial class BoardRowChangeEvent {

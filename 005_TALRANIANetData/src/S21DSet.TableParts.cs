@@ -480,10 +480,10 @@ namespace TALRANIA.Net.Data {
             private global::System.Data.DataColumn columnTradeLimit;
             private global::System.Data.DataColumn columnBeginBuy;
             private global::System.Data.DataColumn columnBeginSell;
-            private Client_CashRowChangeEventHandler bn;
-            private Client_CashRowChangeEventHandler bo;
-            private Client_CashRowChangeEventHandler bp;
-            private Client_CashRowChangeEventHandler bq;
+            private Client_CashRowChangeEventHandler client_CashRowChanging;
+            private Client_CashRowChangeEventHandler client_CashRowChanged;
+            private Client_CashRowChangeEventHandler client_CashRowDeleting;
+            private Client_CashRowChangeEventHandler client_CashRowDeleted;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public Client_CashDataTable() {
@@ -526,10 +526,10 @@ namespace TALRANIA.Net.Data {
             private global::System.Data.DataColumn columnT1;
             private global::System.Data.DataColumn columnT2;
             private global::System.Data.DataColumn columnTotal;
-            private Client_ARAPRowChangeEventHandler ci;
-            private Client_ARAPRowChangeEventHandler cj;
-            private Client_ARAPRowChangeEventHandler ck;
-            private Client_ARAPRowChangeEventHandler cl;
+            private Client_ARAPRowChangeEventHandler client_ARAPRowChanging;
+            private Client_ARAPRowChangeEventHandler client_ARAPRowChanged;
+            private Client_ARAPRowChangeEventHandler client_ARAPRowDeleting;
+            private Client_ARAPRowChangeEventHandler client_ARAPRowDeleted;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public Client_ARAPDataTable() {
@@ -553,10 +553,10 @@ namespace TALRANIA.Net.Data {
             public global::System.Data.DataColumn T2Column { get { return this.columnT2; } }
             public global::System.Data.DataColumn TotalColumn { get { return this.columnTotal; } }
             
-            public event Client_ARAPRowChangeEventHandler Client_ARAPRowChanging { add { this.ci += value; } remove { this.ci -= value; } }
-            public event Client_ARAPRowChangeEventHandler Client_ARAPRowChanged { add { this.cj += value; } remove { this.cj -= value; } }
-            public event Client_ARAPRowChangeEventHandler Client_ARAPRowDeleting { add { this.ck += value; } remove { this.ck -= value; } }
-            public event Client_ARAPRowChangeEventHandler Client_ARAPRowDeleted { add { this.cl += value; } remove { this.cl -= value; } }
+            public event Client_ARAPRowChangeEventHandler Client_ARAPRowChanging { add { this.client_ARAPRowChanging += value; } remove { this.client_ARAPRowChanging -= value; } }
+            public event Client_ARAPRowChangeEventHandler Client_ARAPRowChanged { add { this.client_ARAPRowChanged += value; } remove { this.client_ARAPRowChanged -= value; } }
+            public event Client_ARAPRowChangeEventHandler Client_ARAPRowDeleting { add { this.client_ARAPRowDeleting += value; } remove { this.client_ARAPRowDeleting -= value; } }
+            public event Client_ARAPRowChangeEventHandler Client_ARAPRowDeleted { add { this.client_ARAPRowDeleted += value; } remove { this.client_ARAPRowDeleted -= value; } }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public Client_ARAPRow AddClient_ARAPRow(string ClientID, string ARAP, double BeforeT0, double T0, double T1, double T2, double Total) {
@@ -607,10 +607,10 @@ namespace TALRANIA.Net.Data {
             private global::System.Data.DataColumn columnMarketID;
             private global::System.Data.DataColumn columnBrokerID;
             private global::System.Data.DataColumn columnOrderTime;
-            private RT_TradeRowChangeEventHandler bb;
-            private RT_TradeRowChangeEventHandler bc;
-            private RT_TradeRowChangeEventHandler bd;
-            private RT_TradeRowChangeEventHandler be;
+            private RT_TradeRowChangeEventHandler rt_TradeRowChanging;
+            private RT_TradeRowChangeEventHandler rt_TradeRowChanged;
+            private RT_TradeRowChangeEventHandler rt_TradeRowDeleting;
+            private RT_TradeRowChangeEventHandler rt_TradeRowDeleted;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public RT_TradeDataTable() {
@@ -657,32 +657,32 @@ namespace TALRANIA.Net.Data {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.bg != null)) {
-                    this.bg(this, new RT_OrderRowChangeEvent(((RT_OrderRow)(e.Row)), e.Action));
+                if ((this.rt_OrderRowChanged != null)) {
+                    this.rt_OrderRowChanged(this, new RT_OrderRowChangeEvent(((RT_OrderRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.bf != null)) {
-                    this.bf(this, new RT_OrderRowChangeEvent(((RT_OrderRow)(e.Row)), e.Action));
+                if ((this.rt_OrderRowChanging != null)) {
+                    this.rt_OrderRowChanging(this, new RT_OrderRowChangeEvent(((RT_OrderRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.bi != null)) {
-                    this.bi(this, new RT_OrderRowChangeEvent(((RT_OrderRow)(e.Row)), e.Action));
+                if ((this.rt_OrderRowDeleted != null)) {
+                    this.rt_OrderRowDeleted(this, new RT_OrderRowChangeEvent(((RT_OrderRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.bh != null)) {
-                    this.bh(this, new RT_OrderRowChangeEvent(((RT_OrderRow)(e.Row)), e.Action));
+                if ((this.rt_OrderRowDeleting != null)) {
+                    this.rt_OrderRowDeleting(this, new RT_OrderRowChangeEvent(((RT_OrderRow)(e.Row)), e.Action));
                 }
             }
         }

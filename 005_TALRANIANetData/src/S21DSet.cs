@@ -685,8 +685,8 @@ namespace TALRANIA.Net.Data {
             if (doubletryparse(_data.RecordCount) - 2 == Order.Rows.Count || _data.OrderId == "-1")
             {
 
-                if (o != null)
-                    o(this, new System.EventArgs());
+                if (onAllOrderLastData != null)
+                    onAllOrderLastData(this, new System.EventArgs());
 
             }
         }
@@ -714,21 +714,21 @@ namespace TALRANIA.Net.Data {
 				_row.Client = _cltime;
 				_row.Difference = _difTime;
 			}
-			if (j != null)
-				j(this, new RTLogOnEventArgs(_data));
+			if (onLoginData != null)
+				onLoginData(this, new RTLogOnEventArgs(_data));
         }
 
         private void ProcessRTLoginDenied(RTLogOnDeniedData _data)
         {
-            if (k != null)
-                k(this, new RTLogOnDeniedEventArgs (_data));
+            if (onLoginDenied != null)
+                onLoginDenied(this, new RTLogOnDeniedEventArgs (_data));
         }
 
         private void ProcessRTInitBrokerInterface(RTInitBrokerInterfaceData _data)
         {
             InitBrokerInterfaceData = new RTInitBrokerInterfaceData((RTData)_data);			
-            if (r != null)
-				r (this, new System.EventArgs());                      	
+            if (onRTInitBrokerInterface != null)
+				onRTInitBrokerInterface (this, new System.EventArgs());                      	
         }
 
         private void ProcessRTChangePasswordData(RTChangePasswordData _data)
@@ -738,8 +738,8 @@ namespace TALRANIA.Net.Data {
         
         private void ProcessRTClientPortfolioHeaderData(RTClientPortfolioHeaderData _data)
         {           
-            if (t != null)
-                t(this, new RTClientPortfolioHeaderEventArgs(_data));			
+            if (onClientPortfolioHeaderData != null)
+                onClientPortfolioHeaderData(this, new RTClientPortfolioHeaderEventArgs(_data));			
 
         }
         #endregion
@@ -907,10 +907,10 @@ namespace TALRANIA.Net.Data {
 
 		public event EventHandler<EventArgs> OnMIAllTradeList {
 			add {
-				aj += value;
+				onMIAllTradeList += value;
 			}
 			remove {
-				aj -= value;
+				onMIAllTradeList -= value;
 			}
 		}
 
@@ -960,8 +960,8 @@ namespace TALRANIA.Net.Data {
 			}
 
 			if (data.MarketTradeId == "-1") {
-				if (aj != null) {
-					aj(new Object(), new System.EventArgs());
+				if (onMIAllTradeList != null) {
+					onMIAllTradeList(new Object(), new System.EventArgs());
 				}
 			}
 		}
