@@ -37,7 +37,7 @@ namespace TALRANIA.Net.CustomizedControl
         private string quoteAddLayout;
         private BindingSource _bsource;
         private BindingSource _qbsource;
-        private EventHandler<EventArgs> ae;
+        private EventHandler<EventArgs> onGridExDoubleClick;
         private string lastStockId = "";
         private TabControl tabControl1;
         private TabPage tabPage1;
@@ -822,8 +822,8 @@ namespace TALRANIA.Net.CustomizedControl
 
         public event EventHandler<EventArgs> OnGridExDoubleClick
         {
-            add { ae += value; }
-            remove { ae -= value; }
+            add { onGridExDoubleClick += value; }
+            remove { onGridExDoubleClick -= value; }
         }
 
         private void gridEXAdvOrderBook_DoubleClick(object sender, EventArgs e)
@@ -843,9 +843,9 @@ namespace TALRANIA.Net.CustomizedControl
             // The price goes to the shared clipboard before subscribers are told, even when it is
             // "0".
             Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.Price, _price);
-            if (ae != null)
+            if (onGridExDoubleClick != null)
             {
-                ae(this, new EventArgs());
+                onGridExDoubleClick(this, new EventArgs());
             }
         }
 
