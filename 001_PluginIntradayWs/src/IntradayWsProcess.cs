@@ -18,12 +18,6 @@ namespace PluginIntradayWs
     /// </summary>
     public class IntradayWsProcess : IIntradayWsWsMgr, IDisposable
     {
-         /// <summary>
-         /// Created on first use by getconnection and kept for the life of the process. It is
-         /// reopened whenever it is found closed.
-         /// </summary>
-         private static NpgsqlConnection sqlconn;
-
         /// <summary>
         /// These flags and the trade subscription are set before any request arrives.
         /// AllDataBuySell is cleared here, so creating a new instance drops every buy/sell total
@@ -586,8 +580,7 @@ namespace PluginIntradayWs
             }
 
             
-            NpgsqlConnection conn = new NpgsqlConnection(PluginIntradayWs.Properties.Settings.Default.DatabaseConnection);
-            conn.Open();
+            NpgsqlConnection conn = getconnection();
             NpgsqlCommand command = new NpgsqlCommand(sql, conn);
             // A null code or type is sent as an empty string rather than as a database NULL.
             command.Parameters.AddWithValue("@code", (object)Code ?? string.Empty);
@@ -1050,20 +1043,13 @@ namespace PluginIntradayWs
         #region implementation of IMarketOrder
 
         /// <summary>
-        /// Creates the shared connection on the first call, using the DatabaseConnection setting.
-        /// It opens the connection whenever it is closed and returns the same instance every time.
+        /// Opens a new connection from the DatabaseConnection setting on every call, so requests
+        /// served at the same time never share one.
         /// </summary>
         public static NpgsqlConnection getconnection()
         {
-            if (sqlconn == null)
-            {
-                sqlconn = new NpgsqlConnection(PluginIntradayWs.Properties.Settings.Default.DatabaseConnection);
-            }
-
-            if (sqlconn.State == System.Data.ConnectionState.Closed)
-            {
-                sqlconn.Open();
-            }
+            NpgsqlConnection sqlconn = new NpgsqlConnection(PluginIntradayWs.Properties.Settings.Default.DatabaseConnection);
+            sqlconn.Open();
             return sqlconn;
         }
 
