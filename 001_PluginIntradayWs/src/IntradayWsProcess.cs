@@ -82,8 +82,10 @@ namespace PluginIntradayWs
         {
             MarketDepth depth = new MarketDepth();
 
-            // No null check is made here. An unknown stock code fails when the order book is read.
+            // An unknown stock code gets an empty depth, as the other lists return empty.
             DataFeedBei.StockRecord stock = DataFeedBei.DataFeedContainer.GetStockRecord(stockId);
+            if (stock == null)
+                return depth;
             DataFeedBei.OrderBook book = stock.OrderBookRecord;
 
             depth.Code = stockId;

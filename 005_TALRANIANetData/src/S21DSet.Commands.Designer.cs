@@ -653,7 +653,7 @@ namespace TALRANIA.Net.Data {
             "0",//ReqCrossRefID
             "", //BrokerCode
             _data.InvestorType, //InvestorType
-            _data.OrderLot, (d * l).ToString(), "0", "", DateTime.Now.ToString("hh:mm:ss"), false,
+            _data.OrderLot, (d * l).ToString(), "0", "", DateTime.Now.ToString("HH:mm:ss"), false,
             (d * l * p).ToString("#,##0"),
             "0",
             _data.ExpireTime);

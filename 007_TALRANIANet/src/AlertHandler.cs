@@ -220,22 +220,20 @@ namespace TALRANIA.Net
                 }
 
                 AlertData data = ListSearch[i];
-                // Date is overwritten on every quote for the stock, whether or not the condition
-                // is met.
-                data.Date = alertDate;
 
-                // There is no one-shot guard. Every matching quote pops up and plays sound again,
-                // even when isAlert is already true.
+                // An alert fires once: the first matching quote sets isAlert and its time, pops up
+                // and plays the sound; later quotes leave it as it is.
                 if (Evaluate(data.Kondisi, data.Price, price))
                 {
                     if (!data.isAlert){
                         data.isAlert = true;
-                    }
+                        data.Date = alertDate;
 
-                    if (this.AlertPopUp)
-                        PopUPMessage(data);
-                    if (this.AlertSound)
-                        PlaySound(data.FileSound);
+                        if (this.AlertPopUp)
+                            PopUPMessage(data);
+                        if (this.AlertSound)
+                            PlaySound(data.FileSound);
+                    }
                 }
             }
         }

@@ -41,6 +41,7 @@ namespace TALRANIA.Tests.PluginIntradayWs
             Assert.Equal(new[] { 200.0 }, depth.BidVol);
             Assert.Equal(new[] { 1020.0 }, depth.OfferPrice);
             Assert.Equal(new[] { 1.0 }, depth.OfferFreq);
+            Assert.Null(ws.MarketDepthList("ZZZZ").BidPrice);
 
             MarketOrderList queue = ws.OrderListAtPrice("AAAA", 990);
             Assert.Equal(0, queue.Side);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -201,17 +202,42 @@ namespace TALRANIA.Tests.Terminal
 
             AlertData alert = Program.AppFrmMain.AlertHandler.GetAllAlertData().Single();
             Program.LastActiveForm = Program.AppFrmMain;
+            int trades = 0;
+            Program.DSetTALRANIA.OnOneDataLiveTrade += (s, e) => trades += e.LiveTradeDataList.Count;
             t.Send(SecureChannel.Iqp, "IQP|2|OK|AGRA|1;20240102;094348;0;1495;100;1495;-5;AK;D;11;PD;F;12\r\n");
-            t.Until(() => alert.Date != null && alert.Date.Contains("09:43:48"));
+            t.Until(() => trades == 1);
             Assert.False(alert.isAlert);
+            Assert.True(string.IsNullOrEmpty(alert.Date));
             t.Send(SecureChannel.Iqp, "IQP|2|OK|AGRA|2;20240102;094615;0;1510;200;1507;10;AK;D;13;AD;D;14\r\n");
             t.Until(() => alert.isAlert);
-            Assert.Contains(Program.AppFrmMain.MdiChildren, f => f is FormAlert);
+            // It fires once: a later trade beyond it keeps the time and adds no second pop-up line.
+            t.Send(SecureChannel.Iqp, "IQP|2|OK|AGRA|3;20240102;094700;0;1520;100;1510;20;AK;D;15;AD;D;16\r\n");
+            t.Until(() => trades == 3);
+            Assert.Contains("09:46:15", alert.Date);
+            Assert.Single(Program.AppFrmMain.MdiChildren.OfType<FormAlert>().Single().Controls.OfType<ListBox>().Single().Items);
 
             alerts.SelectedIndex = 0;
             TerminalWindows.Find<Button>(setup, "btnRemove").PerformClick();
             Assert.Empty(Program.AppFrmMain.AlertHandler.GetAllAlertData());
             setup.Close();
+        }
+
+        [Fact]
+        public void LiveTradeFilteredOnASectorShowsTheTradesOfItsStocks()
+        {
+            t.Rt(new RTAllStockData { StockId = "BNKA", StockName = "Bank", LotInShare = "100", ClosePrice = "7450", RecordCount = "2", RecordRowNumber = "2", Remarks2 = "FINANCE:" });
+            t.Until(() => Program.DSetTALRANIA.Stock.FindByStockID("BNKA") != null);
+            Form live = t.Forms.DisplayForm((int)EnumS21FormType.Form704LiveTrade);
+            List<string> chosen = (List<string>)typeof(Form704).GetField("selectedStockCodes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(live);
+            chosen.Clear();
+            chosen.Add("[*]FINANCE");
+
+            t.Send(SecureChannel.Iqp, "IQP|2|OK|AGRA|21;20240102;100000;0;1500;100;1500;0;AK;D;31;PD;F;32\r\n");
+            t.Send(SecureChannel.Iqp, "IQP|2|OK|BNKA|22;20240102;100001;0;7450;100;7450;0;AK;D;33;PD;F;34\r\n");
+            GridEX grid = TerminalWindows.Find<GridEX>(live, "GridEX1");
+            t.Until(() => grid.RowCount > 1 && "BNKA".Equals(grid.GetRow(0).Cells["Code"].Value));
+            Assert.NotEqual("AGRA", grid.GetRow(1).Cells["Code"].Value);
+            live.Close();
         }
 
         [Fact]

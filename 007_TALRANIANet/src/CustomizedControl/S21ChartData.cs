@@ -125,9 +125,8 @@ namespace TALRANIA.Net.CustomizedControl
                     }
                     break;
                 case STOCKCHARTXLib.Indicator.MovingPriceEnvelopes:
-                    // Both words must appear in the name before the last word is dropped. A name
-                    // containing only "TOP" is returned unchanged.
-                    if (name.Contains("TOP") && name.Contains("BOTTOM"))
+                    // A "Top" or "Bottom" series drops its last word, as in GetIndicatorKeys.
+                    if (name.Contains("TOP") || name.Contains("BOTTOM"))
                     {
                         propertiesPanel = string.Join(" ", nameParts, 0, nameParts.Length - 1);
                     }
@@ -149,9 +148,8 @@ namespace TALRANIA.Net.CustomizedControl
                     }
                     break;
                 case STOCKCHARTXLib.Indicator.DirectionalMovement:
-                    // This test needs both "DI+" and "DI-" in one name, which is stricter than the
-                    // matching in GetIndicatorKeys.
-                    if (name.Contains("DI+") && name.Contains("DI-"))
+                    // A "DI+" or "DI-" series drops its last word, as in GetIndicatorKeys.
+                    if (name.Contains("DI+") || name.Contains("DI-"))
                     {
                         propertiesPanel = string.Join(" ", nameParts, 0, nameParts.Length - 1);
                     }
@@ -173,7 +171,7 @@ namespace TALRANIA.Net.CustomizedControl
                     }
                     break;
                 case STOCKCHARTXLib.Indicator.InternalBands:
-                    if (name.Contains("TOP") && name.Contains("BOTTOM"))
+                    if (name.Contains("TOP") || name.Contains("BOTTOM"))
                     {
                         propertiesPanel = string.Join(" ", nameParts, 0, nameParts.Length - 1);
                     }

@@ -688,11 +688,14 @@ namespace TALRANIA.Net.FormChild
                 }
                 #endregion
 
-                // An empty selection means no filter, and every trade is shown. Otherwise the code
-                // must match a selected entry after both sides are trimmed and upper-cased.
+                // An empty selection means no filter, and every trade is shown. Otherwise the code,
+                // or "[*]" and its stock's sector, must match a selected entry after both sides
+                // are trimmed and upper-cased.
                 if (this.selectedStockCodes.Count > 0)
                 {
-                    if (!selectedStockCodes.Exists(delegate(String x) { return (x.Trim().ToUpper() == e.Code.Trim().ToUpper()); }))
+                    S21DSet.StockRow stock = Program.DSetTALRANIA.Stock.FindByStockID(e.Code.Trim());
+                    string sector = (stock == null || stock.IsSectorIDNull()) ? null : "[*]" + stock.SectorID.Trim().ToUpper();
+                    if (!selectedStockCodes.Exists(delegate(String x) { return (x.Trim().ToUpper() == e.Code.Trim().ToUpper() || x.Trim().ToUpper() == sector); }))
                     {
                         return;
                     }
